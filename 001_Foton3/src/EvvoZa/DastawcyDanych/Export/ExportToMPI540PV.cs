@@ -1,0 +1,107 @@
+using System;
+using Foton3.DastawcyDanych.Export;
+using Foton3.LegalActs.LegalActs;
+using Foton3.Protokol.Mpi540;
+using Foton3.Protokol.Mpi530;
+using Foton3.Pomocnicze;
+using Foton3.Protokol.Mpi540.PV;
+using Foton3.Protokol.Mpi540.PV.Wyniki;
+using Reader5.SendStructure;
+using Reader5.SendStructure.Properties;
+using System.Data.SQLite;
+using Reader5.ModulComunication;
+using SQLite = System.Data.SQLite.SQLiteCommand;
+
+namespace EvvoZa.DastawcyDanych.Export
+{
+	class ExportToMPI540PV : ExportToMPI
+	{
+
+		/* ****************************  KONSTRUKTOR  *************************/
+		public ExportToMPI540PV(Klient klient) : base(klient) { }
+
+		/* ****************************   METODY    ***************************/
+		internal override void BeginExport()
+		{
+			// Order matters: tables must exist before rows are written, and the client node must
+			// be inserted first so that it receives idNode 1, which the tree import below uses as
+			// its parent.
+			CreateSQLiteFile();
+			InitSettings();
+			ImportFirstNode();
+			ImportTreeNodes(Klient.elementy, 1);
+		}
+
+		protected override void CreateSQLiteFile()
+		{
+			base.CreateSQLiteFile();
+			using (SQLite command = SQLiteConnection.CreateCommand())
+			{
+				//Tworzenie tabal		
+				ExecuteNonQuery(command, "CREATE TABLE IF NOT EXISTS  `Measurement`  (`idMeasurement` INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,  `idNode`	INTEGER,  `typeMeasurement` TEXT,  `evaluate` TEXT,  `dateTime` DATETIME NOT NULL)");
+				ExecuteNonQuery(command, "CREATE TABLE IF NOT EXISTS `MeasurementValue`  (`idMeasurement` INTEGER NOT NULL,  `property` TEXT,  `value` TEXT)");
+				ExecuteNonQuery(command, "CREATE TABLE IF NOT EXISTS `Settings`  (`property` TEXT NOT NULL,  `value` TEXT)");
+				ExecuteNonQuery(command, "CREATE TABLE IF NOT EXISTS `Tree`  (`idNode` INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,  `idParentNode` INTEGER NOT NULL,  `typeNode` INTEGER NOT NULL,  `shortName` TEXT,  `name` TEXT,  `dateTime` DATETIME)");
+				ExecuteNonQuery(command, "CREATE TABLE IF NOT EXISTS `TreeValue`  (`idNode` INTEGER NOT NULL,  `property` TEXT,  `value` TEXT)");
+			}
+		}
+		private void InitSettings()
+		{
+			using (SQLite command = SQLiteConnection.CreateCommand())
+			{
+				ExecuteNonQuery(command, "INSERT OR REPLACE INTO `Settings` ( property , value ) Values ( 'version' , '1' )");
+				ExecuteNonQuery(command, "INSERT OR REPLACE INTO `Settings` ( property , value ) Values ( 'meterModel' , 'MPI-540-PV' )");
+			}
+		}
+		private void ImportFirstNode()
+		{
+			using (SQLite command = SQLiteConnection.CreateCommand())
+			{
+				// idParentNode -1 marks the root of the tree, and typeNode 0 is the client node.
+				command.CommandText = "INSERT OR REPLACE INTO `Tree` ( idParentNode , typeNode , shortName , name , dateTime ) Values ( '-1' , '0' , @shortName , @name  , @dateTime )";
+				command.Parameters.Add("@shortName", System.Data.DbType.String).Value = GetName();
+				command.Parameters.Add("@name", System.Data.DbType.String).Value = GetName();
+				command.Parameters.Add("@dateTime", System.Data.DbType.DateTime).Value = DateTime.Now;
+				command.ExecuteNonQuery();
+				// Node id 1 is assumed, because the root is the first row inserted into the new
+				// Tree table.
+				ImportTreeValue(command, 1, "3", Klient.Adress);
+				ImportTreeValue(command, 1, "2", Klient.ZipCode);
+				ImportTreeValue(command, 1, "4", Klient.Description);
+				ImportTreeValue(command, 1, "5", Klient.Number);
+				ImportTreeValue(command, 1, "1", Klient.City);
+			}
+
+
+		}
+		private void ImportTreeValue(System.Data.SQLite.SQLiteCommand command, int idNode, string property, string value)
+		{
+			command.CommandText = "INSERT OR REPLACE INTO `TreeValue` ( idNode , property , value ) Values ( @idNode , @property , @value)";
+			command.Parameters.Add("@idNode", System.Data.DbType.Int32).Value = idNode;
+			command.Parameters.Add("@property", System.Data.DbType.String).Value = property;
+			// Null client fields are stored as empty strings, so every property row has a value.
+			command.Parameters.Add("@value", System.Data.DbType.String).Value = value == null ? string.Empty : value;
+			command.ExecuteNonQuery();
+		}
+
+		protected override long CreateTreeElement(long parentId, int typeNode, string name, string shortName)
+		{
+			using (SQLite command = SQLiteConnection.CreateCommand())
+			{
+				// idNode is not supplied, so AUTOINCREMENT assigns a new id each time and the
+				// insert never replaces an existing node.
+				command.CommandText = "INSERT OR REPLACE INTO `Tree` ( idParentNode , typeNode , shortName, name , dateTime ) Values ( @idParentNode , @typeNode , @shortName, @name  , @dateTime )";
+				command.Parameters.Add("@idParentNode", System.Data.DbType.Int64).Value = parentId;
+				command.Parameters.Add("@typeNode", System.Data.DbType.Int32).Value = typeNode;
+				command.Parameters.Add("@shortName", System.Data.DbType.String).Value = shortName;
+				command.Parameters.Add("@name", System.Data.DbType.String).Value = name;
+				command.Parameters.Add("@dateTime", System.Data.DbType.DateTime).Value = DateTime.Now;
+				command.ExecuteNonQuery();
+				// Run on the same connection straight after the insert, so it returns the id of
+				// the node just created; children use it as their parent id.
+				command.CommandText = "select last_insert_rowid()";
+				return (long)command.ExecuteScalar();
+			}
+		}
+	}
+}
