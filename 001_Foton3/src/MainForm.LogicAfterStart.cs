@@ -1,18 +1,15 @@
 using Foton3.DastawcyDanych.Protocol;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;
-using Foton3.DastawcyDanych.Korektory;
 using System.Collections.Generic;
 using System;
 using System.Linq;
 using System.IO;
-using Foton3._0.Properties;
 using Foton3.Pomocnicze;
 using System.Windows.Forms;
 using System.Diagnostics;
 using Foton3.KontrolkiGlowne.badania;
 using System.Diagnostics.Eventing.Reader;
-using Foton3.Aero;
 using Microsoft.Win32;
 
 namespace Foton3

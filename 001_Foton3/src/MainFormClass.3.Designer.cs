@@ -18,7 +18,6 @@ using CefSharp.WinForms;
 using PdfSharp;
 using MeterReader;
 using VistaStyleProgressBar;
-using RiverBook.Commands;
 using ICSharpCode.SharpZipLib.Zip;
 namespace Foton3
 {

@@ -9,9 +9,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using Schematic2FilesImport;
 using MeterReader;
-using RibbonAbout;
 using ComponentFactory.Krypton.Toolkit;
 using LegalActsControl;
 

@@ -5,21 +5,9 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using Foton3.KontrolkiGlowne.badania.importMeter;
-using Foton3.KontrolkiGlowne.formsKrypton;
-using Foton3.KontrolkiGlowne.formsMD;
-using Foton3.KontrolkiGlowne.KontrolkiFaktury;
-using Foton3.KontrolkiGlowne.KontrolkiFaktury.StatystykiFaktury;
-using Foton3.KontrolkiGlowne.moduleErrorCheck;
-using Foton3.KontrolkiGlowne.paskiNawigacyjneITabele;
-using Foton3.KontrolkiGlowne.upadateFromRS;
-using Foton3.KontrolkiGlowne.widoki;
-using Foton3.KontrolkiGlowne.zadania;
-using Foton3.otherClasses;
 
 using VistaStyleProgressBar;
 
-using MT.PomiarKiP;
 
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;

@@ -1,8 +1,6 @@
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Foton3.DastawcyDanych.Protocol;
-using Foton3.DastawcyDanych.Protocol.DB;
-using IDomain.Model.ConfigMenager.ConfigValue;
 
 namespace Foton3.KontrolkiGlowne
 {

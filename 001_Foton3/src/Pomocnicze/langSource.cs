@@ -2,9 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Foton3.DastawcyDanych.Protocol;
-using Foton3.DastawcyDanych.Data;
-using Foton3.DastawcyDanych.Protocol.DB.Collection;
-using reg.reports;
 namespace Foton3.Pomocnicze
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using Foton3.Logika;
 using BraroRa.Wydruki;
 
 namespace Foton3.Wydruk

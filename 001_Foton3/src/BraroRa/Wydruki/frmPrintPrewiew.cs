@@ -1,11 +1,6 @@
-using CefSharp.DevTools.LayerTree;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
-using MeterReader.ReadManager;
-using MelviNia;
-using Reader5.Configuration;
 using reg;
-using RibbonAbout;
 using BraroRa.Wydruki;
 using System;
 using System.CodeDom;

@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Foton3.Classess;
 using System.Xml;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
-using GlobalFunction;
 using System.Drawing;
 using Microsoft.Win32;
 using ComponentFactory.Krypton.Toolkit;

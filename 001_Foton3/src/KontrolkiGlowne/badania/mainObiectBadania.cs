@@ -1,7 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 
 using Foton3.DastawcyDanych.Protocol;
-using Foton3.Licencje;
 using foton3.resource;
 using Foton3.KontrolkiGlowne.kontrolki;
 using System;

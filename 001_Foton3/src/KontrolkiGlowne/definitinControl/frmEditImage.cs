@@ -6,9 +6,7 @@ using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Ribbon;
 using System;
 using Foton3.DastawcyDanych.Protocol;
-using Foton3.Dane.FLP.Doc;
 using Foton3.DastawcyDanych;
-using Foton3.DastawcyDanych.Dictionary;
 using Foton3.DastawcyDanych.BazaDanych.LegalActs;
 
 namespace Foton3.KontrolkiGlowne.definitinControl

@@ -1,4 +1,3 @@
-using Databases;
 using System;
 using System.ComponentModel;
 using System.Data;

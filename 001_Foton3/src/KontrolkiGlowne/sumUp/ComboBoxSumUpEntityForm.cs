@@ -1,12 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
-using Foton3.KontrolkiGlowne.Protocol;
-using Foton3.DastawcyDanych.Protocol.FileIORelated;
 using System.Collections.Generic;
 using Foton3.KontrolkiGlowne;
 using ComponentFactory.Krypton.Toolkit;
-using Foton3.Kontrolki;
 
 namespace Foton3.KontrolkiGlowne.sumUp
 {

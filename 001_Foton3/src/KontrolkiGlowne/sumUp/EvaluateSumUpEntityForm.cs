@@ -4,8 +4,6 @@ using System.Xml;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using System.Drawing;
-using Foton3.DastawcyDanych.Protocol.FileIORelated;
-using Foton3.Kontrolki;
 
 namespace Foton3.KontrolkiGlowne.sumUp
 {

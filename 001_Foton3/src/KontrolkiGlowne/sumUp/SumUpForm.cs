@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using ComponentFactory.Krypton.Toolkit;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.KontrolkiGlowne.Protocol;
-using Foton3.Kontrolki;
 
 namespace Foton3.KontrolkiGlowne.sumUp
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using Foton3.KontrolkiGlowne.Protocol;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace Foton3.KontrolkiGlowne.sumUp

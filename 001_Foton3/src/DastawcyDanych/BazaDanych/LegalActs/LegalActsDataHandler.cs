@@ -1,4 +1,3 @@
-using Foton3.SystemStandardowy.ZdarzeniaAplikacji;
 using System;
 using System.Collections.Generic;
 using System.Data;

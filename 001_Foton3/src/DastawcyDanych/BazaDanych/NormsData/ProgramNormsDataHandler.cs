@@ -9,7 +9,6 @@ using System.Data.SQLite;
 using System.IO;
 
 using Foton3.Properties;
-using vca;
 
 namespace Foton3.DastawcyDanych.BazaDanych.NormsData
 {

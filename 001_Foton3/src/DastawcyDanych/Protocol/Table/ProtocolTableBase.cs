@@ -1,4 +1,3 @@
-using Foton3.DaneProgramu;
 using Foton3.KontrolkiGlowne.statystykiFaktury;
 using System;
 using System.Collections.Generic;

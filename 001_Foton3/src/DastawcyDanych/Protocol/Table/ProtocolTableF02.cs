@@ -1,4 +1,3 @@
-using Foton3.DastawcyDanych.Protocol.Column;
 using Foton3.KontrolkiGlowne.badania.tabele;
 using System;
 using System.Collections.Generic;

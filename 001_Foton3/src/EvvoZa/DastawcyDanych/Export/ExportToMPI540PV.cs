@@ -1,15 +1,8 @@
 using System;
 using Foton3.DastawcyDanych.Export;
-using Foton3.LegalActs.LegalActs;
-using Foton3.Protokol.Mpi540;
-using Foton3.Protokol.Mpi530;
 using Foton3.Pomocnicze;
-using Foton3.Protokol.Mpi540.PV;
-using Foton3.Protokol.Mpi540.PV.Wyniki;
 using Reader5.SendStructure;
-using Reader5.SendStructure.Properties;
 using System.Data.SQLite;
-using Reader5.ModulComunication;
 using SQLite = System.Data.SQLite.SQLiteCommand;
 
 namespace EvvoZa.DastawcyDanych.Export

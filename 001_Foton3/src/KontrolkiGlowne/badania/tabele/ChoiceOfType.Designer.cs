@@ -1,4 +1,3 @@
-using Foton3.badania.choiceOfconverter.PierwotnyWygląd;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele
 {

@@ -2,7 +2,6 @@ using ComponentFactory.Krypton.Toolkit;
 using Foton3.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.KontrolkiGlowne.badania.tabele.pomiarRezystancjiKolowTorowych;
 using Foton3.KontrolkiGlowne.OdczytZapisUstawienPodstawowych;
 using Foton3.KontrolkiGlowne.importDanych;
 using Reader5;

@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using UndoRedoGrid.Class;
 using static Foton3.DastawcyDanych.Protocol.ColumnSetup;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele

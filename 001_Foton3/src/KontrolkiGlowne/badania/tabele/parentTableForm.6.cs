@@ -7,8 +7,6 @@ using Foton3.DastawcyDanych.BazaDanych;
 using Foton3.DastawcyDanych.BazaDanych.UniwersalData;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.DastawcyDanych.UstawieniaProgramu;
-using Foton3.Slowniki;
 using Foton3.KontrolkiGlowne.sumUp;
 using System.Data;
 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.Helpers.Drawings;
-using Foton3.occ;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Toolkit;
 using Foton3.Properties;

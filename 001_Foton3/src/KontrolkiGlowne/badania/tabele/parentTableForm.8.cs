@@ -7,10 +7,7 @@ using ComponentFactory.Krypton.Toolkit;
 using Foton3.DastawcyDanych;
 using Foton3.DastawcyDanych.BazaDanych.LegalActs;
 using Foton3.DastawcyDanych.Protocol;
-using Foton3.KontrolkiGlowne.badania.archiwum;
-using Foton3.KontrolkiGlowne.badania.tabele.FontProvider;
 using foton3.resource;
-using BraroRa.Controls.Calendar;
 
 #endregion
 

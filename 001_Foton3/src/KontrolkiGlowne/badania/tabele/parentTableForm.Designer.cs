@@ -7,12 +7,8 @@ using System.Data;
 using static Foton3.DastawcyDanych.Protocol.Table.ProtocolTableBase;
 
 using Foton3.DastawcyDanych.Protocol;
-using Foton3.NazwyMeasure.GetFolder;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.Language;
-using Foton3.Protocol;
 using Foton3.DastawcyDanych.Protocol.ProtocolClassTableAndElements;
-using Foton3.DastawcyDanych.NaM;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele
 {

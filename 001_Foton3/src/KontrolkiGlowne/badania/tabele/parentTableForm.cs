@@ -10,11 +10,9 @@ using Foton3.KontrolkiGlowne.sumUp;
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using foton3.resource;
-using Foton3.DastawcyDanych.XElementRelated;
 using System.Xml.XPath;
 using Foton3.DastawcyDanych.Protocol;
 using BraroRa.Wydruki;
-using Foton3.FormularzeDialogowe.zabezpieczenie;
 using Foton3.KontrolkiGlowne.OdczytZapisUstawienPodstawowych;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele {

@@ -1,6 +1,5 @@
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.DastawcyDanych;
-using Foton3.DastawcyDanych.Protocol.KrokObliczeniowy.Table;
 using System;
 using System.Windows.Forms;
 

@@ -7,8 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Raport = Foton3.KontrolkiGlowne.badania.raport;
-using Foton3.Raporty;
 
 
 namespace Foton3.KontrolkiGlowne.badania.tabele

@@ -1,8 +1,5 @@
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.KontrolkiGlowne.badania.badaniaDovery;
-using Foton3.KontrolkiGlowne.badania.badaniaDovery.menu;
 using Foton3.KontrolkiGlowne.OdczytZapisUstawienPodstawowych;
-using Foton3.KontrolkiGlowne.RoboczyStatus.programRoboczy;
 using Foton3.Properties;
 using System;
 using System.ComponentModel;

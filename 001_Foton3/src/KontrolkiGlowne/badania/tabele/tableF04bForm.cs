@@ -1,6 +1,5 @@
 using ComponentFactory.Krypton.Toolkit;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.KontrolkiGlowne.Pomiary;
 using Foton3.Properties;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,11 +1,9 @@
-using Foton3.joiner;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.KontrolkiGlowne.importDanych.frmImportFromSchematic;
-using Foton3.IdentyfikatoryWindowsForms;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele
 {

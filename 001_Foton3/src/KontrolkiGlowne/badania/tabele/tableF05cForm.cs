@@ -1,4 +1,3 @@
-using Foton3.joiner;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -2,11 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.KontrolkiGlowne.badania.badaniaDovery;
-using Foton3.KontrolkiGlowne.badania.badaniaDovery.menu;
 using Foton3.KontrolkiGlowne.OdczytZapisUstawienPodstawowych;
-using Foton3.KontrolkiGlowne.RoboczyStatus.programRoboczy;
-using Foton3.KontrolkiGlowne.tError;
 using Foton3.Properties;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele

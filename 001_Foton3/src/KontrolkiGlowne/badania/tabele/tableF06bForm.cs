@@ -7,13 +7,8 @@ using System.Text;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.KontrolkiGlowne.badania.badaniaDovery;
-using Foton3.KontrolkiGlowne.badania.badaniaDovery.menu;
 using Foton3.KontrolkiGlowne.OdczytZapisUstawienPodstawowych;
-using Foton3.KontrolkiGlowne.RoboczyStatus.programRoboczy;
-using Foton3.KontrolkiGlowne.tError;
 using Foton3.Properties;
-using Foton3.Wentylacja;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele
 {

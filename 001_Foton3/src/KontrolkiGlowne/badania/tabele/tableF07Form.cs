@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.KontrolkiGlowne.importDanych;
-using Foton3.KontrolkiGlowne.Suwak;
-using Foton3.StaleWartosci;
 using Reader5;
 using ComponentFactory.Krypton.Toolkit;
-using Foton3.DatabaseClasses;
-using Foton3.NarzedziaPomocnicze;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Foton3.Properties;
-using Foton3.NarzedziaPomocnicze.AnalizaPliku3DS;
 
 
 namespace Foton3.KontrolkiGlowne.badania.tabele

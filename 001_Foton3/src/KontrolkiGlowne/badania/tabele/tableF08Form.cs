@@ -2,12 +2,8 @@ using System;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.KontrolkiGlowne.importDanych;
-using Foton3.KontrolkiGlowne.Suwak;
-using Foton3.StaleWartosci;
 using Reader5;
 using ComponentFactory.Krypton.Toolkit;
-using Foton3.DatabaseClasses;
-using Foton3.NarzedziaPomocnicze;
 using System.ComponentModel;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele

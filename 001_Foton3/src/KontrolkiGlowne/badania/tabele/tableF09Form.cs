@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using Raport = Foton3.KontrolkiGlowne.badania.raport;
 
 
 namespace Foton3.KontrolkiGlowne.badania.tabele

@@ -1,8 +1,6 @@
 using Foton3.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using Foton3.DastawcyDanych.LoadingResearch;
-using Foton3.DastawcyDanych.Protocol.Present;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.KontrolkiGlowne.badania.tabele.ColumnInfo;
 using System.Drawing;
 using System.Windows.Forms;
 using static Foton3.DastawcyDanych.BazaDanych.PunktyPomiarowe.classPunktyPomiarowe;
