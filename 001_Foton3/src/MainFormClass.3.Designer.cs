@@ -9,7 +9,6 @@ using System.Data.SQLite;
 using System.Security.Principal;
 
 
-using Foton3.resource;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Navigator;

@@ -11,7 +11,7 @@ using System.Media;
 
 
 
-using Foton3.DastawcyDanych.bazaDanychClass;
+using static Foton3.DastawcyDanych.bazaDanychClass;
 using Foton3.DastawcyDanych.BazaDanych;
 using Foton3.DastawcyDanych.BazaDanych.UniwersalData;
 using Foton3.KontrolkiGlowne.navigationBar;
@@ -194,7 +194,7 @@ namespace Foton3
                     if (Registration2.IsDemo)
                         title = title.Replace("%3%", "DEMO !!!");
                     else
-                        title = title.Replace("%3%", Registration2.getData(reg.reg.registrationKey._UserFirstName));
+                        title = title.Replace("%3%", Registration2.getData(reg.reg.registrationKey.companyName));
                     // %4% is empty when no report name is given, so the title then ends without
                     // the open-report part.
                     title = title.Replace("%4%", string.IsNullOrEmpty(protocolName) ? "" : Program.Lang.ReadString("Other", "actuallOpenProtocol_WindowTitle", "actuallOpenProtocol_WindowTitle") + protocolName);
@@ -224,7 +224,7 @@ namespace Foton3
         {
             // The flag marks this open as an import for OtworzProtokol.
             btnStartMenuImportData = true;
-            OtworzProtokol();
+            OtworzProtokol(null);
         }
 
         public void UpdateWindowShow()
@@ -276,12 +276,12 @@ namespace Foton3
         #region plik
         private void startMenuNew_Click(object sender, EventArgs e)
         {
-            CreateNew();
+            CreateNew(null);
         }
 
         private void startMenuOpen_Click(object sender, EventArgs e)
         {
-            OtworzProtokol();
+            OtworzProtokol(null);
         }
 
         private void startMenuSave_Click(object sender, EventArgs e)
@@ -683,13 +683,13 @@ namespace Foton3
                 // Models without a case here do nothing after OK.
                 switch (form.MeterModel)
                 {
-                    case ReaderSettings.MeterModel.MPI_530:
+                    case ReaderSettings.MeterModel.MPI530:
                         sendStructureToMPI530();
                         break;
-                    case ReaderSettings.MeterModel.MPI_540:
+                    case ReaderSettings.MeterModel.MPI540:
                         sendStructureToMPI540();
                         break;
-                    case ReaderSettings.MeterModel.MPI_540_PV:
+                    case ReaderSettings.MeterModel.MPI502:
                         SendStructureToMPI540PV();
                         break;
                 }

@@ -27,7 +27,7 @@ namespace Foton3
 			readerSettings.SearchType = ReaderSettings.DetectionType.SearchByMeterModel;
 			readerSettings.SearchGroup = new List<ReaderSettings.MeterGroup>();
 			readerSettings.SearchGroup.Add(ReaderSettings.MeterGroup.BadaniInstalacji);
-			SenderForm senderForm = new SenderForm(Program.kryptonManager, Program.Lang.WczytajJezyk(), Program.protokol.GetklientStructure(ReaderSettings.MeterModel.MPI530), new SenderForm.getElementTestPointDelegat(Foton3.Program.protokol.GetAllTestPoinfOfObiect), readerSettings);
+			SenderForm senderForm = new SenderForm(Program.kryptonManager, Program.Lang.WczytajJezyk(), Program.protokol.GetklientStructure(ReaderSettings.MeterModel.MPI530), new SenderForm.getElementTestPointDelegat(Program.protokol.GetAllTestPoinfOfObiect), readerSettings);
 			senderForm.ShowDialog(this);
 			senderForm.Dispose();
 		}
@@ -136,13 +136,13 @@ namespace Foton3
 				case ReaderSettings.MeterModel.MPI530:
 				{
 					Reader5.SendStructure.Klient klientStructure2 = Program.protokol.GetklientStructure(ReaderSettings.MeterModel.MPI530);
-					classTreeMapPrinter.Print(this, klientStructure2, new classTreeMapPrinter.getElementTestPointDelegat(Foton3.Program.protokol.GetAllTestPoinfOfObiect), Program.Lang.WczytajJezyk(), Program.kryptonManager);
+					classTreeMapPrinter.Print(this, klientStructure2, new classTreeMapPrinter.getElementTestPointDelegat(Program.protokol.GetAllTestPoinfOfObiect), Program.Lang.WczytajJezyk(), Program.kryptonManager);
 					break;
 				}
 				case ReaderSettings.MeterModel.MPI540:
 				{
 					Reader5.SendStructure.Klient klientStructure = Program.protokol.GetklientStructure(ReaderSettings.MeterModel.MPI540);
-					classTreeMapPrinter.Print(this, klientStructure, new classTreeMapPrinter.getElementTestPointDelegat(Foton3.Program.protokol.GetAllTestPoinfOfObiect), Program.Lang.WczytajJezyk(), Program.kryptonManager);
+					classTreeMapPrinter.Print(this, klientStructure, new classTreeMapPrinter.getElementTestPointDelegat(Program.protokol.GetAllTestPoinfOfObiect), Program.Lang.WczytajJezyk(), Program.kryptonManager);
 					break;
 				}
 				}

@@ -80,7 +80,7 @@ namespace Foton3
       KontrolkiGlowne.definitinControl.frmAktyPrawnePreview.ShowAktyPrawnePreview(     this, 
         LegalActsControl.Enums.LegalActsButtonsVisibility.OnlySetting, 
         Program.bazaDanych.LegalActs, 
-        Program.interfaceLang.ReadString("frmAkryPrawnePreview", "headerTextInProgram", "headerTextInProgram"));
+        Program.interfaceLang.ReadString("frmAktyPrawnePreview", "headerTextInProgram", "headerTextInProgram"));
     }
 
     private void contextMenuAktyPrawne_Opening(object sender, System.ComponentModel.CancelEventArgs e)
@@ -164,7 +164,7 @@ namespace Foton3
         this,
         LegalActsControl.Enums.LegalActsButtonsVisibility.None, // te akty nie muszą byc dostepne bo tylko do podglądu w protokole
         Program.protokol.legalActs,
-        Program.interfaceLang.ReadString("frmAkryPrawnePreview", "headerTextInProtocol", "headerTextInProtocol"));
+        Program.interfaceLang.ReadString("frmAktyPrawnePreview", "headerTextInProtocol", "headerTextInProtocol"));
     }
 
     private void buttonStatystyki_Click(object sender, EventArgs e)
@@ -215,7 +215,7 @@ namespace Foton3
 
     private void buttonGaleria_Click(object sender, EventArgs e)
     {
-      KontrolkiGlowne.frmImageGallery.OpenGalleryForItem(this, -1);
+      KontrolkiGlowne.frmImageAndPDFGallery.OpenGalleryForItem(this, -1);
       this.Focus();
     }
 
@@ -313,7 +313,7 @@ namespace Foton3
       }
     }
 
-    public void ShowZakladkaEditProtocolTable(tabele.parentTableForm _formaZTabela)
+    public void ShowZakladkaEditProtocolTable(KontrolkiGlowne.badania.tabele.parentTableForm _formaZTabela)
     {
       formaZTabela = _formaZTabela;
 

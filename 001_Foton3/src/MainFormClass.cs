@@ -13,6 +13,7 @@ using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;
 
 using Foton3.DastawcyDanych.BazaDanych;
+using UniwersalData = Foton3.DastawcyDanych.BazaDanych.UniwersalData;
 
 namespace Foton3
 {

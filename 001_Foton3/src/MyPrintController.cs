@@ -62,14 +62,11 @@ public class MyPrintController : PrintController
 			XGraphics graphic = XGraphics.FromPdfPage(page);
 
 			graphic.SmoothingMode = XSmoothingMode.HighQuality;
-			graphic.Graphics.CompositingQuality = CompositingQuality.HighQuality;
-			graphic.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-			graphic.Graphics.SmoothingMode = SmoothingMode.HighQuality;
-			graphic.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
-			graphic.Graphics.Flush();
 
-			var xImage = XImage.FromGdiPlusImage(obrazek);
-			graphic.DrawImage(xImage, graphic.PageOrigin);
+			var png = new System.IO.MemoryStream();
+			obrazek.Save(png, ImageFormat.Png);
+			var xImage = XImage.FromStream(png);
+			graphic.DrawImage(xImage, 0, 0, page.Width, page.Height);
 			pdfDocument.AddPage(page);
 		}
 		catch (Exception ex)

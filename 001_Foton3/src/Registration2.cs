@@ -57,23 +57,23 @@ static class Registration2
         Dictionary<reg.reg.registrationKey, string> regData = reg.reg.getRegistrationData();
         string fullData = "";
         string data = "";
-        if (regData.TryGetValue(reg.reg.registrationKey.Name, out data))
+        if (regData.TryGetValue(reg.reg.registrationKey.companyName, out data))
         {
             fullData += data;
         }
-        if (regData.TryGetValue(reg.reg.registrationKey.Company, out data))
+        if (regData.TryGetValue(reg.reg.registrationKey.companyCity, out data))
         {
             fullData += "\n" + data;
         }
-        if (regData.TryGetValue(reg.reg.registrationKey.Addresses, out data))
+        if (regData.TryGetValue(reg.reg.registrationKey.comapnyAdres, out data))
         {
             fullData += "\n" + data;
         }
-        if (regData.TryGetValue(reg.reg.registrationKey.PostalCode, out data))
+        if (regData.TryGetValue(reg.reg.registrationKey.companyZipCode, out data))
         {
             fullData += " " + data;
         }
-        if (regData.TryGetValue(reg.reg.registrationKey.TelefonNumer, out data) && !string.IsNullOrEmpty(data))
+        if (regData.TryGetValue(reg.reg.registrationKey.comapnyTelephon, out data) && !string.IsNullOrEmpty(data))
         {
             // Windows versions before major 6 get a plain "tel.:" label instead of the phone
             // symbol.
@@ -86,16 +86,15 @@ static class Registration2
                 fullData += "\n☎" + data;
             }
         }
-        if (regData.TryGetValue(reg.reg.registrationKey.Email, out data) && !string.IsNullOrEmpty(data))
+        if (regData.TryGetValue(reg.reg.registrationKey.comapnyEmail, out data) && !string.IsNullOrEmpty(data))
         {
             fullData += "\ne-mail: " + data;
         }
-        if (regData.TryGetValue(reg.reg.registrationKey.WWW, out data))
+        if (regData.TryGetValue(reg.reg.registrationKey.companyWWW, out data))
         {
             fullData += string.IsNullOrEmpty(data) ? "" : ("\nwww: " + data);
         }
-        // NIP is appended only when its stored value equals "standard".
-        if (regData.TryGetValue(reg.reg.registrationKey.NIP, out data) && !string.IsNullOrEmpty(data) && data == "standard")
+        if (regData.TryGetValue(reg.reg.registrationKey.comapnyNIP, out data) && !string.IsNullOrEmpty(data))
         {
             fullData += "\nNIP: " + data;
         }

@@ -2,6 +2,7 @@ using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Navigator;
 
 using Foton3.DastawcyDanych.BazaDanych;
+using UniwersalData = Foton3.DastawcyDanych.BazaDanych.UniwersalData;
 using Foton3.DastawcyDanych.Protocol;
 
 using System;
@@ -584,8 +585,7 @@ namespace Foton3
 
             checkBoxUseUserPaletteStyle.Checked = Program.bazaDanych.userProgramSetting.GetValue(UniwersalData.userProgramSettingClass.settingElement.UseUserPrintStyle, false);
 
-            // This resets the interface tab flag, not _PrintStylePageModify.
-            _InterfacePageModify = false;
+            _PrintStylePageModify = false;
         }
 
         private void checkBoxUseUserPaletteStyle_CheckedChanged(object sender, EventArgs e)

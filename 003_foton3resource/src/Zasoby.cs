@@ -74,7 +74,7 @@ namespace foton3.resource
                 }
                 // When no legal text exists for lang, nothing is written. The caller gets the path
                 // of the copy in the Data folder next to the executable.
-                return System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Data\\" + lang + "\\AktyPrawne.rtf";
+                return System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\DATA\\" + lang + "\\AktyPrawne.rtf";
                 }
             catch (System.Exception)
             {

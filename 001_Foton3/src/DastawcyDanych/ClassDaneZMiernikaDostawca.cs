@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Linq;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace Foton3.DastawcyDanych
@@ -452,6 +453,8 @@ namespace Foton3.DastawcyDanych
 						if (int.TryParse(opisPomiaru.Substring(1, opisPomiaru.IndexOf(')')-1), out typTabeli)) {
 							currentTable=Protocol.Table.ProtocolTableBase.CreateProtocolTable((Protocol.TableAndElements)typTabeli, currentNewObictID);
 							currentTable.ReLoadRow();
+							// bez formatki opisy kolumn (przedrostek, zaokrąglenie) wczytywane są z protokołu
+							currentTable.columnOptions=Program.protokol.TableAndProtocolElements.LoadColumnsOptions(currentTable.TypProtokolu).ToDictionary(k => k.columnName);
 							powiazania=Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(currentTable.TypProtokolu.ToString(), e.miernik, "importFrom");
 							continue;						
 						}
@@ -550,6 +553,8 @@ namespace Foton3.DastawcyDanych
 							return;
 					}
 					Protocol.Table.ProtocolTableBase table2=Protocol.Table.ProtocolTableBase.CreateProtocolTable(tableTyp, currentObjectID);
+					// program nie ma tabeli pomiarów pętli zwarcia, więc dla tych funkcji nie powstaje tabela
+					if (table2==null) continue;
 					table2.ReLoadRow();
 					var powiazania2=Program.bazaDanych.powiazania.ReadSubSectionNameAndValue(table2.TypProtokolu.ToString(), meterName, "importFrom");
 

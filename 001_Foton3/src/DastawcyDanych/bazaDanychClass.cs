@@ -424,7 +424,7 @@ namespace Foton3.DastawcyDanych
         /// becomes the column's name and data property, and its headerText comes from section
         /// opisTabeli.
         /// </summary>
-        public void WczytajKolumny(object kolumnCollection, string nazwaTabeli,string opisTabeli, double zoom)
+        public void WczytajKolumny(object kolumnCollection, string nazwaTabeli,string opisTabeli, double zoom = 1.0)
 		{
 			if (kolumnCollection is DataGridViewColumnCollection)
 				((DataGridViewColumnCollection)kolumnCollection).Clear();

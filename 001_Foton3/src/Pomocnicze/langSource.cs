@@ -77,7 +77,7 @@ namespace Foton3.Pomocnicze
             {
                 case typJezyka.Interfejs:
                 case typJezyka.Flag:
-                    return Program.katalogEXE + "Data\\";
+                    return Program.katalogEXE + "DATA\\";
 
             }
             return null;

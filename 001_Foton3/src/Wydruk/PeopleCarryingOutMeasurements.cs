@@ -31,7 +31,7 @@ namespace Foton3.Wydruk
         public static void PrintPage(out bool end)
         {
             end = true;
-            if (PrintInstruction.parametry.informacjeDodatkowe.instalatorzy)
+            if (((Foton3ParametryDrukuClass)PrintInstruction.parametry).informacjeDodatkowe.instalatorzy)
             {
                 List<DataGridViewColumn> kolumny = new List<DataGridViewColumn>();
                 Program.bazaDanych.WczytajKolumny(kolumny, "OSOBY_Protocol", "controlDefinicje");

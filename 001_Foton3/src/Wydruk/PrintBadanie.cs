@@ -4,6 +4,7 @@ using Foton3.KontrolkiGlowne;
 using Foton3.Wydruk.WzorceTabel;
 using BraroRa.Wydruki;
 using static BraroRa.Wydruki.PrintInstruction;
+using OdczytZapisUstawienPodstawowych = Foton3.KontrolkiGlowne.OdczytZapisUstawienPodstawowych;
 
 namespace Foton3.Wydruk
 {
@@ -16,7 +17,7 @@ namespace Foton3.Wydruk
         #region Właściwości
         Foton3.DastawcyDanych.Protocol.TableAndElements _typ;
         public Foton3.DastawcyDanych.Protocol.TableAndElements Typ => _typ;
-        int TREk_1_ID;
+        long TREk_1_ID;
         private string normName = "";
         private string normTyp = "";
         private string normSubTyp = "";
@@ -34,7 +35,7 @@ namespace Foton3.Wydruk
 
         Foton3.Wydruk.WzorceTabel.WzorTabelBase WzorTabeli;
 
-        public PrintBadanie(int idPomieszczenia, Foton3.DastawcyDanych.Protocol.TableAndElements typ)
+        public PrintBadanie(long idPomieszczenia, Foton3.DastawcyDanych.Protocol.TableAndElements typ)
         {
             TREk_1_ID = idPomieszczenia;
             _typ = typ;
@@ -84,18 +85,18 @@ namespace Foton3.Wydruk
             {
                 MakeAllNeedInfo();
                 PrintTextParameter parametr = new PrintTextParameter();
-                parametr.font = PrintInstruction.parametry.style.Header1.font;
-                parametr.format.Alignment = PrintInstruction.parametry.style.Header1.wyrownanie;
+                parametr.font = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.font;
+                parametr.format.Alignment = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.wyrownanie;
                 parametr.format.LineAlignment = StringAlignment.Center;
-                parametr.color = PrintInstruction.parametry.style.Header1.fontColor;
+                parametr.color = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.fontColor;
                 parametr.width_pix = obszarZadruku.Width / 2;
                 parametr.text = Program.protokol.TableAndProtocolElements.TableAndObjectElements_Title(_typ);
                 // The title and norm name share one row at half width each; the height comes from
                 // the title text alone.
                 float lPoleSize = PrintInstruction.TextSize(parametr.text, parametr.font, new SizeF(obszarZadruku.Width / 2, obszarZadruku.Height), new StringFormat()).Height;
-                float y = PrintInstruction.PrintText(obszarZadruku.X, PrintInstruction.CursorY, parametr, PrintInstruction.BorderTyp.Normal, PrintInstruction.parametry.style.Header1.backgroundColor, lPoleSize, 0, false);
+                float y = PrintInstruction.PrintText(obszarZadruku.X, PrintInstruction.CursorY, parametr, PrintInstruction.BorderTyp.Normal, ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor, lPoleSize, 0, false);
                 parametr.text = normName;
-                PrintInstruction.CursorY = PrintInstruction.PrintText(obszarZadruku.X + parametr.width_pix, PrintInstruction.CursorY, parametr, PrintInstruction.BorderTyp.Normal, PrintInstruction.parametry.style.Header1.backgroundColor, lPoleSize, 0, false);
+                PrintInstruction.CursorY = PrintInstruction.PrintText(obszarZadruku.X + parametr.width_pix, PrintInstruction.CursorY, parametr, PrintInstruction.BorderTyp.Normal, ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor, lPoleSize, 0, false);
                 // The row ends below the lower of the two cells, since the norm name may wrap to
                 // more lines than the title.
                 if (y > PrintInstruction.CursorY)
@@ -107,9 +108,9 @@ namespace Foton3.Wydruk
                 parametr.format.LineAlignment = StringAlignment.Center;
                 parametr.color = Color.Black;
                 parametr.text = normTyp;
-                PrintInstruction.CursorY = PrintInstruction.PrintText(obszarZadruku.X, PrintInstruction.CursorY, parametr, PrintInstruction.BorderTyp.Normal, PrintInstruction.parametry.style.Header1.backgroundColor);
+                PrintInstruction.CursorY = PrintInstruction.PrintText(obszarZadruku.X, PrintInstruction.CursorY, parametr, PrintInstruction.BorderTyp.Normal, ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor);
                 parametr.text = normSubTyp;
-                PrintInstruction.CursorY = PrintInstruction.PrintText(obszarZadruku.X, PrintInstruction.CursorY, parametr, PrintInstruction.BorderTyp.Normal, PrintInstruction.parametry.style.Header1.backgroundColor);
+                PrintInstruction.CursorY = PrintInstruction.PrintText(obszarZadruku.X, PrintInstruction.CursorY, parametr, PrintInstruction.BorderTyp.Normal, ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor);
 
                 if (enableMod)
                 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using Foton3.DastawcyDanych.Protocol;
-using Foton3.DastawcyDanych.Protocol.ProtocolZasoby;
+using static Foton3.DastawcyDanych.Protocol.ProtocolZasoby;
 using BraroRa.Wydruki;
 
 namespace Foton3.Wydruk
@@ -60,16 +60,16 @@ namespace Foton3.Wydruk
                 // Load attachment
                 if (idElement == -1)
                 {
-                    if ((PrintInstruction.parametry.zalacznikiGlobalneDoDruku & Foton3ParametryDrukuClass.ZalacznikiGlobalneDoDruku.Prawo) > 0)
+                    if ((((Foton3ParametryDrukuClass)PrintInstruction.parametry).zalacznikiGlobalneDoDruku & Foton3ParametryDrukuClass.enumTypZalacznikowGlobalnych.globalneZalaczniki) > 0)
                         zalaczniki = Program.protokol.Zasoby.GetZalacznikiForObiekt(idElement, false);
-                    if ((PrintInstruction.parametry.zalacznikiGlobalneDoDruku & Foton3ParametryDrukuClass.ZalacznikiGlobalneDoDruku.Swiadectwa) > 0)
+                    if ((((Foton3ParametryDrukuClass)PrintInstruction.parametry).zalacznikiGlobalneDoDruku & Foton3ParametryDrukuClass.enumTypZalacznikowGlobalnych.swiadectwoWzorcowania) > 0)
                         LoadSwiadectwaWzorcowania();
-                    if ((PrintInstruction.parametry.zalacznikiGlobalneDoDruku & Foton3ParametryDrukuClass.ZalacznikiGlobalneDoDruku.Uprawnienia) > 0)
+                    if ((((Foton3ParametryDrukuClass)PrintInstruction.parametry).zalacznikiGlobalneDoDruku & Foton3ParametryDrukuClass.enumTypZalacznikowGlobalnych.uprawnieniaPomiarowca) > 0)
                         LoadUprawnieniaPomiarowe();
                 }
                 else
                 {
-                    if (PrintInstruction.parametry.protokoly.printZalacznikiZZasobow)
+                    if (((Foton3ParametryDrukuClass)PrintInstruction.parametry).protokoly.printZalacznikiZZasobow)
                         zalaczniki = Program.protokol.Zasoby.GetZalacznikiForObiekt(idElement, false);
                     else
                     {
@@ -344,16 +344,16 @@ namespace Foton3.Wydruk
         {
             PrintInstruction.PrintTextParameter p = new PrintInstruction.PrintTextParameter();
             p.text = PrintInstruction.printLang.ReadString("Print", "zalacznikiOgolne", "zalacznikiOgolne");
-            p.font = PrintInstruction.parametry.style.Header1.font;
-            p.color = PrintInstruction.parametry.style.Header1.fontColor;
+            p.font = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.font;
+            p.color = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.fontColor;
             var stredjt = new StringFormat();
-            stredjt.Alignment = PrintInstruction.parametry.style.Header1.wyrownanie;
+            stredjt.Alignment = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.wyrownanie;
             stredjt.LineAlignment = StringAlignment.Near;
 
             p.format = stredjt;
             p.width_pix = PrintInstruction.obszarZadruku.Width;
 
-            PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, p, PrintInstruction.BorderTyp.Normal, PrintInstruction.parametry.style.Header1.backgroundColor);
+            PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, p, PrintInstruction.BorderTyp.Normal, ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor);
             PrintInstruction.CursorY += 10;
             end = PrintPage(-1);
         }

@@ -22,6 +22,7 @@ namespace Foton3.Wydruk
         static Font czcionkaBig = new Font("Arial", 12);
         static Color HeaderTextColor = Color.Black;
         static int etap = 0;
+        static Foton3ParametryDrukuClass parametry => (Foton3ParametryDrukuClass)PrintInstruction.parametry;
 
         /// <summary>
         /// Clears the stage and the carried-over inspector table so the next print starts from the

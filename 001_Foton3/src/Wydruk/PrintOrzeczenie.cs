@@ -451,7 +451,7 @@ namespace Foton3.Wydruk
 			// each call continues from the first character not yet printed.
 			if (rtf == null)
 			{
-				rtfFilrPath = Program.protokol.Zasoby.AktyPrawneExtract();
+				rtfFilrPath = Program.protokol.Zasoby.AktyPrawneExtract(null);
 				rtf = new RichTextImager();
 				lastChar = 0;
 				rtf.LoadFile(rtfFilrPath);

@@ -35,6 +35,7 @@ namespace Foton3.Wydruk
         static Font czcionkaSmall = new Font("Arial", 8);
         static Font czcionkaMidle = new Font("Arial", 10);
         static Font czcionkaBig = new Font("Arial", 12);
+        static Foton3ParametryDrukuClass parametry => (Foton3ParametryDrukuClass)PrintInstruction.parametry;
 
         public PrintPomieszczenie(Pomieszczenie pomieszczenie)
         {
@@ -204,7 +205,7 @@ namespace Foton3.Wydruk
         /// </summary>
         private void CheckPrintedPlaceSheet()
         {
-            if (PrintInstruction.parametry.pageDivider > 0)
+            if (parametry.pageDivider > 0)
             {
                 if (PrintInstruction.obszarZadruku.Bottom - CursorY > _requiredHeight)
                 {

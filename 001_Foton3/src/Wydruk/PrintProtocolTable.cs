@@ -35,7 +35,7 @@ namespace Foton3.Wydruk
         {
             // When pageDivider is above 1, a page with less than _requiredHeight left is skipped
             // so nothing starts in a sliver at the bottom.
-            if (PrintInstruction.parametry.pageDivider > 1) //print complex = print only complex 
+            if (((Foton3ParametryDrukuClass)PrintInstruction.parametry).pageDivider > 1) //print complex = print only complex 
             {
                 if (BraroRa.Wydruki.PrintInstruction.obszarZadruku.Bottom - PrintInstruction.CursorY < _requiredHeight)
                 {
@@ -51,12 +51,12 @@ namespace Foton3.Wydruk
                     PrintInstruction.CursorY += 10;
 
                 PrintInstruction.PrintTextParameter tekst = new PrintInstruction.PrintTextParameter();
-                tekst.font = PrintInstruction.parametry.style.Header1.font;
-                tekst.format.Alignment = PrintInstruction.parametry.style.Header1.wyrownanie;
+                tekst.font = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.font;
+                tekst.format.Alignment = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.wyrownanie;
                 tekst.format.LineAlignment = StringAlignment.Center;
-                tekst.color = PrintInstruction.parametry.style.Header1.fontColor;
+                tekst.color = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.fontColor;
                 tekst.text = Program.interfaceLang.ReadString("Print", "testValueTable", "testValueTable");
-                PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, tekst, PrintInstruction.BorderTyp.Normal, PrintInstruction.parametry.style.Header1.backgroundColor);
+                PrintInstruction.CursorY = PrintInstruction.PrintText(PrintInstruction.obszarZadruku.X, PrintInstruction.CursorY, tekst, PrintInstruction.BorderTyp.Normal, ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor);
                 firstHeaderPrinted = true;
                 PrintInstruction.CursorY += 10;
 
@@ -69,9 +69,9 @@ namespace Foton3.Wydruk
                 // Reset makes the first room index 0.
                 pomieszczenieIndex++;
 
-                if (pomieszczenieIndex < PrintInstruction.parametry.protokoly.Count)
+                if (pomieszczenieIndex < ((Foton3ParametryDrukuClass)PrintInstruction.parametry).protokoly.Count)
                 {
-                    pomieszczenie = new PrintPomieszczenie(PrintInstruction.parametry.protokoly.GetPomieszczenie(pomieszczenieIndex));
+                    pomieszczenie = new PrintPomieszczenie(((Foton3ParametryDrukuClass)PrintInstruction.parametry).protokoly.GetPomieszczenie(pomieszczenieIndex));
                     pomieszczenie.PrintHeader();
                 }
                 else
@@ -92,7 +92,7 @@ namespace Foton3.Wydruk
                 pomieszczenie = null;
 
                 // Ends when the finished room was the last one.
-                end = ((pomieszczenieIndex + 1) >= PrintInstruction.parametry.protokoly.Count);
+                end = ((pomieszczenieIndex + 1) >= ((Foton3ParametryDrukuClass)PrintInstruction.parametry).protokoly.Count);
                 PrintInstruction.CursorY += 10;
                 // Marks the section heading as printed once at least one room has finished.
                 firstHeaderPrinted = true;
@@ -105,7 +105,7 @@ namespace Foton3.Wydruk
                 return;
             }
 
-            if (PrintInstruction.parametry.pageDivider > 1) //print complex = print only complex            
+            if (((Foton3ParametryDrukuClass)PrintInstruction.parametry).pageDivider > 1) //print complex = print only complex            
                 end = CheckPrintedPlaceSheet();
 
         }

@@ -50,7 +50,7 @@ namespace Foton3.Wydruk
                     node = _node;
             }
 
-            public bool FindAndSetPageNumber(Foton3ParametryDrukuClass.staleElementy _identifer, int _page, int _TREk_1_ID = -1)
+            public bool FindAndSetPageNumber(Foton3ParametryDrukuClass.staleElementy _identifer, int _page, long _TREk_1_ID = -1)
             {
                 if (identifer == _identifer)
                 {

@@ -309,7 +309,7 @@ namespace Foton3.Wydruk
                 BraroRa.Wydruki.PrintInstruction.CursorY,
                 txtPar,
                 BraroRa.Wydruki.PrintInstruction.BorderTyp.Normal,
-                BraroRa.Wydruki.PrintInstruction.parametry.style.Header1.backgroundColor
+                ((BraroRa.Wydruki.Foton3ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.Header1.backgroundColor
                 , 0, 0, false);
 
             // With offsetX at 0 the row splits into four equal quarters. A width of 800 gives 200

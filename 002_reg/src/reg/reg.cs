@@ -67,7 +67,7 @@ namespace reg
                 settings = settings ?? new CefSettings();
                 // The scale factor is the window DPI over 96, written with an invariant culture,
                 // so 144 DPI gives "1.5" and never "1,5".
-                var scaleFactor = (dummy.DeviceDpi / 96.0).ToString(CultureInfo.InvariantCulture);
+                var scaleFactor = (dummy.CreateGraphics().DpiX / 96.0).ToString(CultureInfo.InvariantCulture);
                 settings.CefCommandLineArgs.Add("force-device-scale-factor", scaleFactor);
                 settings.CefCommandLineArgs.Add("disable-gpu-compositing");
 

@@ -13,13 +13,6 @@ namespace BraroRa.Wydruki
         public TableStylSetting TabelaPomiarowa;
 
         /// <summary>
-        /// Definicja nagłówków wstawek nagłówka stałego.
-        /// </summary>
-        public Styl Header1;
-
-        public Styl RegularText;
-
-        /// <summary>
         /// The base constructor stores the mode in _blackEndWhiteMode, which InicjujStyle then
         /// reads.
         /// </summary>

@@ -20,7 +20,7 @@ namespace BraroRa.Wydruki
     Lang lang;
     KryptonManager kryptonManager;
     BraroRaPrintDocument document;
-    private bool lastGenerateIsOK = false;
+    private PrintEventArgs lastGenerateArgs;
     public bool askAsPrinterBodelBeforPrint = true;
     private string _defaultPDFLocalisation = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
@@ -138,9 +138,9 @@ namespace BraroRa.Wydruki
       kryptonRibbon.Enabled = true;
       printPreviewControl1.Enabled = true;
       this.Cursor = Cursors.Default;
-      // buttonPDF_Click reads this flag after an export to decide whether to close the form with
-      // Yes.
-      lastGenerateIsOK = e.Cancel;
+      // buttonPDF_Click reads these arguments after an export to decide whether to close the form
+      // with Yes: the PDF controller sets Cancel in them only after this event.
+      lastGenerateArgs = e;
     }
 
     
@@ -161,10 +161,10 @@ namespace BraroRa.Wydruki
       {
         // These static fields are filled before any page is drawn, so the licensee details or the
         // DEMO markers end up in the printout.
-        PrintInstruction.userName = Registration2.getData(reg.reg.registrationKey.UserName);
-        PrintInstruction.adress = Registration2.getData(reg.reg.registrationKey.Address);
-        PrintInstruction.email = Registration2.getData(reg.reg.registrationKey.Email);
-        PrintInstruction.phoneNumbe = Registration2.getData(reg.reg.registrationKey.PhoneNumber);
+        PrintInstruction.userName = Registration2.getData(reg.reg.registrationKey.companyName);
+        PrintInstruction.adress = Registration2.getData(reg.reg.registrationKey.comapnyAdres);
+        PrintInstruction.email = Registration2.getData(reg.reg.registrationKey.comapnyEmail);
+        PrintInstruction.phoneNumbe = Registration2.getData(reg.reg.registrationKey.comapnyTelephon);
       }
       else
       {
@@ -316,6 +316,8 @@ namespace BraroRa.Wydruki
           printPreviewControl1.Document.PrinterSettings.FromPage = printPreviewControl1.StartPage + 1;
           printPreviewControl1.Document.PrinterSettings.ToPage = printPreviewControl1.StartPage + 1;
         }
+        // Mono's preview control leaves its own controller on the document, so the printer one is set here.
+        printPreviewControl1.Document.PrintController = new StandardPrintController();
         printPreviewControl1.Document.Print();
         DialogResult = DialogResult.OK;
       }
@@ -411,8 +413,9 @@ namespace BraroRa.Wydruki
       
       document.Print();
       _defaultPDFLocalisation = (document.PrintController as MyPrintController).defaultPath;
+      document.PrintController = controller;
       this.groupExportToPDF.Visible = false;
-      if (lastGenerateIsOK)
+      if (!lastGenerateArgs.Cancel)
       {
         DialogResult = DialogResult.Yes;
       }

@@ -283,11 +283,11 @@ namespace BraroRa.Wydruki
             }
         }
         #region LineMethod
-        internal static void PrintLineH(float x, float y, float height, BorderTyp typ)
+        internal static void PrintLineH(float x, float y, float height, BorderTyp typ = BorderTyp.Normal)
         {
             PrintLine(new RectangleF(x, y, 0, height), typ, Color.Black);
         }
-        internal static void PrintLineW(float x, float y, float width, BorderTyp typ)
+        internal static void PrintLineW(float x, float y, float width, BorderTyp typ = BorderTyp.Normal)
         {
 
             PrintLine(new RectangleF(x, y, width, 0), typ, Color.Black);
@@ -445,7 +445,7 @@ namespace BraroRa.Wydruki
 
             return startY + boxHeight;
         }
-        internal static float PrintText(float startX, float startY, PrintTextParameter parametry, BorderTyp border, Color backgroundColor, float minimumHeight, float customPadding, bool useHtml = false)
+        internal static float PrintText(float startX, float startY, PrintTextParameter parametry, BorderTyp border, Color backgroundColor, float minimumHeight = 0, float customPadding = 0, bool useHtml = false)
         {
             List<PrintTextParameter> list = new List<PrintTextParameter>();
             list.Add(parametry);
@@ -462,7 +462,7 @@ namespace BraroRa.Wydruki
         /// Measures the height PrintText would give a single item: the text height plus padding on
         /// both sides, raised to minimumHeight. Nothing is drawn.
         /// </summary>
-        internal static float PrintTextHeight(float startx, PrintTextParameter parametry, BorderTyp border, float minimumHeight, float customPadding)
+        internal static float PrintTextHeight(float startx, PrintTextParameter parametry, BorderTyp border = BorderTyp.Empty, float minimumHeight = 0, float customPadding = 0)
         {
             float padding = customPadding;
             if (border == BorderTyp.Telbetor3D)
@@ -488,7 +488,7 @@ namespace BraroRa.Wydruki
 
             return textHeight;
         }
-        internal static float PrintText(float startX, float startY, PrintTextParameter parametry, BorderTyp border, float minimumHeight, float customPadding)
+        internal static float PrintText(float startX, float startY, PrintTextParameter parametry, BorderTyp border, float minimumHeight = 0, float customPadding = 0)
         {
             List<PrintTextParameter> list = new List<PrintTextParameter>();
             list.Add(parametry);
@@ -519,7 +519,7 @@ namespace BraroRa.Wydruki
         }
 
 
-        internal static float PrintLabelAndText(float startX, float startY, PrintTextParameter label, PrintTextParameter text, float maxWidth, BorderTyp border, float minimumHeight, bool centerText = false)
+        internal static float PrintLabelAndText(float startX, float startY, PrintTextParameter label, PrintTextParameter text, float maxWidth, BorderTyp border, float minimumHeight = 0, bool centerText = false)
         {
             SizeF labelSize = TextSize(label.text, label.font, new SizeF(label.width_pix, 0), label.format);
             SizeF textSize = TextSize(text.text, text.font, new SizeF(maxWidth - labelSize.Width, 0), text.format);
@@ -568,7 +568,7 @@ namespace BraroRa.Wydruki
             return textSize.Height + labelSize.Height;
         }
 
-        internal static float PrintLabel(float startX, float startY, PrintTextParameter label, BorderTyp border, float minimumHeight)
+        internal static float PrintLabel(float startX, float startY, PrintTextParameter label, BorderTyp border, float minimumHeight = 0)
         {
             return PrintLabel(startX, startY, label, border, minimumHeight, Color.White);
         }
@@ -760,7 +760,7 @@ namespace BraroRa.Wydruki
         /// element either sits at the right edge or follows the first one after
         /// secendElementOffset.
         /// </summary>
-        internal static float PrintCheckBox(float startX, float startY, PrintTextParameter text, bool BoxChecked, float maxWidth, BorderTyp border, float minimumHeight, bool firstBox, bool secendElementToRight, float secendElementOffset, bool useHtmlrenderer = false)
+        internal static float PrintCheckBox(float startX, float startY, PrintTextParameter text, bool BoxChecked, float maxWidth, BorderTyp border, float minimumHeight = 0, bool firstBox = true, bool secendElementToRight = false, float secendElementOffset = 0, bool useHtmlrenderer = false)
         {
             SizeF TextBoxSize = TextSize(trueChar, text.font, new SizeF(0, 0), text.format);
             SizeF textSize = TextSize(text.text, text.font, new SizeF(maxWidth - TextBoxSize.Width, 0), text.format);

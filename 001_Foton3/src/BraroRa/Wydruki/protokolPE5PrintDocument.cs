@@ -1,6 +1,7 @@
 namespace BraroRa.Wydruki
 {
     using Foton3.Wydruk;
+    using WzorceTabel = Foton3.Wydruk.WzorceTabel;
     using System;
 using System.Drawing;
     using System.Drawing.Printing;

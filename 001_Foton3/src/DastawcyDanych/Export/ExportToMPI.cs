@@ -1,4 +1,4 @@
-using Foton3.DastawcyDanych.Protocol.classProtokol;
+using static Foton3.DastawcyDanych.Protocol.classProtokol;
 using Reader5.SendStructure;
 using System;
 using System.Collections.Generic;
@@ -186,7 +186,7 @@ namespace Foton3.DastawcyDanych.Export
                 command.CommandText = "INSERT OR REPLACE INTO `Tree` ( idParentNode , typeNode , shortName, name , dateTime ) Values ( @idParentNode , @typeNode , @shortName, @name  , @dateTime )";
                 command.Parameters.Add("@idParentNode", DbType.Int64).Value = parentId;
                 command.Parameters.Add("@typeNode", DbType.Int32).Value = typeNode;
-                command.Parameters.Add("@shortName", DbType.String).Value = "";
+                command.Parameters.Add("@shortName", DbType.String).Value = shortName;
                 command.Parameters.Add("@name", DbType.String).Value = name;
                 command.Parameters.Add("@dateTime", DbType.DateTime).Value = DateTime.Now;
                 command.ExecuteNonQuery();

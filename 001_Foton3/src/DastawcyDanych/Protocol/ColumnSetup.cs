@@ -104,7 +104,7 @@ namespace Foton3.DastawcyDanych.Protocol
                 {
                     string res = unit.ToString();
 
-                    if (prefix != EnumPrefix.None)
+                    if (prefix != EnumPrefix.NaN)
                         res = prefix.ToString() + res;
 
                     return res;

@@ -133,7 +133,7 @@ namespace Foton3.DastawcyDanych.Protocol
       {
         if (item == TableAndElements.DEFINITION) continue;
         if (item == TableAndElements.MainInfo) continue;
-        if (item == TableAndElements.NaN) continue;
+        if (item == TableAndElements.NoTableTyp || item == TableAndElements.AreaSumUp) continue;
         tmp.Add(item);
       }
       return tmp.ToArray();
@@ -291,7 +291,7 @@ namespace Foton3.DastawcyDanych.Protocol
     {
       var configKey = "TableAndElements." + Enum.GetName(typeof(TableAndElements), element) + ".Description";
       // Descriptions come from the short-string settings, not from ustawienia as titles do.
-      string tytul = owner.SettingShortStringGet(configKey); //ustawienia na formatce konfiguracji tabeli
+      string tytul = owner.SettingShortStringGet(configKey, null); //ustawienia na formatce konfiguracji tabeli
       if (string.IsNullOrEmpty(tytul))
       {
         tytul = Program.bazaDanych.userProgramSetting.GetValue(configKey, null); //ustawienia programu użytkownika w CFG
@@ -1805,7 +1805,7 @@ namespace Foton3.DastawcyDanych.Protocol
           query.Append(" WHERE `").Append(specyficzneKolumny.ColumnNameTABk_1_ID).Append("` IN (").Append(segmenty[i].idMoveRowList).Append(")");
           // Within the block, only data rows change their number. Title rows in the block keep
           // theirs.
-          query.Append(" AND `").Append(specyficzneKolumny.ColumnNameRowTyp).Append("`=").Append(ProtocolTableBase.ToInt(ProtocolTableBase.rowType.DataRow));
+          query.Append(" AND `").Append(specyficzneKolumny.ColumnNameRowTyp).Append("`=").Append((long)ProtocolTableBase.rowType.DataRow);
           command.CommandText = query.ToString();
           if (!owner.ExecuteNonQuery(command))
           {
@@ -1874,7 +1874,7 @@ namespace Foton3.DastawcyDanych.Protocol
 
     public string LoadData(TableAndElements typ, long TREk_1_ID, string name)
     {
-      return owner.SettingShortStringGet("TableAndElements." + typ.ToString() + "." + TREk_1_ID.ToString() + "." + name);
+      return owner.SettingShortStringGet("TableAndElements." + typ.ToString() + "." + TREk_1_ID.ToString() + "." + name, null);
     }
     #endregion
 

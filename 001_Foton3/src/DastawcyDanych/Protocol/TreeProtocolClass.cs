@@ -7,6 +7,7 @@ namespace Foton3.DastawcyDanych.Protocol
     /// </summary>
     public enum TreeElements
     {
+        ROOT,
         HOME,
         Obiect
     }
@@ -76,6 +77,7 @@ namespace Foton3.DastawcyDanych.Protocol
         TableF09c = 51,
         TableF09d = 48,
         TableF09e = 49,
+        AreaSumUp = 52,
     }
 
     public enum PerformedDatabaseOperation

@@ -1,6 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 using Reader5;
-using Reader5.ReaderSettings;
+using static Reader5.ReaderSettings;
 using Reader5.SendStructure;
 using System;
 using System.Collections.Generic;
@@ -1422,7 +1422,7 @@ namespace Foton3.DastawcyDanych.Protocol
             // poziom obsługiwany przez miernik wynosi 3, większy nie jest obsługiwany
             List<StructureElement> listElementów = new List<StructureElement>();
 
-            if (parent?.Level > 3 && meterModel == MeterModel.MM20)
+            if (parent?.Level > 3 && meterModel == MeterModel.MPI530)
             {
                 if (shoComunicat)
                 {
@@ -1431,7 +1431,7 @@ namespace Foton3.DastawcyDanych.Protocol
                 }
                 return listElementów;
             }
-            if (parent?.Level > 3 && meterModel == MeterModel.MM85)
+            if (parent?.Level > 3 && meterModel == MeterModel.MPI540)
             {
                 if (shoComunicat540)
                 {
@@ -1440,7 +1440,7 @@ namespace Foton3.DastawcyDanych.Protocol
                 }
                 return listElementów;
             }
-            if (parent?.Level > 3 && meterModel == MeterModel.MM99PV)
+            if (parent?.Level > 3 && meterModel == MeterModel.MPI502)
             {
                 if (shoComunicat540PV)
                 {

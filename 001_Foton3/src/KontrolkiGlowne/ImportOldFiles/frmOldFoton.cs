@@ -248,7 +248,7 @@ namespace Foton3.KontrolkiGlowne.ImportOldFiles
         {
             try
             {
-                string bk = Program.adminProgramSetting.DataLocation.Replace("Foton3", "Foton2") + "uniwersalData.db5";
+                string bk = filePath + "uniwersalData.db5";
                 tmpFile = Path.GetTempFileName();
                 File.Copy(bk, tmpFile, true);
                 // If decryption fails nothing is counted as selected, and the temporary copy is
@@ -350,19 +350,18 @@ namespace Foton3.KontrolkiGlowne.ImportOldFiles
                         rPomiarowiec["OSO_Adres"].ToString(), rPomiarowiec["OSO_Stanowisko"].ToString(),
                         null, null);
                 }
-
+                completedImportCounter++;
             }
             catch (Exception ex)
             {
                 Logger.WriteError("Coś nie tak z Importem Pomiarowców\n" + ex.Message + "\nSource:\n" + ex.Source, true);
             }
-            completedImportCounter++;
         }
 
         public void ImportujDaneOKlientach()
         {
             tablesToImportCounter++;
-            string bk = Program.adminProgramSetting.DataLocation.Replace("Foton3", "Foton2") + "uniwersalData.db5";
+            string bk = filePath + "uniwersalData.db5";
             // Makes its own decrypted copy and replaces tmpFile and importData, so the copy and
             // connection set up in ImportFromUniwersalDB are no longer referenced by these fields.
             tmpFile = Path.GetTempFileName();
@@ -444,7 +443,7 @@ namespace Foton3.KontrolkiGlowne.ImportOldFiles
         private void ImportHarmonogram()
         {
             tablesToImportCounter++;
-            string bk = Program.adminProgramSetting.DataLocation.Replace("Foton3", "Foton2") + "Harmonogram.db5";
+            string bk = filePath + "Harmonogram.db5";
             try
             {
 
@@ -504,7 +503,7 @@ namespace Foton3.KontrolkiGlowne.ImportOldFiles
         {
             tablesToImportCounter++;
             // The file is read from the PL subfolder of the old data folder.
-            string bk = Program.adminProgramSetting.DataLocation.Replace("Foton3", "Foton2") + "PL\\point.db5";
+            string bk = filePath + "PL\\point.db5";
             try
             {
                 tmpFile = Path.GetTempFileName();

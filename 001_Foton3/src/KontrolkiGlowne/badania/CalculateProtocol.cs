@@ -106,7 +106,7 @@ namespace Foton3.KontrolkiGlowne.badania
             return stb.ToString();
         }
 
-        public CalculateProtocol(long TREk_1_ID, TableAndElements type, string normSettings, string manualSettings)
+        public CalculateProtocol(long TREk_1_ID, TableAndElements type, string normSettings, string manualSettings = "")
         {
             this.m_type = type;
             this.m_normSetings = normSettings;
@@ -371,6 +371,14 @@ namespace Foton3.KontrolkiGlowne.badania
             {
                 return 0;
             }
+        }
+
+        /// <summary>
+        /// Value of a manual tag (ManualTags), "" when not set.
+        /// </summary>
+        public string getSettingValue(string key)
+        {
+            return getSettingValue(key, "", SettingsSource.Manual);
         }
 
         public string getSettingValue(string key, string defaultValue, SettingsSource source)

@@ -1,5 +1,5 @@
 using ComponentFactory.Krypton.Toolkit;
-
+using ComponentFactory.Krypton.Ribbon;
 using Foton3.DastawcyDanych.Protocol;
 using foton3.resource;
 using Foton3.KontrolkiGlowne.kontrolki;
@@ -477,8 +477,8 @@ namespace Foton3.KontrolkiGlowne.badania
             {
                 // These element types are not table forms and never open here.
                 case TableAndElements.MainInfo:
-                case TableAndElements.Terminy:
-                case TableAndElements.CurrentProtocol:
+                case TableAndElements.NoTableTyp:
+                case TableAndElements.DEFINITION:
                     suspend = false;
                     return false;
             }
@@ -502,8 +502,8 @@ namespace Foton3.KontrolkiGlowne.badania
             switch (typ)
             {
                 case TableAndElements.MainInfo:
-                case TableAndElements.Terminy:
-                case TableAndElements.CurrentProtocol:
+                case TableAndElements.NoTableTyp:
+                case TableAndElements.DEFINITION:
                     suspend = false;
                     return false;
             }
@@ -521,8 +521,8 @@ namespace Foton3.KontrolkiGlowne.badania
             switch (typZalacznika)
             {
                 case TableAndElements.MainInfo:
-                case TableAndElements.Terminy:
-                case TableAndElements.CurrentProtocol:
+                case TableAndElements.NoTableTyp:
+                case TableAndElements.DEFINITION:
                     return null;
             }
             if (Array.IndexOf(ProtocolClassTableAndElements.GetOnlyTable(), badaniaAll.listaBadan[index].Typ) > -1)
@@ -535,8 +535,8 @@ namespace Foton3.KontrolkiGlowne.badania
             switch (tablename)
             {
                 case TableAndElements.MainInfo:
-                case TableAndElements.Terminy:
-                case TableAndElements.CurrentProtocol:
+                case TableAndElements.NoTableTyp:
+                case TableAndElements.DEFINITION:
                     break;
                 default:
                     if (Array.IndexOf(ProtocolClassTableAndElements.GetOnlyTable(), tablename) > -1)

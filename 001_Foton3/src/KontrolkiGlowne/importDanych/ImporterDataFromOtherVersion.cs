@@ -229,7 +229,7 @@ namespace Foton3.KontrolkiGlowne.importDanych
 				string wyposazenie = row[4].ToString();
 				byte[] liczbaSeryjna = null;
 
-				ImportDataFromFoton2.protocolFromFoton3.mainInformationData.MiernikiAdd(nazwa, producent, wyposazenie, liczbaSeryjna, null, out _);
+				ImportDataFromFoton2.protocolFromFoton3.mainInformationData.MiernikiAdd(producent, nazwa, wyposazenie, liczbaSeryjna, null, out _);
 			}
 		}
 
@@ -356,6 +356,13 @@ namespace Foton3.KontrolkiGlowne.importDanych
 			}
 
 			return tableTree;
+		}
+
+		public DataTable GetElements(string sql)
+		{
+			DataTable table = new DataTable();
+			new SQLiteDataAdapter(new SQLiteCommand(sql, _connection)).Fill(table);
+			return table;
 		}
 
 		public DataTable GetFromSettingShortString()

@@ -202,7 +202,7 @@ namespace Foton3.KontrolkiGlowne.navigationBar
         }
         private void buttonGallery_Click( object sender, EventArgs e )
         {
-            navigationBar.frmImageGallery.OpenGalleryForItem( this, _TREk_1_ID );
+            frmImageAndPDFGallery.OpenGalleryForItem( this, _TREk_1_ID );
             // Focus and Update run after the gallery closes, before the count is re-read, so the
             // dialog is active and redrawn again.
             this.Focus();

@@ -25,7 +25,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
             table.Columns.Add("TAB_2");
 
             // Only tables that exist in the current protocol add rows; the others are skipped.
-            List<TableAndElements> TablesToDisplay = ProtocolClassTableAndElements.GetOnlyTable();
+            TableAndElements[] TablesToDisplay = ProtocolClassTableAndElements.GetOnlyTable();
 
             foreach (TableAndElements o in TablesToDisplay)
             {

@@ -130,7 +130,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
                     return;
                 }
                     
-                if (dataGridView.Rows[e.RowIndex].Cells["TAB_RowTyp"].Value.ToString() ==  ((int)ClassStatystyki.rowTyp.title).ToString())
+                if (dataGridView.Rows[e.RowIndex].Cells["TAB_RowTyp"].Value.ToString() ==  ((int)DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow).ToString())
                 {
                     e.Graphics.CompositingQuality = CompositingQuality.HighQuality;
                     e.Graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
@@ -212,7 +212,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
         {
             if (dataGridView.Columns[e.ColumnIndex].Name == "TAB_2")
             {
-                if (dataGridView.Rows[e.RowIndex].Cells["TAB_RowTyp"].Value.ToString() == ((int)ClassStatystyki.rowTyp.dane).ToString())
+                if (dataGridView.Rows[e.RowIndex].Cells["TAB_RowTyp"].Value.ToString() == ((int)DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.DataRow).ToString())
                 {
                   
                     e.Cancel = false;
@@ -272,7 +272,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
             if (dataGridView.Columns[dataGridView.CurrentCell.ColumnIndex].Name == "TAB_2")
             {
 
-                if (dataGridView.Rows[dataGridView.CurrentCell.RowIndex].Cells["TAB_RowTyp"].Value.ToString() == ((int)ClassStatystyki.rowTyp.dane).ToString())
+                if (dataGridView.Rows[dataGridView.CurrentCell.RowIndex].Cells["TAB_RowTyp"].Value.ToString() == ((int)DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.DataRow).ToString())
                 {
                     dataGridView.BeginEdit(true);
                     if (Char.IsLetterOrDigit(e.KeyChar))
@@ -308,7 +308,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
 
             for (int i = 0; i< dataGridView.Rows.Count; i++)
             {
-                if (dataGridView.Rows[i].Cells["TAB_RowTyp"].Value.ToString() != ((int)ClassStatystyki.rowTyp.title).ToString())
+                if (dataGridView.Rows[i].Cells["TAB_RowTyp"].Value.ToString() != ((int)DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow).ToString())
                 {
                     decimal cost, volume;
 
@@ -336,9 +336,9 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
         private void buttonFaktura_Click(object sender, EventArgs e)
         {
             ClassDaneFaktury fakturaData = new ClassDaneFaktury();
-            fakturaData.sprzedawca = Registration2.getData(reg.reg.registrationKey.nazwa) + "\n"
-                + Registration2.getData(reg.reg.registrationKey.miasto) + "\n"
-                + Registration2.getData(reg.reg.registrationKey.telefon);
+            fakturaData.sprzedawca = Registration2.getData(reg.reg.registrationKey.companyName) + "\n"
+                + Registration2.getData(reg.reg.registrationKey.companyCity) + "\n"
+                + Registration2.getData(reg.reg.registrationKey.comapnyTelephon);
 
             fakturaData.nabywca = Program.protokol.mainInformationData.Wlasciciel;
             fakturaData.numerFaktury = Program.bazaDanych.bazaFaktur.NumerKolejnejFaktury;
@@ -411,7 +411,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
                 {
                     // Value is the raw cell value, not the formatted text, so no currency symbol
                     // is stripped before parsing.
-                    if (dataGridView.Rows[i].Cells["TAB_RowTyp"].Value.ToString() == ((int)ClassStatystyki.rowTyp.dane).ToString() &&
+                    if (dataGridView.Rows[i].Cells["TAB_RowTyp"].Value.ToString() == ((int)DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.DataRow).ToString() &&
                         dataGridView.Rows[i].Cells["TAB_2"].Value != DBNull.Value &&
                         decimal.TryParse(dataGridView.Rows[i].Cells["TAB_2"].Value.ToString(), out _))
                     {
@@ -436,7 +436,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
         {
             for (int i = 0; i < dataGridView.Rows.Count; i++)
             {
-                if (dataGridView.Rows[i].Cells["TAB_RowTyp"].Value.ToString() == ((int)ClassStatystyki.rowTyp.dane).ToString())
+                if (dataGridView.Rows[i].Cells["TAB_RowTyp"].Value.ToString() == ((int)DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.DataRow).ToString())
                 {
                     string key = $"frmStatystyki.Narzuty.{dataGridView.Rows[i].Cells["TAB_TableTyp"].Value.ToString()}";
                     decimal savedValue = Program.bazaDanych.userProgramSetting.GetDecimalValue(key, decimal.Zero);

@@ -41,7 +41,7 @@ namespace Foton3.KontrolkiGlowne.sumUp
                 // Asks for a key specific to the norm and pattern first. Under PN-EN 12464-1 the
                 // "Uy" tag takes the "U0" text, and "_ModEnabled" is appended when that pattern is
                 // active. If that key returns null, the plain tag key is used instead.
-                labelName.Text = Program.interfaceLang.ReadString("OverallEvaluation", (m_value.isNorm_PN_EN_12464_1 && tag == "Uy" ? "U0" : tag) + (m_value.normPatternToUse == "ModEnabled" ? "_ModEnabled" : ""), null) ?? Program.interfaceLang.ReadString("OverallEvaluation", tag);
+                labelName.Text = Program.interfaceLang.ReadString("OverallEvaluation", (m_value.isNorm_PN_EN_12464_1 && tag == "Uy" ? "U0" : tag) + (m_value.normPatternToUse == "ModEnabled" ? "_ModEnabled" : ""), null) ?? Program.interfaceLang.ReadString("OverallEvaluation", tag, tag);
                 // The "Name" and "Value" suffixes on the tags are what SetResult and setVisible
                 // match on.
                 labelName.Tag = tag + "Name";
@@ -57,7 +57,7 @@ namespace Foton3.KontrolkiGlowne.sumUp
 
             //Evaluate
             KryptonLabel labelName1 = new KryptonLabel();
-            labelName1.Text = Program.interfaceLang.ReadString("OverallEvaluation", "Evaluate");
+            labelName1.Text = Program.interfaceLang.ReadString("OverallEvaluation", "Evaluate", "Evaluate");
             labelName1.Tag = "lblEvaluate";
             labelName1.StateCommon.ShortText.Font = new Font(labelName1.Font, FontStyle.Bold);
             KryptonLabel labelEvaluate = new KryptonLabel();
@@ -150,11 +150,11 @@ namespace Foton3.KontrolkiGlowne.sumUp
                 if (control is KryptonLabel && control.Tag.Equals("lblEvaluateValue"))
                 {
                     if (evaluate){
-                        ((KryptonLabel)control).Text = Program.interfaceLang.ReadString("OverallEvaluation", "EvaluatePositive");
+                        ((KryptonLabel)control).Text = Program.interfaceLang.ReadString("OverallEvaluation", "EvaluatePositive", "EvaluatePositive");
                     }
                     else
                     {
-                        ((KryptonLabel)control).Text = Program.interfaceLang.ReadString("OverallEvaluation", "EvaluateNegative");
+                        ((KryptonLabel)control).Text = Program.interfaceLang.ReadString("OverallEvaluation", "EvaluateNegative", "EvaluateNegative");
                     }
                 }
             }

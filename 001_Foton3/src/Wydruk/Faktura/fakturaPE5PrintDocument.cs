@@ -30,10 +30,10 @@ namespace Foton3.Wydruk.Faktura
             // GetFullInfo is called before any getData read, so user name, address, email, phone
             // and the demo flag all come from the same refreshed registration data.
             Registration2.GetFullInfo();
-            PrintInstruction.userName = Registration2.getData(reg.reg.registrationKey.userName);
-            PrintInstruction.adress = Registration2.getData(reg.reg.registrationKey.adress);
-            PrintInstruction.email = Registration2.getData(reg.reg.registrationKey.userEmail);
-            PrintInstruction.phoneNumbe = Registration2.getData(reg.reg.registrationKey.phoneNumber);
+            PrintInstruction.userName = Registration2.getData(reg.reg.registrationKey.companyName);
+            PrintInstruction.adress = Registration2.getData(reg.reg.registrationKey.comapnyAdres);
+            PrintInstruction.email = Registration2.getData(reg.reg.registrationKey.comapnyEmail);
+            PrintInstruction.phoneNumbe = Registration2.getData(reg.reg.registrationKey.comapnyTelephon);
             BraroRaPrintDocument.isDemo = Registration2.IsDemo;
         }
 

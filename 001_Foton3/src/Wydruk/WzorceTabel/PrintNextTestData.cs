@@ -146,7 +146,7 @@ namespace Foton3.Wydruk.WzorceTabel
             // changes to those settings do not reach this instance.
             if (styleTabeli == null)
             {
-                styleTabeli = BraroRa.Wydruki.PrintInstruction.parametry.style.TabelaPomiarowa;
+                styleTabeli = ((BraroRa.Wydruki.Foton3ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.TabelaPomiarowa;
                 czcionkaTitlerow = new Font(styleTabeli.CzcionkaTytul, FontStyle.Bold);
             }
         }
@@ -166,10 +166,10 @@ namespace Foton3.Wydruk.WzorceTabel
         {
             BraroRa.Wydruki.PrintInstruction.PrintTextParameter param = new BraroRa.Wydruki.PrintInstruction.PrintTextParameter();
             param.text = BraroRa.Wydruki.PrintInstruction.printLang.ReadString("Print", "SpecificNextDataTest", "SpecificNextDataTest");
-            param.font = BraroRa.Wydruki.PrintInstruction.parametry.style.Header1.font;
-            param.color = BraroRa.Wydruki.PrintInstruction.parametry.style.Header1.fontColor;
+            param.font = ((BraroRa.Wydruki.Foton3ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.Header1.font;
+            param.color = ((BraroRa.Wydruki.Foton3ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.Header1.fontColor;
             StringFormat style = new System.Drawing.StringFormat();
-            style.Alignment = BraroRa.Wydruki.PrintInstruction.parametry.style.Header1.wyrownanie;
+            style.Alignment = ((BraroRa.Wydruki.Foton3ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.Header1.wyrownanie;
             style.LineAlignment = System.Drawing.StringAlignment.Near;
             param.format = style;
             param.width_pix = BraroRa.Wydruki.PrintInstruction.obszarZadruku.Width;
@@ -179,7 +179,7 @@ namespace Foton3.Wydruk.WzorceTabel
                 BraroRa.Wydruki.PrintInstruction.CursorY,
 
                 param, BraroRa.Wydruki.PrintInstruction.BorderTyp.Normal,
-                BraroRa.Wydruki.PrintInstruction.parametry.style.Header1.backgroundColor, 0, 0);
+                ((BraroRa.Wydruki.Foton3ParametryDrukuClass)BraroRa.Wydruki.PrintInstruction.parametry).style.Header1.backgroundColor, 0, 0);
 
             BraroRa.Wydruki.PrintInstruction.CursorY += 10f;
         }

@@ -95,7 +95,7 @@ namespace Foton3.Wydruk.WzorceTabel
         {
             if (styleTabeli == null)
             {
-                styleTabeli = PrintInstruction.parametry.style.TabelaPomiarowa;
+                styleTabeli = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.TabelaPomiarowa;
                 czcionkaTitlerow = new Font(styleTabeli.CzcionkaTytul, FontStyle.Bold);
             }
         }
@@ -121,10 +121,10 @@ namespace Foton3.Wydruk.WzorceTabel
         {
             PrintInstruction.PrintTextParameter param = new PrintInstruction.PrintTextParameter();
             param.text = printLang.ReadString("Print", "statistick", "statistick");
-            param.font = PrintInstruction.parametry.style.Header1.font;
-            param.color = PrintInstruction.parametry.style.Header1.fontColor;
+            param.font = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.font;
+            param.color = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.fontColor;
             StringFormat style = new StringFormat();
-            style.Alignment = PrintInstruction.parametry.style.Header1.wyrownanie;
+            style.Alignment = ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.wyrownanie;
             style.LineAlignment = StringAlignment.Near;
             param.format = style;
             param.width_pix = PrintInstruction.obszarZadruku.Width;
@@ -134,7 +134,7 @@ namespace Foton3.Wydruk.WzorceTabel
                 PrintInstruction.CursorY,
 
                 param, PrintInstruction.BorderTyp.Normal,
-                PrintInstruction.parametry.style.Header1.backgroundColor, 0, 0);
+                ((Foton3ParametryDrukuClass)PrintInstruction.parametry).style.Header1.backgroundColor, 0, 0);
 
             PrintInstruction.CursorY += 10f;
         }

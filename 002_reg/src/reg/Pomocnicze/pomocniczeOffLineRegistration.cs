@@ -1,7 +1,7 @@
 using Newtonsoft.Json.Linq;
 using System;
 using System.IO;
-using reg_wspulne.Programy;
+using static reg_wspulne.Programy;
 
 namespace reg.Pomocnicze
 {

@@ -146,7 +146,7 @@ internal class controlRegistrationOnLine : registrationBaseControl {
 
         if (jsonResponse.TryGetValue("typ", out var typeReturnToken)) {
             if (!int.TryParse(typeReturnToken.ToString(), out var typeReturn)) return;
-            if (typeReturn == (int)pomocnicze.activationResult.Exit) {
+            if (typeReturn == (int)pomocnicze.activationResult.UI_Action) {
                 if (!jsonResponse.TryGetValue("action", out var actionToken)) return;
 
                 if (actionToken.ToString() != "close") return;

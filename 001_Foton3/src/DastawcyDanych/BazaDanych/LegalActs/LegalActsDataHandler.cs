@@ -65,6 +65,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.LegalActs
             string connect = "Data Source=" + _legalActsFilePath + ";Version=3;PRAGMA count_changes=OFF;PRAGMA temp_store=MEMORY;PRAGMA encoding = \"UTF-8\";PRAGMA locking_mode = EXCLUSIVE;";
             _connection = new SQLiteConnection(connect, true);
             _connection.Open();
+            CreateLegalActsTableIfNotExists();
 
             if (autoUpdate)
             {

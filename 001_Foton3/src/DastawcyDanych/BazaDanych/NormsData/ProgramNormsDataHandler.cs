@@ -486,9 +486,10 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
             string createCommandText = "CREATE TABLE IF NOT EXISTS `Config` (CONk_1_ID INTEGER PRIMARY KEY,CON_Key TEXT,CON_Value TEXT);";
             cmdCreateTable = new SQLiteCommand(_connection);
             cmdCreateTable.CommandText = createCommandText;
-            // A CREATE statement reports 0 changed rows, so this insert depends on what the driver
-            // returns for that count rather than on whether the table is new.
-            if (cmdCreateTable.ExecuteNonQuery() == 1)
+            // The Version row is written once, when the Config table has none yet.
+            cmdCreateTable.ExecuteNonQuery();
+            cmdCreateTable.CommandText = "SELECT COUNT(*) FROM `Config` WHERE `CON_Key`='Version';";
+            if (Convert.ToInt64(cmdCreateTable.ExecuteScalar()) == 0)
             {
                 cmdCreateTable.CommandText = "INSERT INTO `Config` (`CON_Key`,`CON_Value`) VALUES ('Version','" + thisFileVersion.ToString() + "')";
                 cmdCreateTable.ExecuteNonQuery();
@@ -512,6 +513,11 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
             cmdCreateTable.ExecuteNonQuery();
 
             createCommandText = "CREATE TABLE IF NOT EXISTS `SUBTYPES` (SUBk_1_ID INTEGER PRIMARY KEY,SUB_TypeID INTEGER,SUB_Name TEXT);";
+            cmdCreateTable = new SQLiteCommand(_connection);
+            cmdCreateTable.CommandText = createCommandText;
+            cmdCreateTable.ExecuteNonQuery();
+
+            createCommandText = "CREATE TABLE IF NOT EXISTS `REQ_TEMPLATE` (REQTEMk_1_ID INTEGER PRIMARY KEY,REQTEM_TagName TEXT,REQTEM_Description TEXT,REQTEM_Sign TEXT,REQTEM_Value TEXT,REQTEM_Order TEXT);";
             cmdCreateTable = new SQLiteCommand(_connection);
             cmdCreateTable.CommandText = createCommandText;
             cmdCreateTable.ExecuteNonQuery();

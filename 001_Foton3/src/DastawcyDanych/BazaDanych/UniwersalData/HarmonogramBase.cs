@@ -70,9 +70,9 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
                 {
                     // Copying the template keeps whatever table and rows it holds, and
                     // CreateStructure is not run in this branch.
-                    if(File.Exists(Program.katalogEXE + "Data\\Harmonogram.db5"))
+                    if(File.Exists(Program.katalogEXE + "DATA\\Harmonogram.db5"))
                     {
-                        File.Copy(Program.katalogEXE + "Data\\Harmonogram.db5", _PlikBazyFuses, true);
+                        File.Copy(Program.katalogEXE + "DATA\\Harmonogram.db5", _PlikBazyFuses, true);
                         ApplicationDataAndAccesInSystem.SetFileAttributes(_PlikBazyFuses);
                     }
                     else

@@ -103,7 +103,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
         {
             // Program.katalogEXE and katalogDanych are joined to the file name without a
             // separator, so both must already end with a backslash.
-            plikWorcowy = Program.katalogEXE + "Data\\" + nazwaPliku;
+            plikWorcowy = Program.katalogEXE + "DATA\\" + nazwaPliku;
             _PlikBazyDanych = katalogDanych + nazwaPliku;
             bool noBase = false;
             // The template in the program's Data folder is copied only when the user's file is

@@ -29,7 +29,7 @@ namespace Foton3.DastawcyDanych.Protocol.Table
         /// Must be set by a derived class before any database call, because the table name, the
         /// column names in SpecyficzneKolumny and all queries are built from it.
         /// </summary>
-        public TableAndElements TypProtokolu = TableAndElements.NaN;
+        public TableAndElements TypProtokolu = TableAndElements.NoTableTyp;
 
         public ProtocolTableBase() { }
 
@@ -52,6 +52,9 @@ namespace Foton3.DastawcyDanych.Protocol.Table
                 case TableAndElements.TableF02c: return new ProtocolTableF02c(TREk_1_ID);
                 case TableAndElements.TableF02d: return new ProtocolTableF02d(TREk_1_ID);
                 case TableAndElements.TableF02e: return new ProtocolTableF02e(TREk_1_ID);
+                case TableAndElements.TableF09a: return new ProtocolTableF09a(TREk_1_ID);
+                case TableAndElements.TableF09b: return new ProtocolTableF09b(TREk_1_ID);
+                case TableAndElements.TableF09c: return new ProtocolTableF09c(TREk_1_ID);
                 case TableAndElements.TableF09d: return new ProtocolTableF09d(TREk_1_ID);
                 case TableAndElements.TableF09e: return new ProtocolTableF09e(TREk_1_ID);
                 case TableAndElements.TableF03a: return new ProtocolTableF03a(TREk_1_ID);
@@ -236,14 +239,14 @@ namespace Foton3.DastawcyDanych.Protocol.Table
             return Program.protokol.TableAndProtocolElements.ReturnCountTreIDInProtocol(tableName, treID);
         }
         #region sameNumberOfTag
-        public int SameNumberOfTagInstances(Foton3.DastawcyDanych.Protocol.Table.TableAndElements tableName, string patternName)
+        public int SameNumberOfTagInstances(TableAndElements tableName, string patternName)
         {
             return Program.protokol.TableAndProtocolElements.SameNumberOfTagInstancesSQLite(tableName, patternName);
         }
         /// <summary>
         /// True when at least one instance of the pattern exists in the table.
         /// </summary>
-        public static bool SameNumberOfTag(Foton3.DastawcyDanych.Protocol.Table.TableAndElements tableName, string patternName)
+        public static bool SameNumberOfTag(TableAndElements tableName, string patternName)
         {
             if (Program.protokol.TableAndProtocolElements.SameNumberOfTagInstancesSQLite(tableName, patternName) != 0)
             {
@@ -253,7 +256,7 @@ namespace Foton3.DastawcyDanych.Protocol.Table
         }
         #endregion
         #region NumberOfColumns
-        public void SaveNumberOfColumnsInProtocol(Foton3.DastawcyDanych.Protocol.Table.TableAndElements tableName, string treID, int numberOfColumns)
+        public void SaveNumberOfColumnsInProtocol(TableAndElements tableName, string treID, int numberOfColumns)
         {
             Program.protokol.TableAndProtocolElements.SaveNumberOfColumnsInDataBase(tableName, treID, numberOfColumns);
         }

@@ -357,7 +357,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele {
                 int currentRowTypes = TabelaTypow.Rows.Count - 1;
                 TabelaTypow["TYPk_1_ID", currentRowTypes].Value = row.ItemArray[0].ToString();
                 TabelaTypow["TYP_NormID", currentRowTypes].Value = row.ItemArray[1].ToString();
-                TabelaTypow["TYP_Name", currentRowTypes].Value = row.ItemArray[2].ToString();
+                TabelaTypow["TYP_NAME", currentRowTypes].Value = row.ItemArray[2].ToString();
                 TabelaTypow["AssigningTableToTypes", currentRowTypes].Value = row.ItemArray[3].ToString();
             }
 
@@ -385,7 +385,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele {
             SprawdzenieCzyDanyTypPosiadaPodtypyOrazWymaganeWartosci();
             try {
                 int currentCellRow = TabelaTypow.CurrentCell.RowIndex;
-            WprowadzanyTekstDoEdycjiTypow.Text = TabelaTypow["TYP_Name", currentCellRow].Value.ToString();
+            WprowadzanyTekstDoEdycjiTypow.Text = TabelaTypow["TYP_NAME", currentCellRow].Value.ToString();
             }
             catch (Exception) {
                 

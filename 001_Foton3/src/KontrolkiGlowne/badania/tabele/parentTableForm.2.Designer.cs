@@ -14,7 +14,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             this.PanelGorny = new ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
             this.buttonSpecHeaderGroup1 = new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup();
             this.mainLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
-            this.tableNextTextDateControl1 = new Foton3.KontrolkiGlowne.badania.tableNextTextDateControl();
+            this.tableNextTextDateControl1 = new Foton3.KontrolkiGlowne.badania.tabele.tableNextTextDateControl();
             this.buttonTestRemarks = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.dataGridView = new Foton3.KontrolkiGlowne.badania.tabele.DataGridViewPE5();
             this.sideGroupHeaderPanel = new ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();

@@ -131,7 +131,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
 
             // The first generated row always lands in the current row. Only the rest are inserted
             // as new rows or written into the rows below.
-            protocolTable.UpdateDataRow(dataGridView.CurrentCell.RowIndex, newRows[0], selected.fillOnlyEmpty, uppdateColumnNames);
+            protocolTable.UpdateDataRow(dataGridView.CurrentCell.RowIndex, newRows[0], selected.fillOnlyEmpty, uppdateColumnNames, null);
             newRows.RemoveAt(0);
 
             if (newRows.Count > 0)
@@ -152,10 +152,10 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                             if (!newRows[RowIndex].ContainsKey(para.Key))
                                 newRows[RowIndex].Add(para.Key, para.Value);
                     }
-                    protocolTable.InsertDataRow(null, newRows);
+                    protocolTable.InsertDataRow(null, newRows, null);
                 }
                 else
-                    protocolTable.UpdateDataRow(dataGridView.CurrentCell.RowIndex + 1, newRows, selected.fillOnlyEmpty, uppdateColumnNames);
+                    protocolTable.UpdateDataRow(dataGridView.CurrentCell.RowIndex + 1, newRows, selected.fillOnlyEmpty, uppdateColumnNames, null);
                 // The grid gains rows only when the reloaded data has more rows than the grid. It
                 // never drops rows here.
                 int newRowCount = protocolTable.ReLoadRow();

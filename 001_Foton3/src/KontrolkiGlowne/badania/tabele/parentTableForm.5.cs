@@ -1,8 +1,7 @@
 using ComponentFactory.Krypton.Toolkit;
 using Foton3.DastawcyDanych;
-using Foton3.DastawcyDanych.ClassDaneZTelbetorSchematic;
+using static Foton3.DastawcyDanych.ClassDaneZTelbetorSchematic;
 using Foton3.DastawcyDanych.Protocol;
-using KontrolkiGlowne.badania.tabele;
 using reg;
 using System;
 using System.Collections.Generic;
@@ -195,7 +194,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                         var oRt = protocolTable.ValueNeed(dataGridView.SelectedCells[i].RowIndex, protocolTable.SpecyficzneKolumny.ColumnNameRowTyp);
                         // One selected title row switches the whole table to carry every grid
                         // column. A title row is always copied in full.
-                        if (oRt is long l && l == (long)Table.ProtocolTableBase.rowType.TitleRow)
+                        if (oRt is long l && l == (long)DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow)
                             specialRow = true;
 
                         kolumnyWiersz[dataGridView.SelectedCells[i].RowIndex].Add(dataGridView.Columns[protocolTable.SpecyficzneKolumny.ColumnNameRowTyp].Index);
@@ -224,7 +223,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
 
                     // Title rows copy all cells whatever was selected, by column position. This
                     // matches the all-columns layout built above.
-                    if (oRt is long l && l == (long)Table.ProtocolTableBase.rowType.TitleRow)
+                    if (oRt is long l && l == (long)DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow)
                     {
                         //wiersz specjalny to kopiujemy wszystko
                         dt.Rows.Add(dt.NewRow());
@@ -396,7 +395,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                             numRowToAdd++;
                         }
 
-                        if (rowType == Table.ProtocolTableBase.rowType.TitleRow.ToString("D") || i == dane.tabela.Rows.Count - 1)
+                        if (rowType == DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow.ToString("D") || i == dane.tabela.Rows.Count - 1)
                         {
                             if (numRowToAdd > 0)
                             {
@@ -442,7 +441,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                                 text = null;
                             }
                         }
-                        if (rowType == Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
+                        if (rowType == DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
                         {
                             //tytuł
                             Dictionary<string, object> dictionary = new Dictionary<string, object>();
@@ -493,7 +492,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                     int indexRow = dataGridView.CurrentCell.RowIndex;
                     // Cells cannot be pasted into a title row. The user gets a message and nothing
                     // changes.
-                    if (protocolTable.GetRowType(indexRow) == Table.ProtocolTableBase.rowType.TitleRow)
+                    if (protocolTable.GetRowType(indexRow) == DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow)
                     {
                         KryptonMessageBox.Show(this.FindForm(), System.Windows.Forms.Application.ProductName,
                    Program.interfaceLang.ReadString("parentTableForm", "cantPastInTitleRow", "cantPastInTitleRow"),
@@ -570,7 +569,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                         else
                         {
                             Dictionary<string, object> dictionary;
-                            if (rowType == Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
+                            if (rowType == DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
                             {
                                 dictionary = new Dictionary<string, object>();
                                 dictionary.Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dane.tabela.Rows[i][protocolTable.SpecyficzneKolumny.ColumnTitleText].ToString());
@@ -707,13 +706,13 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                 }
 
                 //imitacja wkupienia wartości w istniejące tytuły
-                if (rowType == Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
+                if (rowType == DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
                     noEndJustPaste = true;
                 if (pastAsNewRow == false)
                 {
                     // A title row in the target ends the current run. Rows that do not fit before
                     // it make the paste switch to inserting new rows after the update.
-                    if (((long)protocolTable.GetRowType(indexRow + numRowToAdd)).ToString() == Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
+                    if (((long)protocolTable.GetRowType(indexRow + numRowToAdd)).ToString() == DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
                     {
                         noEndJustPaste = true; //wymusi dodanie wiersza w tym miejscu i odswiezy tytuł dodając kolejne wiersze i dane które sie w nich nie zmieściły
                         switchToNewRows = true;
@@ -835,7 +834,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                 }
 
                 //wiersz specjalny
-                if (rowType == Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
+                if (rowType == DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.TitleRow.ToString("D"))
                 {
                     //tytuł
                     Dictionary<string, object> temp = new Dictionary<string, object>();

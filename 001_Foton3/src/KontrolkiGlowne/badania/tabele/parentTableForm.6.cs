@@ -438,7 +438,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                                 if (iloscWierszyPrzed > 0)
                                 {
                                     var daneDoDodaniaNoweWiersze = (addOnEnd) ?
-                                        protocolTable.GenerateDefaultDataToNewRowOnEnd(iloscWierszyPrzed) :
+                                        protocolTable.GenerateDefaultDataToNewRowOnEnd(iloscWierszyPrzed, null) :
                                         protocolTable.GenerateDefaultDataToNewDataRowBefore(wstawOdWiersza, iloscWierszyPrzed);
 
                                     for (int j = 0; j < iloscWierszyPrzed; j++)
@@ -481,8 +481,8 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                                 if (row == 2)
                                 {
                                     var daneDoDodaniaNoweWiersze = (addOnEnd) ?
-                                        protocolTable.DictionaryForTitleRowOnEnd() :
-                                        protocolTable.DictionaryForTitleRowOnBefore(wstawOdWiersza);
+                                        protocolTable.DictionaryForTitleRowOnEnd(null) :
+                                        protocolTable.DictionaryForTitleRowOnBefore(wstawOdWiersza, null);
 
                                     // A title row is recreated from only its title text and
                                     // symbol. Both cells must be non-null, or ToString throws.

@@ -8,7 +8,7 @@ using static Foton3.DastawcyDanych.Protocol.Table.ProtocolTableBase;
 
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.DastawcyDanych.Protocol.ProtocolClassTableAndElements;
+using static Foton3.DastawcyDanych.Protocol.ProtocolClassTableAndElements;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele
 {

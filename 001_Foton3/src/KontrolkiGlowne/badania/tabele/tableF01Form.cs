@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Foton3.KontrolkiGlowne.badania.tabele
 {
     public partial class tableF01Form
-        : Foton3.parentTableForm
+        : parentTableForm
     {
         /// <summary>
         /// Konstruktor

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.DastawcyDanych.Protocol;
-using Foton3.KontrolkiGlowne.importDanych.frmImportFromSchematic;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.DastawcyDanych.Protocol;
-using Foton3.KontrolkiGlowne.importDanych.frmImportFromSchematic;
 using System.Drawing;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele

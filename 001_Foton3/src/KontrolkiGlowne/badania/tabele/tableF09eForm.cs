@@ -1,10 +1,8 @@
 using Foton3.DastawcyDanych.BazaDanych.PunktyPomiarowe;
-using Foton3.DastawcyDanych.LoadingResearch;
 using Foton3.DastawcyDanych.Protocol.Table;
 using System.Drawing;
 using System.Windows.Forms;
 using static Foton3.DastawcyDanych.BazaDanych.PunktyPomiarowe.classPunktyPomiarowe;
-using static Foton3.DastawcyDanych.LoadingResearch.ContextMenuOfResearchList;
 
 namespace Foton3.KontrolkiGlowne.badania.tabele
 {

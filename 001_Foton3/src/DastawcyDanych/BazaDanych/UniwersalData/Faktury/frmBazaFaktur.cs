@@ -9,7 +9,6 @@ using Foton3.DastawcyDanych.BazaDanych;
 using Foton3.KontrolkiGlowne;
 using Foton3.KontrolkiGlowne.statystykiFaktury;
 using Foton3.Properties;
-using Foton3.DastawcyDanych.BazaDanych.Faktury;
 using System.Collections.Generic;
 
 namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData.Faktury

@@ -1,0 +1,19 @@
+using Foton3.DastawcyDanych.Protocol.Table;
+
+namespace Foton3.KontrolkiGlowne.badania.tabele
+{
+    /// <summary>
+    /// F03c form for the GOR variant; it differs only in the protocol table it creates.
+    /// </summary>
+    public class tableF03cGOR : tableF03cForm
+    {
+        public tableF03cGOR(long TREk_1_ID) : base(TREk_1_ID)
+        {
+        }
+        protected override void LoadProtocolTable()
+        {
+            base.LoadProtocolTable();
+            protocolTable = new ProtocolTableF03cGOR(this, _treeID);
+        }
+    }
+}

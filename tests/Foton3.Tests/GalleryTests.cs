@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using Foton3.DastawcyDanych;
+using Foton3.DastawcyDanych.BazaDanych.LegalActs;
+using Foton3.DastawcyDanych.Protocol;
+using Foton3.Pomocnicze;
+using Xunit;
+
+namespace Foton3.Tests
+{
+    /// <summary>
+    /// Attachments of a protocol object as the gallery stores them, and the program's legal acts.
+    /// </summary>
+    public class GalleryTests : IDisposable
+    {
+        private readonly string katalog = Path.Combine(Path.GetTempPath(), "foton3_galeria_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+
+        public GalleryTests()
+        {
+            Directory.CreateDirectory(katalog);
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(katalog, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void ZalacznikiObiektuPoZapisieIPonownymOtwarciu()
+        {
+            string plik = Path.Combine(katalog, "galeria.dsf3");
+            string pdf = Path.Combine(katalog, "schemat.pdf");
+            File.WriteAllText(pdf, "%PDF-1.4\n%%EOF\n");
+            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
+            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
+            Program.bazaDanych = new bazaDanychClass();
+            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
+            Program.bazaDanych.LoadDataNoLang();
+            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
+            Program.protokol = new classProtokol(plik);
+            Assert.True(Program.protokol.CreateNew(false, false));
+            long obiekt = Program.protokol.ObiectTree.AddChild(0, "Hala A", 0, TreeElements.Obiect, null);
+            Assert.True(Program.protokol.Zasoby.ZalacznikAdd(obiekt, new Bitmap(40, 30), "a.png", null, false, "galeria"));
+            Assert.True(Program.protokol.Zasoby.ZalacznikAdd(obiekt, new Bitmap(40, 30), "b.png", null, false, "galeria"));
+            Assert.True(Program.protokol.Zasoby.ZalacznikPDFAdd(obiekt, pdf));
+            Assert.True(Program.protokol.Zasoby.ZalacznikEditDescription(obiekt, "a.png", "wejście"));
+            Assert.True(Program.protokol.Zasoby.ZalacznikDelete(obiekt, "b.png", "galeria"));
+            Program.protokol.Save();
+            Program.protokol.Close(false);
+
+            Program.protokol = new classProtokol(plik);
+            try
+            {
+                Assert.True(Program.protokol.Open(false, false, false));
+                List<ProtocolZasoby.Zalacznik> galeria = Program.protokol.Zasoby.GetZalacznikiForObiekt(obiekt, true);
+                Assert.Equal(2, galeria.Count);
+                ProtocolZasoby.Zalacznik obraz = galeria.Find(z => z.name == "a.png");
+                Assert.Equal("wejście", obraz.description);
+                Assert.IsAssignableFrom<Image>(obraz.value);
+                string eksport = Path.Combine(katalog, "eksport.png");
+                Assert.False(string.IsNullOrEmpty(Program.protokol.Zasoby.ExportZalacznik(obraz.id, eksport)));
+                Assert.True(File.Exists(eksport));
+            }
+            finally
+            {
+                Program.protokol.Close(false);
+                Program.protokol = null;
+            }
+        }
+
+        [Fact]
+        public void AktPrawnyDodanyUkrytyIOdczytany()
+        {
+            LegalActsDataHandler akty = new LegalActsDataHandler(katalog, Path.Combine(katalog, "brak"), true);
+            int id = akty.AddLegalAct("PN-EN 12464-1:2022", false, true);
+            akty.EditLegalAct(id, "PN-EN 12464-1:2022", false, false);
+            akty.Dispose();
+
+            akty = new LegalActsDataHandler(katalog, Path.Combine(katalog, "brak"), true);
+            DataRow odczyt = akty.GetLegalActs().Select("Content = 'PN-EN 12464-1:2022'")[0];
+            Assert.Equal(0L, Convert.ToInt64(odczyt["IsVisible"]));
+            Assert.Equal(0L, Convert.ToInt64(odczyt["IsReadOnly"]));
+            akty.Dispose();
+        }
+    }
+}

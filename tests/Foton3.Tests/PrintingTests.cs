@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using BraroRa.Wydruki;
+using Foton3.DastawcyDanych;
+using Foton3.DastawcyDanych.Protocol;
+using Foton3.Pomocnicze;
+using Foton3.Wydruk;
+using PdfSharp.Pdf.IO;
+using Xunit;
+using static BraroRa.Wydruki.Foton3ParametryDrukuClass;
+
+namespace Foton3.Tests
+{
+    /// <summary>
+    /// Protocol printout: a protocol with a title, an object and a measurement table is printed
+    /// with the options of the print dialog, to a controller that counts pages and to the PDF
+    /// export. Printing needs a printer queue (cups-pdf).
+    /// </summary>
+    public class PrintingTests : IDisposable
+    {
+        /// <summary>Counts the pages and gives each one a bitmap to draw on.</summary>
+        private class LicznikStron : PrintController
+        {
+            public int Strony;
+
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                Strony++;
+                Bitmap kartka = new Bitmap(e.PageBounds.Width, e.PageBounds.Height);
+                kartka.SetResolution(100, 100);
+                return Graphics.FromImage(kartka);
+            }
+        }
+
+        /// <summary>The PDF export without its save dialog: the document goes to a given file.</summary>
+        private class PdfDoPliku : MyPrintController
+        {
+            private readonly string plik;
+
+            public PdfDoPliku(string _plik) : base(Path.GetTempPath(), null)
+            {
+                plik = _plik;
+            }
+
+            public override void OnEndPrint(PrintDocument document, PrintEventArgs e)
+            {
+                var pdf = (PdfSharp.Pdf.PdfDocument)typeof(MyPrintController).GetField("pdfDocument", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                pdf.Save(plik);
+                pdf.Close();
+            }
+        }
+
+        private readonly string plikProtokolu = Path.Combine(Path.GetTempPath(), "foton3_wydruk_" + Guid.NewGuid().ToString("N") + ".dsf3");
+        private readonly long pomieszczenie;
+
+        public PrintingTests()
+        {
+            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
+            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
+            Program.bazaDanych = new bazaDanychClass();
+            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
+            Program.bazaDanych.LoadDataNoLang();
+            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
+
+            Program.protokol = new classProtokol(plikProtokolu);
+            Assert.True(Program.protokol.CreateNew(false, false));
+            Program.protokol.mainInformationData.TytulProtokolu = "Protokół z pomiarów oświetlenia";
+            Program.protokol.mainInformationData.Obiekt = "Hala produkcyjna";
+            pomieszczenie = Program.protokol.ObiectTree.AddChild(0, "Hala A", 0, TreeElements.Obiect, null);
+            Program.protokol.TableAndProtocolElements.CreateTable("CREATE TABLE IF NOT EXISTS `TableF03a`(TABk_1_ID INTEGER PRIMARY KEY,TAB_TreID INTEGER,TAB_RowTyp INTEGER,TAB_Index INTEGER,TAB_1 INTEGER,TAB_ImportFrom TEXT,TAB_Symbol TEXT,TAB_Name TEXT,TAB_Em TEXT,TAB_Evaluate TEXT,TAB_Warnings TEXT);");
+            DodajWiersze(0, 5);
+        }
+
+        public void Dispose()
+        {
+            Program.protokol.Close(false);
+            Program.protokol = null;
+            File.Delete(plikProtokolu);
+        }
+
+        private void DodajWiersze(int od, int ile)
+        {
+            var wiersze = new List<Dictionary<string, object>>();
+            for (int i = od; i < od + ile; i++)
+            {
+                wiersze.Add(new Dictionary<string, object> { { "TAB_RowTyp", 0 }, { "TAB_Index", i }, { "TAB_Symbol", "P" + i }, { "TAB_Name", "Punkt pomiarowy " + i }, { "TAB_Em", "512" } });
+            }
+            Program.protokol.TableAndProtocolElements.AddRow(pomieszczenie, TableAndElements.TableF03a, wiersze, null);
+        }
+
+        private static BraroRaPrintDocument Drukuj(PrintController kontroler, out Foton3ParametryDrukuClass parametry)
+        {
+            using (frmPrintOptions opcje = new frmPrintOptions())
+            {
+                parametry = opcje.PrzygotujParametry();
+            }
+            BraroRaPrintDocument dokument = parametry.GenerateDocumentRenderer();
+            dokument.PrinterSettings = parametry.ustawieniaDrukarki;
+            dokument.DefaultPageSettings = parametry.ustawieniaStrony;
+            dokument.PrintController = kontroler;
+            dokument.Print();
+            return dokument;
+        }
+
+        private static int StronaWSpisie(staleElementy element, long id = -1)
+        {
+            return PrintSpisTresci.DrzewoSpisuTresci.node.First(w => w.identifer == element && w.TREk_1_ID == id).page;
+        }
+
+        [Fact]
+        public void LiczbaStronISpisTresciWynikajaZTresciProtokolu()
+        {
+            LicznikStron licznik = new LicznikStron();
+            using (BraroRaPrintDocument dokument = Drukuj(licznik, out Foton3ParametryDrukuClass parametry))
+            {
+                Assert.Contains(parametry.protokoly.listaPomieszczen, p => p.pomieszczenieInfo.TREk_1_ID == pomieszczenie);
+                Assert.Equal(licznik.Strony, dokument.PageCount);
+                // title page, table of contents, verdict ... each later element on a later page
+                int tabele = StronaWSpisie(staleElementy.tabelePomiarowe);
+                Assert.True(tabele > 2);
+                Assert.Equal(tabele, StronaWSpisie(staleElementy.tabelePomiarowe, pomieszczenie));
+                int aktyPrawne = StronaWSpisie(staleElementy.aktyPrawne);
+                Assert.True(aktyPrawne > tabele && aktyPrawne <= licznik.Strony);
+
+                // a longer table takes more pages and moves what follows it
+                DodajWiersze(5, 300);
+                LicznikStron licznik2 = new LicznikStron();
+                using (BraroRaPrintDocument dokument2 = Drukuj(licznik2, out parametry))
+                {
+                    int wiecej = licznik2.Strony - licznik.Strony;
+                    Assert.True(wiecej > 0);
+                    Assert.Equal(tabele, StronaWSpisie(staleElementy.tabelePomiarowe));
+                    Assert.Equal(aktyPrawne + wiecej, StronaWSpisie(staleElementy.aktyPrawne));
+                }
+            }
+        }
+
+        [Fact]
+        public void EksportPdfMaTyleStronCoWydruk()
+        {
+            string pdf = Path.Combine(Path.GetTempPath(), "foton3_wydruk_" + Guid.NewGuid().ToString("N") + ".pdf");
+            LicznikStron licznik = new LicznikStron();
+            using (Drukuj(licznik, out _))
+            using (Drukuj(new PdfDoPliku(pdf), out _))
+            {
+                using (var dokument = PdfReader.Open(pdf, PdfDocumentOpenMode.Import))
+                {
+                    Assert.Equal(licznik.Strony, dokument.PageCount);
+                }
+            }
+            File.Delete(pdf);
+        }
+    }
+}
