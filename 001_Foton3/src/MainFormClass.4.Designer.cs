@@ -552,7 +552,7 @@ namespace Foton3
 			this.AllowFormChrome = false;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(144F, 144F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-			this.AutoSize = true;
+			this.AutoSize = false;
 			this.BackColor = System.Drawing.Color.White;
 			this.ClientSize = new System.Drawing.Size(1746, 945);
 			this.Controls.Add(this.obszarRoboczy);

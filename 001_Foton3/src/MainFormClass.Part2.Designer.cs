@@ -39,15 +39,5 @@ namespace Foton3
             statusLabel,
             statusPogressBar});
         }
-
-        private void SuspendPaint()
-        {
-            PaintExtensions.SuspendPaint(this);
-        }
-
-        private void ResumePaint()
-        {
-            PaintExtensions.ResumePaint(this);
-        }
     }
 }

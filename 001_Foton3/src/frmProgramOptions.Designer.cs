@@ -67,7 +67,6 @@ namespace Foton3
             GenerateExample();
             protocolNumberIsModify = _useAutoSaveModify = _InterfacePageModify = _PrintStylePageModify = mustRestart = false;
             isSuspend = false;
-            isModified();
         }
 
         private static int Pozycja(string maska, Control grupa)
@@ -77,18 +76,19 @@ namespace Foton3
         }
 
         /// <summary>
-        /// OK jest dostępne tylko wtedy, gdy coś zmieniono.
+        /// Czy w oknie coś zmieniono (OK zapisuje tylko wtedy).
         /// </summary>
         private bool isModified()
         {
-            bool zmiana = protocolNumberIsModify || _useAutoSaveModify || _InterfacePageModify || _PrintStylePageModify || mustRestart
+            return protocolNumberIsModify || _useAutoSaveModify || _InterfacePageModify || _PrintStylePageModify || mustRestart
                 || radioButtonManualPath.Checked == Program.adminProgramSetting.DataLocationIsDefault;
-            buttonOK.Enabled = zmiana;
-            return zmiana;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.OK;
+            if (!isModified())
+                return;
             userProgramSettingClass ustawienia = Program.bazaDanych.userProgramSetting;
             if (protocolNumberIsModify)
             {
@@ -102,7 +102,6 @@ namespace Foton3
             SaveInterfaceTab();
             if (_PrintStylePageModify)
                 ustawienia.SetValue(userProgramSettingClass.settingElement.UseUserPrintStyle, checkBoxUseUserPaletteStyle.Checked);
-            DialogResult = DialogResult.OK;
         }
 
         private void frmProgramOptions_FormClosed(object sender, FormClosedEventArgs e)

@@ -36,8 +36,8 @@ namespace ComponentFactory.Krypton.Navigator
         readonly KryptonNavigator owner;
         internal KryptonPageCollection(KryptonNavigator owner) { this.owner = owner; }
         public void AddRange(KryptonPage[] pages) { foreach (KryptonPage page in pages) Add(page); }
-        protected override void InsertItem(int index, KryptonPage item) { item.Navigator = owner; base.InsertItem(index, item); owner.PagesChanged(); }
-        protected override void SetItem(int index, KryptonPage item) { owner.Controls.Remove(this[index]); item.Navigator = owner; base.SetItem(index, item); owner.PagesChanged(); }
+        protected override void InsertItem(int index, KryptonPage item) { base.InsertItem(index, item); owner.Attach(item); }
+        protected override void SetItem(int index, KryptonPage item) { owner.Controls.Remove(this[index]); base.SetItem(index, item); owner.Attach(item); }
         protected override void RemoveItem(int index) { owner.Controls.Remove(this[index]); base.RemoveItem(index); owner.PagesChanged(); }
         protected override void ClearItems() { foreach (KryptonPage page in this) owner.Controls.Remove(page); base.ClearItems(); owner.PagesChanged(); }
     }
@@ -90,13 +90,22 @@ namespace ComponentFactory.Krypton.Navigator
         public void BeginInit() { }
         public void EndInit() { }
 
+        internal void Attach(KryptonPage page)
+        {
+            page.Navigator = this;
+            page.Dock = DockStyle.Fill;
+            Controls.Add(page);
+            page.BringToFront();
+            PagesChanged();
+        }
+
         internal void PagesChanged()
         {
             if (selected == null || !Pages.Contains(selected)) selected = Pages.Count > 0 ? Pages[0] : null;
             ShowPages();
         }
 
-        /// <summary>One header per page; only the selected page is in the control.</summary>
+        /// <summary>One header per page; only the selected page is visible.</summary>
         internal void ShowPages()
         {
             SuspendLayout();
@@ -107,13 +116,7 @@ namespace ComponentFactory.Krypton.Navigator
                 var header = new Button { Text = page.Text, FlatStyle = FlatStyle.Flat, AutoSize = true, Margin = new Padding(0, 2, 2, 0), BackColor = page == selected ? SystemColors.Window : SystemColors.Control };
                 header.Click += (s, e) => SelectedPage = p;
                 headers.Controls.Add(header);
-                if (page != selected) Controls.Remove(page);
-            }
-            if (selected != null && selected.Parent != this)
-            {
-                selected.Dock = DockStyle.Fill;
-                Controls.Add(selected);
-                selected.BringToFront();
+                page.Visible = page == selected;
             }
             ResumeLayout(true);
         }

@@ -403,7 +403,7 @@ namespace ComponentFactory.Krypton.Ribbon
         {
             var b = new Button { FlatStyle = FlatStyle.Flat, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = Padding.Empty, UseVisualStyleBackColor = false };
             b.FlatAppearance.BorderSize = 0;
-            b.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 232, 190);
+            b.FlatAppearance.MouseOverBackColor = Color.Transparent;
             return b;
         }
 
@@ -421,7 +421,8 @@ namespace ComponentFactory.Krypton.Ribbon
             Main.Image = image;
             Main.TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
             Main.MinimumSize = large ? new Size(40, KryptonRibbon.ContentHeight - (split ? 22 : 6)) : new Size(22, 22);
-            Main.BackColor = isChecked ? CheckedColor : Color.Transparent;
+            // No hover colour: Mono may keep a moved button in its hover state, which would look like a check.
+            Main.BackColor = Main.FlatAppearance.MouseOverBackColor = isChecked ? CheckedColor : Color.Transparent;
             Main.FlatAppearance.BorderSize = isChecked ? 1 : 0;
             Arrow.Visible = split;
             Arrow.MinimumSize = large ? new Size(Main.PreferredSize.Width, 16) : new Size(14, 22);

@@ -10,7 +10,7 @@ namespace ComponentFactory.Krypton.Toolkit
 {
     public class KryptonContextMenuCollection : List<KryptonContextMenuItemBase>
     {
-        public int IndexOf(object item) => IndexOf(item as KryptonContextMenuItemBase);
+        public int IndexOf(object item) => base.IndexOf(item as KryptonContextMenuItemBase);
 
         internal void Build(ToolStripItemCollection target, KryptonContextMenu menu)
         {
@@ -51,11 +51,10 @@ namespace ComponentFactory.Krypton.Toolkit
             Opening?.Invoke(this, e);
             if (e.Cancel) return false;
             Close();
-            ContextMenuStrip old = strip;
-            strip = new ContextMenuStrip();
-            Items.Build(strip.Items, this);
+            ContextMenuStrip old = strip, shown = new ContextMenuStrip();
+            strip = shown;
+            Items.Build(shown.Items, this);
             old?.Dispose();
-            ContextMenuStrip shown = strip;
             shown.Closing += (s, a) =>
             {
                 if (closeFromCode) return;
@@ -68,7 +67,7 @@ namespace ComponentFactory.Krypton.Toolkit
                 Point at = shown.Location;
                 if (c.Cancel) shown.BeginInvoke((Action)(() => { if (!shown.Visible && !shown.IsDisposed) shown.Show(at); }));
             };
-            strip.Show(screenPt);
+            shown.Show(screenPt);
             return true;
         }
 

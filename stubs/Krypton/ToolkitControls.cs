@@ -309,6 +309,9 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBackStyle GroupBackStyle { get; set; }
         public PaletteBorderStyle GroupBorderStyle { get; set; }
 
+        /// <summary>With AutoSize: what the panel needs plus the border.</summary>
+        public override Size GetPreferredSize(Size proposedSize) => Panel.GetPreferredSize(proposedSize) + (Size - DisplayRectangle.Size);
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
@@ -328,6 +331,9 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBackStyle GroupBackStyle { get; set; }
         public PaletteBorderStyle GroupBorderStyle { get; set; }
         public PaletteNode StateCommon { get; } = new PaletteNode();
+
+        /// <summary>With AutoSize: what the panel needs plus the caption and border.</summary>
+        public override Size GetPreferredSize(Size proposedSize) => Panel.GetPreferredSize(proposedSize) + (Size - DisplayRectangle.Size);
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }

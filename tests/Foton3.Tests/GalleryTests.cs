@@ -41,20 +41,20 @@ namespace Foton3.Tests
             Program.bazaDanych.LoadDataNoLang();
             Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
             Program.protokol = new classProtokol(plik);
-            Assert.True(Program.protokol.CreateNew(false, false));
+            Assert.True(Program.protokol.CreateNew(false, false), "CreateNew");
             long obiekt = Program.protokol.ObiectTree.AddChild(0, "Hala A", 0, TreeElements.Obiect, null);
-            Assert.True(Program.protokol.Zasoby.ZalacznikAdd(obiekt, new Bitmap(40, 30), "a.png", null, false, "galeria"));
-            Assert.True(Program.protokol.Zasoby.ZalacznikAdd(obiekt, new Bitmap(40, 30), "b.png", null, false, "galeria"));
-            Assert.True(Program.protokol.Zasoby.ZalacznikPDFAdd(obiekt, pdf));
-            Assert.True(Program.protokol.Zasoby.ZalacznikEditDescription(obiekt, "a.png", "wejście"));
-            Assert.True(Program.protokol.Zasoby.ZalacznikDelete(obiekt, "b.png", "galeria"));
+            Assert.True(Program.protokol.Zasoby.ZalacznikAdd(obiekt, new Bitmap(40, 30), "a.png", null, false, "galeria"), "a.png");
+            Assert.True(Program.protokol.Zasoby.ZalacznikAdd(obiekt, new Bitmap(40, 30), "b.png", null, false, "galeria"), "b.png");
+            Assert.True(Program.protokol.Zasoby.ZalacznikPDFAdd(obiekt, pdf), "pdf");
+            Assert.True(Program.protokol.Zasoby.ZalacznikEditDescription(obiekt, "a.png", "wejście"), "opis");
+            Assert.True(Program.protokol.Zasoby.ZalacznikDelete(obiekt, "b.png", "galeria"), "usun");
             Program.protokol.Save();
             Program.protokol.Close(false);
 
             Program.protokol = new classProtokol(plik);
             try
             {
-                Assert.True(Program.protokol.Open(false, false, false));
+                Assert.True(Program.protokol.Open(false, false, false), "Open");
                 List<ProtocolZasoby.Zalacznik> galeria = Program.protokol.Zasoby.GetZalacznikiForObiekt(obiekt, true);
                 Assert.Equal(2, galeria.Count);
                 ProtocolZasoby.Zalacznik obraz = galeria.Find(z => z.name == "a.png");

@@ -8,6 +8,7 @@ using System.Reflection;
 using BraroRa.Wydruki;
 using Foton3.DastawcyDanych;
 using Foton3.DastawcyDanych.Protocol;
+using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.Pomocnicze;
 using Foton3.Wydruk;
 using PdfSharp.Pdf.IO;
@@ -57,6 +58,7 @@ namespace Foton3.Tests
 
         private readonly string plikProtokolu = Path.Combine(Path.GetTempPath(), "foton3_wydruk_" + Guid.NewGuid().ToString("N") + ".dsf3");
         private readonly long pomieszczenie;
+        private readonly ProtocolTableBase tabela;
 
         public PrintingTests()
         {
@@ -66,31 +68,36 @@ namespace Foton3.Tests
             Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
             Program.bazaDanych.LoadDataNoLang();
             Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
+            Program.mainForm = new MainFormClass();
+            Program.kryptonManager = Program.mainForm.kryptonManager;
 
-            Program.protokol = new classProtokol(plikProtokolu);
-            Assert.True(Program.protokol.CreateNew(false, false));
+            Assert.True(Program.mainForm.CreateNew(plikProtokolu));
             Program.protokol.mainInformationData.TytulProtokolu = "Protokół z pomiarów oświetlenia";
             Program.protokol.mainInformationData.Obiekt = "Hala produkcyjna";
             pomieszczenie = Program.protokol.ObiectTree.AddChild(0, "Hala A", 0, TreeElements.Obiect, null);
-            Program.protokol.TableAndProtocolElements.CreateTable("CREATE TABLE IF NOT EXISTS `TableF03a`(TABk_1_ID INTEGER PRIMARY KEY,TAB_TreID INTEGER,TAB_RowTyp INTEGER,TAB_Index INTEGER,TAB_1 INTEGER,TAB_ImportFrom TEXT,TAB_Symbol TEXT,TAB_Name TEXT,TAB_Em TEXT,TAB_Evaluate TEXT,TAB_Warnings TEXT);");
-            DodajWiersze(0, 5);
+            tabela = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableF03a, pomieszczenie);
+            DodajWiersze(5);
         }
 
         public void Dispose()
         {
+            Program.bazaDanych.oknoDanych.Dispose();
             Program.protokol.Close(false);
             Program.protokol = null;
+            Program.mainForm.Dispose();
             File.Delete(plikProtokolu);
         }
 
-        private void DodajWiersze(int od, int ile)
+        private void DodajWiersze(int ile)
         {
-            var wiersze = new List<Dictionary<string, object>>();
-            for (int i = od; i < od + ile; i++)
+            tabela.ReLoadRow();
+            List<Dictionary<string, object>> wiersze = tabela.GenerateDefaultDataToNewRowOnEnd(ile, null);
+            for (int i = 0; i < ile; i++)
             {
-                wiersze.Add(new Dictionary<string, object> { { "TAB_RowTyp", 0 }, { "TAB_Index", i }, { "TAB_Symbol", "P" + i }, { "TAB_Name", "Punkt pomiarowy " + i }, { "TAB_Em", "512" } });
+                wiersze[i][tabela.SpecyficzneKolumny.ColumnSymbol] = "P" + i;
+                wiersze[i]["TAB_Em"] = 500m + i;
             }
-            Program.protokol.TableAndProtocolElements.AddRow(pomieszczenie, TableAndElements.TableF03a, wiersze, null);
+            tabela.AddDataRowToEnd(wiersze, "AddDataRowOnEnd");
         }
 
         private static BraroRaPrintDocument Drukuj(PrintController kontroler, out Foton3ParametryDrukuClass parametry)
@@ -99,6 +106,8 @@ namespace Foton3.Tests
             {
                 parametry = opcje.PrzygotujParametry();
             }
+            // as the preview window does before each print of an unregistered program
+            PrintInstruction.userName = PrintInstruction.adress = PrintInstruction.email = PrintInstruction.phoneNumbe = "DEMO";
             BraroRaPrintDocument dokument = parametry.GenerateDocumentRenderer();
             dokument.PrinterSettings = parametry.ustawieniaDrukarki;
             dokument.DefaultPageSettings = parametry.ustawieniaStrony;
@@ -128,7 +137,7 @@ namespace Foton3.Tests
                 Assert.True(aktyPrawne > tabele && aktyPrawne <= licznik.Strony);
 
                 // a longer table takes more pages and moves what follows it
-                DodajWiersze(5, 300);
+                DodajWiersze(300);
                 LicznikStron licznik2 = new LicznikStron();
                 using (BraroRaPrintDocument dokument2 = Drukuj(licznik2, out parametry))
                 {

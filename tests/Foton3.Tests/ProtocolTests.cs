@@ -4,9 +4,9 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Foton3.DastawcyDanych;
+using Foton3.DastawcyDanych.Export;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.KontrolkiGlowne.badania;
@@ -88,6 +88,10 @@ namespace Foton3.Tests
         [Fact]
         public void OdczytyMiernikaWWierszachTabeli()
         {
+            // the table takes readings while it is on screen, as after the program's start
+            Program.mainForm.startArguments = new string[0];
+            Program.mainForm.Show();
+            Application.DoEvents();
             Assert.True(Program.mainForm.CreateNew(katalog + "miernik.dsf3"));
             long hala = Program.protokol.ObiectTree.AddChild(0, "Hala A", 1, TreeElements.Obiect, "dodaj");
             Program.protokol.ObiectTree.CurrentTREk_1_ID = hala.ToString();
@@ -102,6 +106,7 @@ namespace Foton3.Tests
                 "MIE_Bank=1;MIE_Cell=4;MIE_Description=Przejście;MIE_LUX_LX=>2000 lx" });
             Program.bazaDanych.oknoDanych.Show(odczyty);
             Form okno = Application.OpenForms.OfType<ReaderForm>().Single();
+            okno.Controls.OfType<DataGridView>().Single().SelectAll();
             Przyciski(okno).Single(p => p.Text == "Dodaj na końcu").PerformClick();
 
             DataTable wiersze = Program.protokol.TableAndProtocolElements.LoadFullTable(TableAndElements.TableF01, hala);
@@ -137,13 +142,10 @@ namespace Foton3.Tests
             tabela.AddDataRowToEnd(wiersze, null);
 
             // the ribbon's send-structure path for the MPI-540: the structure of the protocol, written to the .client file
-            object klient = typeof(classProtokol).GetMethod("GetklientStructure", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Program.protokol, new object[] { ReaderSettings.MeterModel.MPI540 });
-            Type typEksportu = typeof(classProtokol).Assembly.GetType("Foton3.DastawcyDanych.Export.ExportToMPI540");
-            object eksport = Activator.CreateInstance(typEksportu, klient);
-            typEksportu.GetMethod("BeginExport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(eksport, null);
-            string plikClient = (string)typEksportu.GetProperty("PathToSQLiteFile").GetValue(eksport);
-            typEksportu.GetMethod("DisposeConnection", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(eksport, null);
+            ExportToMPI540 eksport = new ExportToMPI540(Program.protokol.GetklientStructure(ReaderSettings.MeterModel.MPI540));
+            eksport.BeginExport();
+            string plikClient = eksport.PathToSQLiteFile;
+            eksport.DisposeConnection();
 
             DataTable ustawienia = new DataTable(), drzewo = new DataTable();
             using (SQLiteConnection polaczenie = new SQLiteConnection("Data Source=" + plikClient + ";Version=3;", true))

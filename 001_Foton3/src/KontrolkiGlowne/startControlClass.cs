@@ -35,6 +35,7 @@ namespace Foton3.KontrolkiGlowne
                 if (string.IsNullOrEmpty(plik.path)) continue;
                 LastOpenFileInfo kafel = new LastOpenFileInfo(this);
                 kafel.Dock = DockStyle.None;
+                kafel.AutoSize = false;
                 kafel.Size = new Size(380, 250);
                 kafel.plik = plik;
                 kafel.WstepneLadowanieDanych();

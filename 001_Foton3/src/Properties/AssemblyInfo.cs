@@ -9,3 +9,4 @@ using System.Runtime.InteropServices;
 [assembly: ComVisible(false)]
 [assembly: AssemblyVersion("3.0.0.0")]
 [assembly: AssemblyFileVersion("3.0.0.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Foton3.Tests")]

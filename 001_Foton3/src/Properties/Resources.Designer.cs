@@ -19,7 +19,7 @@ namespace Foton3.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    resourceMan = new global::System.Resources.ResourceManager("Foton3.src.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = new global::System.Resources.ResourceManager("Foton3.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
