@@ -9,6 +9,7 @@ using Foton3.DastawcyDanych;
 using Foton3.DastawcyDanych.Export;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
+using Foton3.KontrolkiGlowne;
 using Foton3.KontrolkiGlowne.badania;
 using Foton3.Pomocnicze;
 using Reader5;
@@ -73,16 +74,19 @@ namespace Foton3.Tests
         public void CofniecieWycofujeOstatniaZmiane()
         {
             Assert.True(Program.mainForm.CreateNew(katalog + "cofanie.dsf3"));
-            long hala = Program.protokol.ObiectTree.AddChild(0, "Hala A", 1, TreeElements.Obiect, "dodaj");
-            Program.protokol.ObiectTree.EditMainPropertyChild(hala, "Hala B", "parter", null, TreeElements.Obiect);
-            Program.protokol.ObiectTree.EditMainPropertyChild(hala, "Hala C", "piętro", "01.01.2030", TreeElements.HOME);
+            Program.mainForm.OpenDefinicionOfProtocol();
+            controlDefinicje strona = (controlDefinicje)Program.mainForm.kontrolkaChild.oknoDziecka;
+            Control tytul = strona.Controls.Find("textBoxTytul", true)[0];
+            tytul.Text = "Pomiary 2026";
+            strona.ZapiszDane();
+            tytul.Text = "Pomiary 2027";
+            strona.ZapiszDane();
 
             // as the ribbon Undo button does
             Assert.True(Program.protokol.UNDORollbackTo(Program.protokol.UNDOList.Count - 1));
-            ProtocolClassTree.TreeObject obiekt = Program.protokol.ObiectTree.GetObjectFromTree(hala);
-            Assert.Equal("Hala B", obiekt.name);
-            Assert.Equal("parter", obiekt.description);
-            Assert.False(Program.protokol.ObiectTree.AnyElementsHasIndywidualDataNextTest());
+            Program.mainForm.RefreshAfrerUndo();
+            Assert.Equal("Pomiary 2026", Program.protokol.mainInformationData.TytulProtokolu);
+            Assert.Equal("Pomiary 2026", tytul.Text);
         }
 
         [Fact]
