@@ -34,14 +34,8 @@ namespace Foton3.Tests
             string plik = Path.Combine(katalog, "galeria.dsf3");
             string pdf = Path.Combine(katalog, "schemat.pdf");
             File.WriteAllText(pdf, "%PDF-1.4\n%%EOF\n");
-            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
-            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
-            Program.bazaDanych = new bazaDanychClass();
-            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
-            Program.bazaDanych.LoadDataNoLang();
-            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
-            Program.protokol = new classProtokol(plik);
-            Assert.True(Program.protokol.CreateNew(false, false), "CreateNew");
+            InvoicesTests.UruchomProgram();
+            Assert.True(Program.mainForm.CreateNew(plik), "CreateNew");
             long obiekt = Program.protokol.ObiectTree.AddChild(0, "Hala A", 0, TreeElements.Obiect, null);
             Assert.True(Program.protokol.Zasoby.ZalacznikAdd(obiekt, new Bitmap(40, 30), "a.png", null, false, "galeria"), "a.png");
             Assert.True(Program.protokol.Zasoby.ZalacznikAdd(obiekt, new Bitmap(40, 30), "b.png", null, false, "galeria"), "b.png");
@@ -68,6 +62,7 @@ namespace Foton3.Tests
             {
                 Program.protokol.Close(false);
                 Program.protokol = null;
+                Program.mainForm.Dispose();
             }
         }
 

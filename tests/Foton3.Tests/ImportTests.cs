@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
-using ComponentFactory.Krypton.Toolkit;
 using Foton3.DastawcyDanych;
 using Foton3.DastawcyDanych.BazaDanych.PunktyPomiarowe;
 using Foton3.DastawcyDanych.BazaDanych.UniwersalData;
@@ -27,17 +26,12 @@ namespace Foton3.Tests
         public ImportTests()
         {
             Directory.CreateDirectory(katalog);
-            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
-            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
-            Program.bazaDanych = new bazaDanychClass();
-            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
-            Program.bazaDanych.LoadDataNoLang();
-            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
-            Program.kryptonManager = new KryptonManager();
+            InvoicesTests.UruchomProgram();
         }
 
         public void Dispose()
         {
+            Program.mainForm.Dispose();
             try { Directory.Delete(katalog, true); } catch (IOException) { }
         }
 

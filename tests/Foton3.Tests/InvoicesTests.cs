@@ -79,14 +79,8 @@ namespace Foton3.Tests
         public void StatystykaProtokoluLiczyPomiaryTabel()
         {
             string plik = Path.Combine(katalog, "statystyka.dsf3");
-            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
-            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
-            Program.bazaDanych = new bazaDanychClass();
-            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
-            Program.bazaDanych.LoadDataNoLang();
-            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
-            Program.protokol = new classProtokol(plik);
-            Assert.True(Program.protokol.CreateNew(false, false));
+            UruchomProgram();
+            Assert.True(Program.mainForm.CreateNew(plik));
             long pomieszczenie = Program.protokol.ObiectTree.AddChild(0, "Hala A", 0, TreeElements.Obiect, null);
             foreach (var (tabela, ile) in new[] { (TableAndElements.TableF03a, 3), (TableAndElements.TableF03b, 2) })
             {
@@ -108,7 +102,23 @@ namespace Foton3.Tests
             {
                 Program.protokol.Close(false);
                 Program.protokol = null;
+                Program.mainForm.Dispose();
             }
+        }
+
+        /// <summary>
+        /// The program's data and main window as Program.Main prepares them.
+        /// </summary>
+        internal static void UruchomProgram()
+        {
+            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
+            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
+            Program.bazaDanych = new bazaDanychClass();
+            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
+            Program.bazaDanych.LoadDataNoLang();
+            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
+            Program.mainForm = new MainFormClass();
+            Program.kryptonManager = Program.mainForm.kryptonManager;
         }
     }
 }

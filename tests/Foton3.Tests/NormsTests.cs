@@ -31,6 +31,8 @@ namespace Foton3.Tests
             Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
             Program.bazaDanych.LoadDataNoLang();
             Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
+            Program.mainForm = new MainFormClass();
+            Program.kryptonManager = Program.mainForm.kryptonManager;
         }
 
         public void Dispose()
@@ -43,6 +45,8 @@ namespace Foton3.Tests
                     baza.UsuwanieWszystkichTypowDlaNormy(normId);
                     baza.UsuwanieNazwyWybranejNormy(normId);
                 }
+            Program.bazaDanych.oknoDanych.Dispose();
+            Program.mainForm.Dispose();
             try { Directory.Delete(katalog, true); } catch (IOException) { }
         }
 
@@ -111,10 +115,9 @@ namespace Foton3.Tests
         public void NowyProtokolMaKopieNormProgramu()
         {
             normId = DodajNorme(nazwaNormy, out string subtypeId);
-            Program.protokol = new classProtokol(Path.Combine(katalog, "normy.dsf3"));
             try
             {
-                Assert.True(Program.protokol.CreateNew(false, false));
+                Assert.True(Program.mainForm.CreateNew(Path.Combine(katalog, "normy.dsf3")));
                 ProgramNormsDataHandlerCheck(Program.protokol.norms);
             }
             finally

@@ -75,6 +75,8 @@ namespace Foton3.Tests
             ustawienia.SetValue(userProgramSettingClass.settingElement.NumberPrzedrostekProtocol, "ABC");
             ustawienia.SetValue(userProgramSettingClass.settingElement.NumberNextProtocol, 7);
 
+            Program.mainForm = new MainFormClass();
+            Program.kryptonManager = Program.mainForm.kryptonManager;
             Program.protokol = new classProtokol(Path.Combine(katalog, "nowy.dsf3"));
             try
             {
@@ -87,6 +89,8 @@ namespace Foton3.Tests
             {
                 Program.protokol.Close(false);
                 Program.protokol = null;
+                Program.mainForm.Dispose();
+                Program.mainForm = null;
             }
         }
     }

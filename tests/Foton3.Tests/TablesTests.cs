@@ -34,6 +34,8 @@ namespace Foton3.Tests
             Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
             Program.bazaDanych.LoadDataNoLang();
             Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
+            Program.mainForm = new MainFormClass();
+            Program.kryptonManager = Program.mainForm.kryptonManager;
         }
 
         public void Dispose()
@@ -51,18 +53,20 @@ namespace Foton3.Tests
                     baza.UsuwanieWszystkichTypowDlaNormy(normId);
                     baza.UsuwanieNazwyWybranejNormy(normId);
                 }
+            Program.bazaDanych.oknoDanych.Dispose();
+            Program.mainForm.Dispose();
             try { Directory.Delete(katalog, true); } catch (IOException) { }
         }
 
         private long NowyProtokolZObiektem(string plik)
         {
-            Program.protokol = new classProtokol(plik);
-            Assert.True(Program.protokol.CreateNew(false, false));
+            Assert.True(Program.mainForm.CreateNew(plik));
             return Program.protokol.ObiectTree.AddChild(0, "Biuro 1", 0, TreeElements.Obiect, null);
         }
 
         private static void DodajWiersze(ProtocolTableBase tabela, params decimal[] wartosci)
         {
+            tabela.ReLoadRow();
             List<Dictionary<string, object>> wiersze = tabela.GenerateDefaultDataToNewRowOnEnd(wartosci.Length, null);
             for (int i = 0; i < wartosci.Length; i++)
             {
@@ -109,9 +113,8 @@ namespace Foton3.Tests
             Assert.Equal(new List<string> { "W", "P1", "P3" }, Symbole(tabela));
 
             Program.protokol.Save();
-            Program.protokol.Close(false);
-            Program.protokol = new classProtokol(plik);
-            Assert.True(Program.protokol.Open(false, false, false));
+            Assert.True(Program.mainForm.ZamknijProtokol());
+            Assert.True(Program.mainForm.OtworzProtokol(plik));
             Assert.Equal(new List<string> { "W", "P1", "P3" }, Symbole(ProtocolTableBase.CreateProtocolTable(TableAndElements.TableF03a, obiekt)));
         }
 

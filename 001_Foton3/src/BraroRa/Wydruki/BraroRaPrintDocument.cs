@@ -23,7 +23,6 @@ namespace BraroRa.Wydruki
         public static bool isDemo;
 
         private bool liczenieStron;
-        private bool drukowanie;
 
         public int PageCount { get; protected set; }
 
@@ -39,14 +38,6 @@ namespace BraroRa.Wydruki
             // Wydruk na brudno nie zgłasza zdarzenia i zostawia rodzaj wydruku.
             if (!liczenieStron)
             {
-                // Stan wydruku jest statyczny, więc wydruk zlecony w trakcie innego (np. przez podgląd
-                // odświeżany w zdarzeniach wydruku) jest pomijany.
-                if (drukowanie)
-                {
-                    e.Cancel = true;
-                    return;
-                }
-                drukowanie = true;
                 base.OnBeginPrint(e);
                 isPreview = PrintController.IsPreview;
             }
@@ -89,12 +80,6 @@ namespace BraroRa.Wydruki
                     new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
             }
             e.HasMorePages = parametry.HasMoreElements() && !(ZakresStron && PageCount >= PrinterSettings.ToPage);
-        }
-
-        protected override void OnEndPrint(PrintEventArgs e)
-        {
-            base.OnEndPrint(e);
-            drukowanie = false;
         }
 
         private bool ZakresStron

@@ -146,13 +146,13 @@ namespace BraroRa.Wydruki
     
 
     /// <summary>
-    /// The UI is locked while pages render. Update() repaints now, because the UI thread stays busy
-    /// until EndPrint.
+    /// The ribbon is locked while pages render. Update() repaints now, because the UI thread stays
+    /// busy until EndPrint. The preview control is not disabled: on Mono that repaints it at once,
+    /// which starts a second generation of the pages inside this one.
     /// </summary>
     private void document_BeginPrint(object sender, PrintEventArgs e)
     {
       kryptonRibbon.Enabled = false;
-      printPreviewControl1.Enabled = false;
       Cursor = Cursors.WaitCursor;
       Update();
 

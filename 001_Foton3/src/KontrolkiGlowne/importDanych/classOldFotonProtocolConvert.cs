@@ -35,7 +35,8 @@ namespace Foton3.KontrolkiGlowne.importDanych
             try
             {
                 stary = new ImporterDataFromOtherVersion(plik);
-                ImportDataFromFoton2.protocolFromFoton3 = new classProtokol(nowyPlik);
+                // klasy protokołu pracują na Program.protokol, który przy imporcie nie jest otwarty
+                Program.protokol = ImportDataFromFoton2.protocolFromFoton3 = new classProtokol(nowyPlik);
                 if (!ImportDataFromFoton2.protocolFromFoton3.CreateNew(true, false))
                     return false;
                 frm.SetMaxValue(5);
@@ -69,7 +70,7 @@ namespace Foton3.KontrolkiGlowne.importDanych
             }
             finally
             {
-                ImportDataFromFoton2.protocolFromFoton3 = null;
+                Program.protokol = ImportDataFromFoton2.protocolFromFoton3 = null;
                 if (stary != null)
                     stary.Dispose();
             }

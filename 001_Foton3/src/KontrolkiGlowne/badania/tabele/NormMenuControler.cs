@@ -25,6 +25,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
         private CalculateProtocol m_calculate;
         private TableAndElements m_type;
         private bool m_loading;
+        private bool m_init;
         private Dictionary<string, string> m_customValues = new Dictionary<string, string>();
         private List<string> m_hiddenTags = new List<string>();
 
@@ -50,7 +51,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             m_type = type;
             ReloadLang();
 
-            m_loading = true;
+            m_loading = m_init = true;
             m_customValues = m_calculate.LoadRequiredValue(m_calculate.getSettingValue("SettingsCustomValue", "", CalculateProtocol.SettingsSource.Norm));
             checkBoxWspUtrzymania.Checked = m_calculate.isCheckedWspolczynnikUtrzymania;
             textBoxWspUtrzymania.Text = m_calculate.getSettingValue("ChangeCoefficientValue", "0,8", CalculateProtocol.SettingsSource.Norm);
@@ -59,7 +60,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             FillCombo(comboBoxNorm, m_calculate.ProtocolNorms, "NORk_1_ID", "NOR_Name", m_calculate.getSettingValue("SettingsNormId", "", CalculateProtocol.SettingsSource.Norm));
             FillTypes(m_calculate.getSettingValue("SettingsTypeId", "", CalculateProtocol.SettingsSource.Norm));
             FillSubtypes(m_calculate.getSettingValue("SettingsSubtypeId", "", CalculateProtocol.SettingsSource.Norm));
-            m_loading = false;
+            m_loading = m_init = false;
             SetPattern();
             ShowRequiredValues();
         }
@@ -80,7 +81,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
         }
 
         /// <summary>
-        /// Wypełnia listę i zaznacza pozycję o podanym id; bez niej zaznacza pierwszą.
+        /// Wypełnia listę i zaznacza pozycję o podanym id; bez niej (poza odczytem ustawień) zaznacza pierwszą.
         /// </summary>
         private void FillCombo(KryptonComboBox combo, DataTable table, string idColumn, string nameColumn, string selectedId)
         {
@@ -95,7 +96,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                         combo.SelectedItem = item;
                 }
             }
-            if (combo.SelectedIndex < 0 && combo.Items.Count > 0 && (m_loading == false || selectedId != ""))
+            if (combo.SelectedIndex < 0 && combo.Items.Count > 0 && (m_init == false || selectedId != ""))
                 combo.SelectedIndex = 0;
         }
 

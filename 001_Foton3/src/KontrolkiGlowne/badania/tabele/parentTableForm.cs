@@ -489,8 +489,8 @@ namespace Foton3.KontrolkiGlowne.badania.tabele {
 				dataColumn.HeaderText = column.headerText;
 				dataColumn.ToolTipText = column.hint;
 						// Width is scaled by the zoom factor and rounded. For example, width 80 at
-						// zoom 1.5 gives 120.
-						dataColumn.Width = Convert.ToInt32( column.width * zoom);
+						// zoom 1.5 gives 120. A width below the column minimum is raised to it.
+						dataColumn.Width = Math.Max(Convert.ToInt32( column.width * zoom), dataColumn.MinimumWidth);
 
 				// Only visible columns count toward the returned total width.
 				if (dataColumn.Visible)
