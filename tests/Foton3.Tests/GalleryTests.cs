@@ -55,8 +55,8 @@ namespace Foton3.Tests
                 Assert.Equal("wejście", obraz.description);
                 Assert.IsAssignableFrom<Image>(obraz.value);
                 string eksport = Path.Combine(katalog, "eksport.png");
-                Assert.False(string.IsNullOrEmpty(Program.protokol.Zasoby.ExportZalacznik(obraz.id, eksport)));
-                Assert.True(File.Exists(eksport));
+                Assert.Equal(eksport, Program.protokol.Zasoby.ExportZalacznik(obraz.id, eksport));
+                Assert.True(File.Exists(eksport), "eksport");
             }
             finally
             {

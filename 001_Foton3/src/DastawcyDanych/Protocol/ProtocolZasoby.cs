@@ -997,7 +997,7 @@ namespace Foton3.DastawcyDanych.Protocol
                         exportToFile = Path.GetTempPath() + "\\";
                     }
 
-                    string directoryName=Path.GetDirectoryName(exportToFile)+"\\";
+                    string directoryName=Path.GetDirectoryName(exportToFile)+Path.DirectorySeparatorChar;
                     string fileName=Path.GetFileName(exportToFile);
                     string extension=Path.GetExtension(exportToFile);
 

@@ -30,7 +30,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.LegalActs
         public LegalActsDataHandler(SQLiteConnection connection, string modelPath, bool autoUpdate = true)
         {
             _connection = connection;
-            _modelFilePath = Path.Combine(modelPath, _fileName);
+            _modelFilePath = Path.Combine(modelPath, _fileName).Replace('\\', Path.DirectorySeparatorChar);
             if (autoUpdate)
             {
                 UpdateLegalActs();
@@ -48,8 +48,8 @@ namespace Foton3.DastawcyDanych.BazaDanych.LegalActs
             }
 
 
-            _legalActsFilePath = databasePath + _fileName;
-            _modelFilePath = modelPath + _fileName;
+            _legalActsFilePath = (databasePath + _fileName).Replace('\\', Path.DirectorySeparatorChar);
+            _modelFilePath = (modelPath + _fileName).Replace('\\', Path.DirectorySeparatorChar);
 
             // Seeds the working copy from the model file only the first time. An existing working
             // copy is never overwritten here. If neither file exists, SQLite creates an empty
@@ -276,7 +276,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.LegalActs
             {
                 legalActsDataFolderPath += "\\";
             }
-            _legalActsFilePath = legalActsDataFolderPath + _fileName;
+            _legalActsFilePath = (legalActsDataFolderPath + _fileName).Replace('\\', Path.DirectorySeparatorChar);
         }
 
         /// <summary>

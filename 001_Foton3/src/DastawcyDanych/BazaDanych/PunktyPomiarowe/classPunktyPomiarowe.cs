@@ -42,8 +42,8 @@ namespace Foton3.DastawcyDanych.BazaDanych.PunktyPomiarowe
 
         public classPunktyPomiarowe(string katalogDanych, string katalogWzorca)
         {
-            string plik = katalogDanych + nazwaPliku;
-            string wzorzec = katalogWzorca + "\\" + nazwaPliku;
+            string plik = (katalogDanych + nazwaPliku).Replace('\\', Path.DirectorySeparatorChar);
+            string wzorzec = (katalogWzorca + "\\" + nazwaPliku).Replace('\\', Path.DirectorySeparatorChar);
             if (!File.Exists(plik) && File.Exists(wzorzec))
             {
                 File.Copy(wzorzec, plik, true);

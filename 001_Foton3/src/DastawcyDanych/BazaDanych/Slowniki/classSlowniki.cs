@@ -16,7 +16,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.Slowniki
 
         public classSlowniki(string katalogDanych)
         {
-            _connection = new SQLiteConnection("Data Source=" + katalogDanych + nazwaPliku + ";Version=3;", true);
+            _connection = new SQLiteConnection("Data Source=" + (katalogDanych + nazwaPliku).Replace('\\', System.IO.Path.DirectorySeparatorChar) + ";Version=3;", true);
             _connection.Open();
             SQLiteCommand com = new SQLiteCommand("CREATE TABLE IF NOT EXISTS `SLOWNIKI` (SLOk_1_ID INTEGER PRIMARY KEY,SLO_Name TEXT,SLO_Value TEXT)", _connection);
             com.ExecuteNonQuery();

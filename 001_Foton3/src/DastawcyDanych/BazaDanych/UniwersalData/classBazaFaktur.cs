@@ -38,7 +38,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
 
         public classBazaFaktur(string katalogDanych)
         {
-            _connection = new SQLiteConnection("Data Source=" + katalogDanych + nazwaPliku + ";Version=3;", true);
+            _connection = new SQLiteConnection("Data Source=" + (katalogDanych + nazwaPliku).Replace('\\', System.IO.Path.DirectorySeparatorChar) + ";Version=3;", true);
             _connection.Open();
             SQLiteCommand com = new SQLiteCommand(_connection);
             com.CommandText = "CREATE TABLE IF NOT EXISTS `FAKTURY` (FAKk_1_ID INTEGER PRIMARY KEY,FAK_Number TEXT,FAK_NumerFaktury INTEGER,FAK_Year INTEGER," +
