@@ -143,8 +143,9 @@ public class Lang
             foreach (object pozycja in wartosc as IEnumerable ?? new[] { wartosc })
             {
                 if (pozycja == null || pozycja is string || pozycja is Control) continue;
-                if (Wlasciwosc(pozycja, "Tag")?.GetValue(pozycja) is string klucz)
-                    foreach (string wlasciwosc in new[] { "Text", "TextLine1" })
+                // przycisk aplikacji nie ma Tag: kluczem jest jego tekst ("buttonStart")
+                if ((Wlasciwosc(pozycja, "Tag")?.GetValue(pozycja) ?? Wlasciwosc(pozycja, "AppButtonText")?.GetValue(pozycja)) is string klucz)
+                    foreach (string wlasciwosc in new[] { "Text", "TextLine1", "AppButtonText" })
                     {
                         PropertyInfo tekst = Wlasciwosc(pozycja, wlasciwosc);
                         if (tekst != null && tekst.CanWrite && tekst.PropertyType == typeof(string))
