@@ -246,6 +246,17 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public DataGridViewStyles GridStyles { get; } = new DataGridViewStyles();
         public PaletteNode StateCommon { get; } = new PaletteNode();
+
+        /// <summary>A database null in an image cell shows no image.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.Value == DBNull.Value && e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+            }
+        }
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn

@@ -1071,14 +1071,12 @@ namespace Foton3.KontrolkiGlowne.badania.tabele {
 
         private void kryptonButton3_Click(object sender, EventArgs e) {
           this.DialogResult = DialogResult.Cancel;
-            this.Dispose();
             this.Close();
          
         }
 
         private void kryptonButton4_Click(object sender, EventArgs e) {
          this.DialogResult = DialogResult.OK;
-            this.Dispose();
             this.Close();
 
         }

@@ -31,7 +31,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                 AssigningSelectedTablesToTypeBeingCreated();
                 // Kept in a field so the caller can still read it after the form is disposed.
                 this.dialogResult = DialogResult.OK;             
-                Dispose();
+                base.DialogResult = DialogResult.OK;
                 Close();
             }
             else

@@ -81,7 +81,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             {
                 AssigningSelectedTablesToTypeBeingCreated();
                 this.dialogResult = DialogResult.OK;
-                Dispose();
+                base.DialogResult = DialogResult.OK;
                 Close();
             }
             else
