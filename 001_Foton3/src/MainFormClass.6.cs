@@ -18,7 +18,7 @@ namespace Foton3
     public partial class MainFormClass : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
         /// <summary>
-        /// Ribbon opens on tabDane and the status strip starts hidden; both undo buttons share
+        /// Ribbon opens on tabDane and the status strip is shown; both undo buttons share
         /// undoListMenu.
         /// </summary>
         private void InitializeComponentPart5()
@@ -102,7 +102,7 @@ namespace Foton3
             this.statusStrip.Size = new System.Drawing.Size(1497, 33);
             this.statusStrip.TabIndex = 0;
             this.statusStrip.Text = "statusStrip1";
-            this.statusStrip.Visible = false;
+            this.statusStrip.Visible = true;
             this.statusStrip.ItemClicked += new ToolStripItemClickedEventHandler(statusStrip_ItemClicked);
             this.statusStrip.Resize += new EventHandler(statusStrip_Resize);
             //
