@@ -400,7 +400,7 @@ namespace Foton3
                     {
                         kontrolkaChild.oknoDziecka = new Foton3.KontrolkiGlowne.badania.mainObiectBadania(currentObject, galleryTableInProtocol);
                     }
-                    groupMPI530.Visible = true;
+                    groupMPI530.Visible = Program.bazaDanych.userProgramSetting.CompatibleWithMPI530 && Program.ShowMPI530;
                 }
             }
 

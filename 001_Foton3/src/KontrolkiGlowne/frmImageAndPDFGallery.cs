@@ -130,8 +130,7 @@ namespace Foton3.KontrolkiGlowne
 
         void pictureBox_Click(object sender, EventArgs e)
         {
-            // This field is the current selection that Delete, Save, Export and Open work on. The
-            // Paint handler also writes it, so any repainted thumbnail can take over that role.
+            // This field is the current selection that Delete, Save, Export and Open work on.
             pictureBox = sender as PictureBox;
             string ext = Path.GetExtension(pictureBox.Name).ToLower();
             SuspendLayout();
@@ -203,7 +202,7 @@ namespace Foton3.KontrolkiGlowne
 
         void pictureBox_Paint(object sender, PaintEventArgs e)
         {
-            pictureBox = sender as PictureBox;
+            PictureBox pictureBox = sender as PictureBox;
             Rectangle clipingRect = new Rectangle(pictureBox.Location.X - pictureBox.Bounds.X, pictureBox.Location.Y - pictureBox.Bounds.Y, pictureBox.Height, pictureBox.Width);
 
             // The highlight is drawn only on the paint that follows a click. The flag is cleared

@@ -179,7 +179,7 @@ namespace BraroRa.Wydruki
       this.buttonPDF.ImageSmall = global::Foton3.Properties.Resources.pdf_icon_32;
       this.buttonPDF.Tag = "buttonPDF";
       this.buttonPDF.TextLine1 = "buttonPDF";
-      this.buttonPDF.Visible = false;
+      this.buttonPDF.Visible = true;
       this.buttonPDF.Click += new System.EventHandler(this.buttonPDF_Click);
       // 
       // kryptonRibbonGroupTriple5
