@@ -1344,10 +1344,6 @@ namespace BraroRa.Wydruki
         {
             RectangleF scieta = RectangleF.Empty;
 
-            // The crop is read from obrazek before the null check further down, so a null image
-            // throws here, outside the try.
-            if (crop.IsEmpty)
-                crop = new RectangleF(0, 0, obrazek.Width, obrazek.Height);
             int dbgStep = 0;
             try
             {
@@ -1359,6 +1355,8 @@ namespace BraroRa.Wydruki
                 {
                     obrazek = new Bitmap(Convert.ToInt32(obszar.Width), Convert.ToInt32(obszar.Height));
                 }
+                if (crop.IsEmpty)
+                    crop = new RectangleF(0, 0, obrazek.Width, obrazek.Height);
                 dbgStep = 1;
                 if (obrazek.Width == 0 || obrazek.Height == 0)
                 {
