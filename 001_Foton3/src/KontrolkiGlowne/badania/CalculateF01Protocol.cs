@@ -3,41 +3,11 @@ using Foton3.DastawcyDanych.Protocol;
 namespace Foton3.KontrolkiGlowne.badania
 {
     /// <summary>
-    /// Obliczenia układu oświetlenia (F01 i jego odmiany GOR/ENE)
+    /// Obliczenia układu oświetlenia (F01 i jego odmiany GOR/ENE): te same wymagania co dla F03a
     /// </summary>
-    class CalculateF01Protocol : CalculateProtocol
+    class CalculateF01Protocol : CalculateF03aProtocol
     {
-        public CalculateF01Protocol(long TREk_1_ID, string normSettings, TableAndElements table) : base(TREk_1_ID, table, normSettings) { }
-        public override string[] ManualTags()
-        {
-            return new string[] { "ROW_UGR", "ROW_Ra", "ROW_LumOpr" };
-        }
-
-        public override string[] OverallTags()
-        {
-            return new string[] { UseModdedIntensity ? "ModAverageE" : "AverageE", "Uy" };
-        }
-
-        public override bool overallEvaluate()
-        {
-            string tableNameWaya = "TAB_Em";
-
-            double Emin = MinimalValue(tableNameWaya);
-            double Eaverage = AverageValue(tableNameWaya);
-            double Uy = Emin / Eaverage;
-
-            if (CheckRequirement(UseModdedIntensity ? "ROW_ModAverageE" : "ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
-                return false;
-
-            if (CheckRequirement("ROW_Uy", Uy) == false)
-                return false;
-
-            if (getSettingValue("ROW_UGR") == "Nie spełnia") return false;
-            if (getSettingValue("ROW_Ra") == "Nie spełnia") return false;
-            if (getSettingValue("ROW_LumOpr") == "Nie spełnia") return false;
-
-            return true;
-        }
+        public CalculateF01Protocol(long TREk_1_ID, string normSettings, TableAndElements table) : base(TREk_1_ID, normSettings, table) { }
     }
 
     /// <summary>
