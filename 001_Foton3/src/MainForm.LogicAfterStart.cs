@@ -206,6 +206,7 @@ namespace Foton3
                     //Liste zdarzen dodajemy na koncu, poniewaz zdazaja sie sytuacje ze podczas otwierania protokołu zostaj użyte funkcje modyfikujace caly obszar roboczy !
                     Program.protokol.ObiectTree.ChangeCurrentTREk_1_ID += new ProtocolClassTree.TreeChangeCurrentEventHandler(ObiectTree_ChangeCurrentTREk_1_ID);
 
+                    InitialiseAutoSave();
                 }
                 this.ResumePaint();
                 this.Cursor = Cursors.Default;
@@ -325,9 +326,9 @@ namespace Foton3
                         //Czyscimy aktualna zawartosc okna glownego.. ( czyli starych dzieciaków )
                         for (int i = Controls.Count - 1; i >= 0; i--)
                         {
-                            //Powinien zostac jedynie w oknie glównym - Ribbon - pasek narzedzi oraz pasek statusu
+                            //Powinien zostac jedynie w oknie glównym - Ribbon - pasek narzedzi, pasek statusu oraz MdiClient
                             //!!!!!! Niebezpieczne usuwanie normalnych kontrolek.. mogą one istniec w kolekcji i nie byc juz dostepne !! 
-                            if (!(Controls[i] is KryptonRibbon) && !(Controls[i] is StatusStrip) && Controls[i].Name != "obszarRoboczy")
+                            if (!(Controls[i] is KryptonRibbon) && !(Controls[i] is StatusStrip) && !(Controls[i] is MdiClient) && Controls[i].Name != "obszarRoboczy")
                             {
                                 Controls[i].Hide();
                                 Controls[i].Dispose();
@@ -451,7 +452,7 @@ namespace Foton3
         public void RibbonControlVisible(bool show)
         {
             // Hiding collapses the ribbon and hides all tabs. Showing removes the start page and
-            // shows the three working tabs with the protocol elements tab selected.
+            // shows the working tabs with the protocol elements tab selected.
             kryptonRibbon.MinimizedMode = !show;
             kryptonRibbon.ShowMinimizeButton = show;
 
@@ -474,6 +475,7 @@ namespace Foton3
                 tabMain.Visible = true;
                 tabDane.Visible = true;
                 tabProtocolElements.Visible = true;
+                kryptonRibbonTab1.Visible = true;
                 kryptonRibbon.SelectedTab = tabProtocolElements;
                 ShowNavigationBar();
             }
@@ -584,9 +586,9 @@ namespace Foton3
             //Czyscimy aktualna zawartosc okna glownego.. ( czyli starych dzieciaków )
             for (int i = Controls.Count - 1; i >= 0; i--)
             {
-                //Powinien zostac jedynie w oknie glównym - Ribbon - pasek narzedzi oraz pasek statusu
+                //Powinien zostac jedynie w oknie glównym - Ribbon - pasek narzedzi, pasek statusu oraz MdiClient
                 //!!!!!! Niebezpieczne usuwanie normalnych kontrolek.. mogą one istniec w kolekcji i nie byc juz dostepne !! 
-                if (!(Controls[i] is KryptonRibbon) && !(Controls[i] is StatusStrip) && Controls[i].Name != "obszarRoboczy" && Controls[i].Name != "startControlClass")
+                if (!(Controls[i] is KryptonRibbon) && !(Controls[i] is StatusStrip) && !(Controls[i] is MdiClient) && Controls[i].Name != "obszarRoboczy" && Controls[i].Name != "startControlClass")
                 {
                     Controls[i].Hide();
                     Controls[i].Dispose();

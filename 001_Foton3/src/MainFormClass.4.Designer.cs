@@ -523,6 +523,8 @@ namespace Foton3
 			// 
 			this.groupTexty.DialogBoxLauncher = false;
 			this.groupTexty.Image = ((System.Drawing.Image)(resources.GetObject("groupTexty.Image")));
+			this.groupTexty.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupContainer[] {
+							this.kryptonRibbonGroupTriple15});
 			this.groupTexty.Tag = "groupTexty";
 			this.groupTexty.TextLine1 = "groupTexty";
 			// 

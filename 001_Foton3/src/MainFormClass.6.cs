@@ -166,6 +166,7 @@ namespace Foton3
             this.startMenuHarmonogram,
             this.kryptonContextMenuSeparator1,
             this.startMenuImportData,
+            this.ImportOld,
             this.buttonProgramOptions,
             this.startMenuHelp,
             this.startMenuLanguage,
@@ -773,6 +774,13 @@ namespace Foton3
             this.tabTableProtocolEdit.KeyTip = "E";
             this.tabTableProtocolEdit.Tag = "tabTableProtocolEdit";
             this.tabTableProtocolEdit.Text = "tabTableProtocolEdit";
+            // 
+            // kryptonRibbonTab1
+            // 
+            this.kryptonRibbonTab1.Groups.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroup[] {
+            this.groupTexty});
+            this.kryptonRibbonTab1.Tag = "kryptonRibbonTab1";
+            this.kryptonRibbonTab1.Text = "kryptonRibbonTab1";
 
             // 
             // groupEditPomiar

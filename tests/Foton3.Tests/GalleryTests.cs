@@ -80,5 +80,27 @@ namespace Foton3.Tests
             Assert.Equal(0L, Convert.ToInt64(odczyt["IsReadOnly"]));
             akty.Dispose();
         }
+
+        [Fact]
+        public void NowyProtokolDostajeAktyPrawneZListyProgramu()
+        {
+            InvoicesTests.UruchomProgram();
+            string tresc = "Akt programu " + Guid.NewGuid().ToString("N");
+            int id = Program.bazaDanych.LegalActs.AddLegalAct(tresc, false, true);
+            try
+            {
+                Assert.True(Program.mainForm.CreateNew(Path.Combine(katalog, "akty.dsf3")), "CreateNew");
+                DataRow[] wProtokole = Program.protokol.legalActs.GetLegalActs().Select("Content = '" + tresc + "'");
+                Assert.Single(wProtokole);
+                Assert.Equal(1L, Convert.ToInt64(wProtokole[0]["IsVisible"]));
+            }
+            finally
+            {
+                Program.bazaDanych.LegalActs.DeleteLegalAct(id);
+                Program.protokol?.Close(false);
+                Program.protokol = null;
+                Program.mainForm.Dispose();
+            }
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Windows.Forms;
 using Foton3.DastawcyDanych;
 using Foton3.DastawcyDanych.BazaDanych.UniwersalData;
 using Foton3.DastawcyDanych.Protocol;
@@ -102,6 +103,32 @@ namespace Foton3.Tests
             {
                 Program.protokol.Close(false);
                 Program.protokol = null;
+                Program.mainForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void EdycjaIlosciWEdytorzeFakturyPrzeliczaSumy()
+        {
+            UruchomProgram();
+            frmEditFaktura edytor = new frmEditFaktura();
+            try
+            {
+                edytor.SetData(Faktura(1), true);
+                edytor.Show();
+                DataGridView towary = (DataGridView)edytor.Controls.Find("dataGridViewTowar", true)[0];
+                towary.CurrentCell = towary.Rows[0].Cells["FAT_Ilosc"];
+                Assert.True(towary.BeginEdit(true), "BeginEdit");
+                towary.EditingControl.Text = "3";
+                Assert.True(towary.EndEdit(), "EndEdit");
+                // 3 x 50,25 + 1 x 50
+                Assert.Equal(150.75m, towary.Rows[0].Cells["FAT_Wartosc"].Value);
+                Assert.Equal(200.75m, edytor.SumaKoncowaNetto);
+                Assert.Equal(150.75m * 1.23m + 50m * 1.08m, edytor.SumaKoncowaBrutto);
+            }
+            finally
+            {
+                edytor.Dispose();
                 Program.mainForm.Dispose();
             }
         }

@@ -559,7 +559,9 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
         private void dataGridViewTowar_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // Only edits in decimal columns change totals, so only they trigger a recalculation.
-            if (dataGridViewTowar.Columns[e.ColumnIndex].ValueType == typeof(decimal))
+            // The type is read from the bound table: a bound column's ValueType is not set on
+            // every platform.
+            if (((DataTable)dataGridViewTowar.DataSource).Columns[dataGridViewTowar.Columns[e.ColumnIndex].DataPropertyName]?.DataType == typeof(decimal))
                 CalculateFaktura();
         }
 

@@ -339,9 +339,9 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
                 {
                     dataGridView1_SelectionChanged(null, null);
                     // The site grid is rebound after editing, so the previous row index is
-                    // selected again, on the first visible column, so that the edited site stays
-                    // current.
-                    dataGridView2.CurrentCell = dataGridView2.Rows[index].Cells[dataGridView2.FirstDisplayedCell.ColumnIndex];
+                    // selected again, on the name column (the first visible one), so that the
+                    // edited site stays current.
+                    dataGridView2.CurrentCell = dataGridView2.Rows[index].Cells["MIE_Nazwa"];
                     dataGridView2.CurrentCell.Selected = true;
                 }
             }
