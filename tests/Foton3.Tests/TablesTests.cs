@@ -121,7 +121,7 @@ namespace Foton3.Tests
         /// <summary>
         /// The F03a calculation as the table screen creates it, with the norm, type and subtype chosen.
         /// </summary>
-        private CalculateProtocol Obliczenia(long obiekt)
+        private CalculateProtocol Obliczenia(long obiekt, string wlasneWartosci = "")
         {
             string tabela = ((int)TableAndElements.TableF03a).ToString();
             DataTable normy = Program.protokol.norms.NormsData_GetNormsListForNormType(tabela);
@@ -132,7 +132,7 @@ namespace Foton3.Tests
             string typId = Program.protokol.norms.NormsData_GetTypesForNorm(normaId, tabela).Rows[0]["TYPk_1_ID"].ToString();
             string podtypId = Program.protokol.norms.NormsData_GetSubtypesForType(typId).Rows[0]["SUBk_1_ID"].ToString();
             string ustawienia = "SettingsNormId\u0001" + normaId + "\u0002SettingsTypeId\u0001" + typId + "\u0002SettingsSubtypeId\u0001" + podtypId
-                + "\u0002SettingsCustomValue\u0001\u0002CheckCoefficientValue\u00010\u0002ChangeCoefficientValue\u0001\u0002RequiredIntensity\u0001\u0002";
+                + "\u0002SettingsCustomValue\u0001" + wlasneWartosci + "\u0002CheckCoefficientValue\u00010\u0002ChangeCoefficientValue\u0001\u0002RequiredIntensity\u0001\u0002";
             Type klasa = typeof(CalculateProtocol).Assembly.GetType("Foton3.KontrolkiGlowne.badania.CalculateF03aProtocol");
             return (CalculateProtocol)Activator.CreateInstance(klasa, obiekt, ustawienia, TableAndElements.TableF03a);
         }
@@ -152,6 +152,21 @@ namespace Foton3.Tests
             tabela.ValuePush(2, "TAB_Em", 100m, "editCell");
             Assert.Equal(416.67d, obliczenia.overallTagsValue("AverageE", "TAB_Em"), 2);
             Assert.False(obliczenia.overallEvaluate());
+        }
+
+        /// <summary>
+        /// A custom required value (as the settings box saves it, "tag/value#") replaces the norm's:
+        /// Uy = 500/550 meets the norm's 0,6 but not a custom 0,95.
+        /// </summary>
+        [Fact]
+        public void WlasnaWartoscWymaganaZmieniaOcene()
+        {
+            normId = NormsTests.DodajNorme(nazwaNormy, out string subtypeId);
+            long obiekt = NowyProtokolZObiektem(Path.Combine(katalog, "wlasna.dsf3"));
+            DodajWiersze(ProtocolTableBase.CreateProtocolTable(TableAndElements.TableF03a, obiekt), 600m, 550m, 500m);
+
+            Assert.True(Obliczenia(obiekt).overallEvaluate());
+            Assert.False(Obliczenia(obiekt, "ROW_Uy/0,95#").overallEvaluate());
         }
 
         [Fact]

@@ -40,7 +40,7 @@ namespace Foton3.KontrolkiGlowne.kontrolki
                 foreach (Survey survey in group.Value)
                 {
                     TableButton tile = new TableButton(survey) { Tag = survey };
-                    tile.Click += tile_Click;
+                    tile.MouseClick += tile_Click;
                     if (survey.NumberOfMeasurements > 0)
                     {
                         ContextMenuStrip menu = new ContextMenuStrip();
@@ -75,9 +75,10 @@ namespace Foton3.KontrolkiGlowne.kontrolki
             Program.mainForm.generateGalery(obrazki);
         }
 
-        private void tile_Click(object sender, EventArgs e)
+        private void tile_Click(object sender, MouseEventArgs e)
         {
-            owner.TryOpenElement(((Survey)((Control)sender).Tag).Typ);
+            if (e.Button == MouseButtons.Left)
+                owner.TryOpenElement(((Survey)((Control)sender).Tag).Typ);
         }
 
         private void deleteTable_Click(object sender, EventArgs e)

@@ -141,12 +141,12 @@ namespace Foton3.KontrolkiGlowne.navigationBar
             if (obiekt == null || KryptonMessageBox.Show(Program.mainForm, Program.interfaceLang.ReadString(this.Name, "confirmDelete", "confirmDelete").Replace("%1%", obiekt.name),
                 Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
+            int pozycja = treeView1.SelectedNode.Index - (obiekt.OwnerID == 0 ? 1 : 0);
             // Usunięcie elementu pokazywanego (lub jego przodka) zamyka jego widok.
             TreeNode[] aktualny = treeView1.Nodes.Find(Program.protokol.ObiectTree.CurrentTREk_1_ID ?? DEFINITION, true);
             for (TreeNode nod = aktualny.Length > 0 ? aktualny[0] : null; nod != null; nod = nod.Parent)
                 if (nod == treeView1.SelectedNode)
                     Program.protokol.ObiectTree.CurrentTREk_1_ID = null;
-            int pozycja = treeView1.SelectedNode.Index - (obiekt.OwnerID == 0 ? 1 : 0);
             Program.protokol.ObiectTree.DeleteObiect(obiekt.TREk_1_ID, (int)obiekt.OwnerID, pozycja,
                 Program.interfaceLang.ReadString("Undo", "DeleteTreeObject", "DeleteTreeObject").Replace("%1%", obiekt.name));
             LoadTree();

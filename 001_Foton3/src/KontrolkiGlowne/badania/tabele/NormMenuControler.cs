@@ -55,6 +55,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             m_customValues = m_calculate.LoadRequiredValue(m_calculate.getSettingValue("SettingsCustomValue", "", CalculateProtocol.SettingsSource.Norm));
             checkBoxWspUtrzymania.Checked = m_calculate.isCheckedWspolczynnikUtrzymania;
             textBoxWspUtrzymania.Text = m_calculate.getSettingValue("ChangeCoefficientValue", "0,8", CalculateProtocol.SettingsSource.Norm);
+            if (textBoxWspUtrzymania.Text == "") textBoxWspUtrzymania.Text = "0,8";
             textBoxWspUtrzymania.Enabled = checkBoxWspUtrzymania.Checked;
             checkBoxModded.Checked = m_calculate.UseModdedIntensity;
             FillCombo(comboBoxNorm, m_calculate.ProtocolNorms, "NORk_1_ID", "NOR_Name", m_calculate.getSettingValue("SettingsNormId", "", CalculateProtocol.SettingsSource.Norm));
@@ -294,6 +295,9 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                 line++;
             }
             requiredTableLayoutPanel.ResumeLayout();
+            // Nowe wiersze zmieniają rozmiar: układ jest przeliczany w górę, aż do okna tabeli.
+            for (Control control = mainTableLayoutPanel; control != null; control = control.Parent)
+                control.PerformLayout();
         }
 
         /// <summary>
