@@ -76,7 +76,7 @@ namespace Foton3.Wydruk.Faktura
             wynik += System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol + "*";
             // The "*" marks stand in for spaces while building; trimming them off the ends before
             // the replace leaves no leading or trailing space.
-            return wynik.Trim('*');
+            return wynik.Trim('*').Replace('*', ' ');
         }
 
         /// <summary>
