@@ -9,6 +9,7 @@ using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.KontrolkiGlowne.badania;
 using Foton3.KontrolkiGlowne.badania.tabele;
+using Foton3.KontrolkiGlowne.OdczytZapisUstawienPodstawowych;
 using Foton3.Pomocnicze;
 using Xunit;
 
@@ -167,6 +168,22 @@ namespace Foton3.Tests
 
             Assert.True(Obliczenia(obiekt).overallEvaluate());
             Assert.False(Obliczenia(obiekt, "ROW_Uy/0,95#").overallEvaluate());
+        }
+
+        /// <summary>
+        /// A new table with nothing saved gets the first norm, type and subtype in its settings box,
+        /// and their required values reach the table's calculation.
+        /// </summary>
+        [Fact]
+        public void NowaTabelaDostajeWartosciWymaganePierwszejNormy()
+        {
+            normId = NormsTests.DodajNorme(nazwaNormy, out string subtypeId);
+            long obiekt = NowyProtokolZObiektem(Path.Combine(katalog, "nowa.dsf3"));
+            string wzorzec = basicSettingsAllClasses.LoadFromProtocolCreateTable(TableAndElements.TableF03a, obiekt).ControlNormBasicSettingsPattern();
+            CalculateProtocol obliczenia = new CalculateProtocol(obiekt, TableAndElements.TableF03a, wzorzec);
+            new NormMenuControler(ref obliczenia, TableAndElements.TableF03a).Dispose();
+
+            Assert.Contains(obliczenia.RequiredValue, w => w.TagName == "ROW_AverageE" && w.WhichConditionValue == 500);
         }
 
         [Fact]

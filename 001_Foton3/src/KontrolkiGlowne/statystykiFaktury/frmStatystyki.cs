@@ -198,9 +198,11 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
 
         private void dataGridView_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono raises CellValidated before the edited value is stored in the cell, so the
+            // total is summed once the event has returned.
             if (dataGridView.Columns[e.ColumnIndex].Name == "TAB_2")
             {
-                LabelSumaUpdate();
+                BeginInvoke(new MethodInvoker(LabelSumaUpdate));
             }
         }
 

@@ -51,7 +51,9 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             m_type = type;
             ReloadLang();
 
-            m_loading = m_init = true;
+            // Bez zapisanego wyboru lista wybiera pierwszą normę, jej pierwszy typ i jego pierwszy podtyp.
+            m_loading = true;
+            m_init = m_calculate.getSettingValue("SettingsNormId", "", CalculateProtocol.SettingsSource.Norm) != "";
             m_customValues = m_calculate.LoadRequiredValue(m_calculate.getSettingValue("SettingsCustomValue", "", CalculateProtocol.SettingsSource.Norm));
             checkBoxWspUtrzymania.Checked = m_calculate.isCheckedWspolczynnikUtrzymania;
             textBoxWspUtrzymania.Text = m_calculate.getSettingValue("ChangeCoefficientValue", "0,8", CalculateProtocol.SettingsSource.Norm);
@@ -61,9 +63,11 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             FillCombo(comboBoxNorm, m_calculate.ProtocolNorms, "NORk_1_ID", "NOR_Name", m_calculate.getSettingValue("SettingsNormId", "", CalculateProtocol.SettingsSource.Norm));
             FillTypes(m_calculate.getSettingValue("SettingsTypeId", "", CalculateProtocol.SettingsSource.Norm));
             FillSubtypes(m_calculate.getSettingValue("SettingsSubtypeId", "", CalculateProtocol.SettingsSource.Norm));
+            bool chosen = !m_init && SelectedId(comboBoxNorm) != "";
             m_loading = m_init = false;
             SetPattern();
-            ShowRequiredValues();
+            if (chosen) ValuesChanged();
+            else ShowRequiredValues();
         }
 
         public void ReloadLang()
@@ -82,7 +86,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
         }
 
         /// <summary>
-        /// Wypełnia listę i zaznacza pozycję o podanym id; bez niej (poza odczytem ustawień) zaznacza pierwszą.
+        /// Wypełnia listę i zaznacza pozycję o podanym id; bez niej (poza odczytem zapisanego wyboru) zaznacza pierwszą.
         /// </summary>
         private void FillCombo(KryptonComboBox combo, DataTable table, string idColumn, string nameColumn, string selectedId)
         {
