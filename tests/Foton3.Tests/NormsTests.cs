@@ -4,10 +4,8 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Threading;
-using Foton3.DastawcyDanych;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.KontrolkiGlowne.badania.tabele;
-using Foton3.Pomocnicze;
 using Xunit;
 
 namespace Foton3.Tests
@@ -25,14 +23,7 @@ namespace Foton3.Tests
         {
             Directory.CreateDirectory(katalog);
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
-            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
-            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
-            Program.bazaDanych = new bazaDanychClass();
-            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
-            Program.bazaDanych.LoadDataNoLang();
-            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
-            Program.mainForm = new MainFormClass();
-            Program.kryptonManager = Program.mainForm.kryptonManager;
+            InvoicesTests.UruchomProgram();
         }
 
         public void Dispose()

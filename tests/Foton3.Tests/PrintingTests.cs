@@ -6,10 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using BraroRa.Wydruki;
-using Foton3.DastawcyDanych;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
-using Foton3.Pomocnicze;
 using Foton3.Wydruk;
 using PdfSharp.Pdf.IO;
 using Xunit;
@@ -62,14 +60,7 @@ namespace Foton3.Tests
 
         public PrintingTests()
         {
-            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
-            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
-            Program.bazaDanych = new bazaDanychClass();
-            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
-            Program.bazaDanych.LoadDataNoLang();
-            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
-            Program.mainForm = new MainFormClass();
-            Program.kryptonManager = Program.mainForm.kryptonManager;
+            InvoicesTests.UruchomProgram();
 
             Assert.True(Program.mainForm.CreateNew(plikProtokolu));
             Program.protokol.mainInformationData.TytulProtokolu = "Protokół z pomiarów oświetlenia";

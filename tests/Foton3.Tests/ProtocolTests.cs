@@ -5,13 +5,11 @@ using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Foton3.DastawcyDanych;
 using Foton3.DastawcyDanych.Export;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.KontrolkiGlowne;
 using Foton3.KontrolkiGlowne.badania;
-using Foton3.Pomocnicze;
 using Reader5;
 using Reader5.SendStructure;
 using Xunit;
@@ -29,14 +27,7 @@ namespace Foton3.Tests
         public ProtocolTests()
         {
             Directory.CreateDirectory(katalog);
-            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
-            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
-            Program.bazaDanych = new bazaDanychClass();
-            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
-            Program.bazaDanych.LoadDataNoLang();
-            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
-            Program.mainForm = new MainFormClass();
-            Program.kryptonManager = Program.mainForm.kryptonManager;
+            InvoicesTests.UruchomProgram();
         }
 
         public void Dispose()

@@ -4,7 +4,6 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Threading;
-using Foton3.DastawcyDanych;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
 using Foton3.KontrolkiGlowne.badania;
@@ -29,14 +28,7 @@ namespace Foton3.Tests
         {
             Directory.CreateDirectory(katalog);
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
-            Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
-            Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
-            Program.bazaDanych = new bazaDanychClass();
-            Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
-            Program.bazaDanych.LoadDataNoLang();
-            Program.bazaDanych.LoadDataForLang(Program.interfaceLang.WczytajJezyk());
-            Program.mainForm = new MainFormClass();
-            Program.kryptonManager = Program.mainForm.kryptonManager;
+            InvoicesTests.UruchomProgram();
         }
 
         public void Dispose()
