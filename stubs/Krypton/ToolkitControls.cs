@@ -343,8 +343,13 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBorderStyle GroupBorderStyle { get; set; }
         public PaletteNode StateCommon { get; } = new PaletteNode();
 
-        /// <summary>With AutoSize: what the panel needs plus the caption and border.</summary>
-        public override Size GetPreferredSize(Size proposedSize) => Panel.GetPreferredSize(proposedSize) + (Size - DisplayRectangle.Size);
+        /// <summary>With AutoSize: what the panel needs plus the caption and border, within MinimumSize and MaximumSize.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = Panel.GetPreferredSize(proposedSize) + (Size - DisplayRectangle.Size);
+            int Clamp(int value, int min, int max) => Math.Max(max == 0 ? value : Math.Min(value, max), min);
+            return new Size(Clamp(size.Width, MinimumSize.Width, MaximumSize.Width), Clamp(size.Height, MinimumSize.Height, MaximumSize.Height));
+        }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }

@@ -708,7 +708,6 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.AutoSize = true;
             this.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.ClientSize = new System.Drawing.Size(1419, 951);
             this.Controls.Add(this.tableLayoutPanel8);

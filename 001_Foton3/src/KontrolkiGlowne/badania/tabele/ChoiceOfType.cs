@@ -508,6 +508,8 @@ namespace Foton3.KontrolkiGlowne.badania.tabele {
                     choiceOfController.Dock = DockStyle.Top;
                     KolekcjaWymaganychWartosci.Controls.Add(choiceOfController);
                 }
+                // Mono sizes the scroll range before it docks the last box added: one more layout reaches the bottom box.
+                KolekcjaWymaganychWartosci.PerformLayout();
             }
             //Inicjalizacja wszystkich wymaganych wartosci dla pozadanegie typu.
         }
