@@ -273,8 +273,8 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
             {
                 e.Handled = true;
                 e.SuppressKeyPress = true;
-                // F2 sends a space so that KeyPress runs and opens the cell for editing.
-                SendKeys.Send(' '.ToString());
+                // F2 runs KeyPress with a space, which opens the cell for editing.
+                dataGridViewTowar_KeyPress(sender, new KeyPressEventArgs(' '));
             }
             else if (e.KeyCode == Keys.Return)
             {
@@ -296,6 +296,8 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
         /// <summary>
         /// Read-only columns swallow the key. Otherwise editing starts and a letter or digit is
         /// sent again so it reaches the editor that has just opened. Other characters are dropped.
+        /// Mono opens the editor on the key's KeyDown and hands it the character before this runs,
+        /// so a cell already in edit mode gets nothing sent again.
         /// </summary>
         private void dataGridViewTowar_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -306,8 +308,9 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
             }
             else
             {
+                bool opensEditor = !dataGridViewTowar.IsCurrentCellInEditMode;
                 dataGridViewTowar.BeginEdit(true);
-                if (char.IsLetterOrDigit(e.KeyChar))
+                if (opensEditor && char.IsLetterOrDigit(e.KeyChar))
                     SendKeys.Send(e.KeyChar.ToString());
                 e.Handled = true;
             }

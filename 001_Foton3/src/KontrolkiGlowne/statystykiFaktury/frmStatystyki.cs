@@ -246,9 +246,8 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
         }
 
         /// <summary>
-        /// F2 is turned into a space sent through SendKeys, which goes down the KeyPress path;
-        /// space is not a letter or digit, so it opens the editor without typing into it. Enter is
-        /// marked handled here.
+        /// F2 goes down the KeyPress path with a space; space is not a letter or digit, so it
+        /// opens the editor without typing into it. Enter is marked handled here.
         /// </summary>
         private void dataGridView_KeyDown(object sender, KeyEventArgs e)
         {
@@ -256,7 +255,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
             {
                 e.Handled = true;
                 e.SuppressKeyPress = true;
-                SendKeys.Send(' '.ToString());
+                dataGridView_KeyPress(sender, new KeyPressEventArgs(' '));
             }
             else if (e.KeyCode == Keys.Enter)
             {
@@ -267,7 +266,9 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
         /// <summary>
         /// With EditMode set to EditProgrammatically, typing does not start an edit by itself. A
         /// letter or digit on an editable price cell opens the editor and is sent again so that it
-        /// lands in the editor; every other key press is swallowed.
+        /// lands in the editor; every other key press is swallowed. Mono opens the editor on the
+        /// key's KeyDown and hands it the character before this runs, so a cell already in edit
+        /// mode gets nothing sent again.
         /// </summary>
         private void dataGridView_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -276,8 +277,9 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
 
                 if (dataGridView.Rows[dataGridView.CurrentCell.RowIndex].Cells["TAB_RowTyp"].Value.ToString() == ((int)DastawcyDanych.Protocol.Table.ProtocolTableBase.rowType.DataRow).ToString())
                 {
+                    bool opensEditor = !dataGridView.IsCurrentCellInEditMode;
                     dataGridView.BeginEdit(true);
-                    if (Char.IsLetterOrDigit(e.KeyChar))
+                    if (opensEditor && Char.IsLetterOrDigit(e.KeyChar))
                     {
                        SendKeys.Send(e.KeyChar.ToString());
                     }
