@@ -136,10 +136,12 @@ namespace Foton3.Tests
         /// <summary>
         /// The program's data and main window as Program.Main prepares them.
         /// </summary>
-        internal static void UruchomProgram()
+        internal static void UruchomProgram(string katalogDanych = null)
         {
             Program.katalogEXE = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
             Program.adminProgramSetting = new adminDefaultSettingClass(defaultSetting.Directory.AllUser);
+            // set for this run only: the admin settings are not saved
+            if (katalogDanych != null) Program.adminProgramSetting.DataLocation = katalogDanych;
             Program.bazaDanych = new bazaDanychClass();
             Program.interfaceLang = new myLang3(langSource.PathToLangXML(Program.bazaDanych.userProgramSetting.interfaceLang));
             Program.bazaDanych.LoadDataNoLang();

@@ -164,18 +164,22 @@ namespace Foton3.Tests
 
         /// <summary>
         /// A new table with nothing saved gets the first norm, type and subtype in its settings box,
-        /// and their required values reach the table's calculation.
+        /// and their required values reach the table's calculation. With an empty user data folder
+        /// the norms are those of the program's model: F-02 is covered by PN-EN 1838:2013-11 alone.
         /// </summary>
         [Fact]
         public void NowaTabelaDostajeWartosciWymaganePierwszejNormy()
         {
-            normId = NormsTests.DodajNorme(nazwaNormy, out string subtypeId);
+            Program.bazaDanych.Dispose();
+            Program.mainForm.Dispose();
+            InvoicesTests.UruchomProgram(katalog);
             long obiekt = NowyProtokolZObiektem(Path.Combine(katalog, "nowa.dsf3"));
-            string wzorzec = basicSettingsAllClasses.LoadFromProtocolCreateTable(TableAndElements.TableF03a, obiekt).ControlNormBasicSettingsPattern();
-            CalculateProtocol obliczenia = new CalculateProtocol(obiekt, TableAndElements.TableF03a, wzorzec);
-            new NormMenuControler(ref obliczenia, TableAndElements.TableF03a).Dispose();
+            string wzorzec = basicSettingsAllClasses.LoadFromProtocolCreateTable(TableAndElements.TableF02, obiekt).ControlNormBasicSettingsPattern();
+            CalculateProtocol obliczenia = new CalculateProtocol(obiekt, TableAndElements.TableF02, wzorzec);
+            new NormMenuControler(ref obliczenia, TableAndElements.TableF02).Dispose();
 
-            Assert.Contains(obliczenia.RequiredValue, w => w.TagName == "ROW_AverageE" && w.WhichConditionValue == 500);
+            // stosunek natężeń >= 0,5, pas pośredni >= 1 lx, Ra >= 40
+            Assert.Equal(new[] { 0.5, 1, 40 }, obliczenia.RequiredValue.ConvertAll(w => w.WhichConditionValue));
         }
 
         [Fact]
