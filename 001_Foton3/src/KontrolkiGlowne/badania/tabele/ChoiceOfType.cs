@@ -508,7 +508,8 @@ namespace Foton3.KontrolkiGlowne.badania.tabele {
                     choiceOfController.Dock = DockStyle.Top;
                     KolekcjaWymaganychWartosci.Controls.Add(choiceOfController);
                 }
-                // Mono sizes the scroll range before it docks the last box added: one more layout reaches the bottom box.
+                // Mono sizes the scroll range before it docks the last box added, so one more
+                // layout lets the panel scroll to the bottom box.
                 KolekcjaWymaganychWartosci.PerformLayout();
             }
             //Inicjalizacja wszystkich wymaganych wartosci dla pozadanegie typu.
