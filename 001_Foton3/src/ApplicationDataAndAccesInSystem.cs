@@ -36,7 +36,7 @@ using System.Security;
                     {
                         return;
                     }
-                    compRule = null;
+                    compRule = fileAccess.GetAccessRules(true, true, typeof(SecurityIdentifier));
                     identif = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
                 }
                 catch (Exception ex)
@@ -45,8 +45,7 @@ using System.Security;
                     return;
                 }
 
-                // compRule is set to null just above, so this return always runs and the rule
-                // below is never added.
+                // If the existing access rules could not be read, the rule below is not added.
                 if (compRule == null)
                 {
                     return;
@@ -175,7 +174,7 @@ using System.Security;
                 if (!Directory.Exists(Path.GetDirectoryName(cat + destinationFile)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(cat + destinationFile));
-                    SetFileAttributes(Path.GetDirectoryName(cat + destinationFile));
+                    SetDirectoryAttributes(Path.GetDirectoryName(cat + destinationFile));
                 }
                 File.Copy(sourceFile, cat + destinationFile);
                 SetFileAttributes(cat + destinationFile);
