@@ -78,8 +78,8 @@ namespace BraroRa.Wydruki
         private static Font FooterFont = new Font("Arial", 8);
 
         /// <summary>
-        /// Cached once per process: the installer names are read on the first header call only, and
-        /// later protocols reuse the same text until this is set back to null.
+        /// Cached per print document: the installer names are read on the first header call only, and
+        /// are read again after GenerateDocumentRenderer sets this back to null.
         /// </summary>
         private static string InstalatorzyOnlyName = null;
 
@@ -177,6 +177,7 @@ namespace BraroRa.Wydruki
         public override BraroRaPrintDocument GenerateDocumentRenderer()
         {
             // The Foton 3 parameters are rendered by the PE5 print document.
+            InstalatorzyOnlyName = null;
             return new BraroRa.Wydruki.protokolPE5PrintDocument(this);
         }
 
