@@ -103,7 +103,8 @@ namespace Foton3.DastawcyDanych.BazaDanych.LegalActs
             // Snapshot of the read-only rows taken before they were deleted. Each model row whose
             // Content matches one of them exactly keeps the IsVisible the user had set; any other
             // model row comes in visible.
-            List<DataRow> legalActsInProgramFilesWhichWasReadOnly = legalActsInProgramData.Select("IsReadOnly = '1'").ToList();
+            List<DataRow> legalActsInProgramFilesWhichWasReadOnly = legalActsInProgramData?.Select("IsReadOnly = '1'").ToList() ?? new List<DataRow>();
+            bool modelLoaded = false;
             try
             {
                 BeginTransaction();
@@ -120,6 +121,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.LegalActs
                     {
                         legalActsInProgramFiles.Load(dataReaderOfSelect);
                     }
+                    modelLoaded = true;
 
                     // Every row of the model file is inserted again, including its own IsReadOnly
                     // flag. Matching is by Content only, so a model entry whose text changed loses
@@ -149,9 +151,17 @@ namespace Foton3.DastawcyDanych.BazaDanych.LegalActs
                 }
 
             }
-            catch (Exception)
+            catch (Exception e)
             {
                 RollBackTransaction();
+                if (!modelLoaded)
+                {
+                    foreach (DataRow row in legalActsInProgramFilesWhichWasReadOnly)
+                    {
+                        AddLegalAct(Convert.ToString(row["Content"]), true, Convert.ToBoolean(row["IsVisible"]));
+                    }
+                }
+                Logger.WriteError("LegalActsDataHandler.MergeAndMoveLegalActsFromProgramFilesToProgramData:" + e.Message, true);
             }
         }
         /// <summary>
