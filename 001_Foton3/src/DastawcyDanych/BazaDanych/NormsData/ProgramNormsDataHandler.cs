@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Globalization;
 
 using Foton3.Properties;
 
@@ -185,6 +186,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
             {
                 Logger.WriteError(ex);
                 RollBackTransaction();
+                return null;
             }
 
             return LastInsertedRowId("NORMS", _connection);
@@ -330,7 +332,9 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
         public static void UpdateNormInternal(DataRow incomingRow, DataSet updatedNorms, SQLiteConnection conn, params string[] newNormNames)
         {
             // The local norm is found by NOR_Name, so a norm renamed locally is not matched.
-            DataSet localNorm = NormsData_GetCopyOfNorm(incomingRow["NOR_Name"].ToString(), conn);
+            SQLiteCommand localIdCmd = new SQLiteCommand("SELECT NORk_1_ID FROM NORMS WHERE NOR_Name=@norName;", conn);
+            localIdCmd.Parameters.AddWithValue("@norName", incomingRow["NOR_Name"].ToString());
+            DataSet localNorm = NormsData_GetCopyOfNorm(Convert.ToString(localIdCmd.ExecuteScalar()), conn);
 
             bool activeStructureContainsAssignigningTablesToTypes = NormsData_ColumnExists(conn, "REQUIREDVALUES", "AssigningTableToTypes");
             bool activeStructureContainsIsModEnabled = NormsData_ColumnExists(conn, "NORMS", "IsModEnabled");
@@ -370,14 +374,14 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
             typeInsert.Parameters.Add("@AssigningTableToTypes", System.Data.DbType.String);
 
             SQLiteCommand subtypeInsert = new SQLiteCommand(conn);
-            subtypeInsert.CommandText = "UPDATE SUBTYPES SUB_Name=@SUB_Name WHERE SUB_TypeID=@SUB_TypeID;";
+            subtypeInsert.CommandText = "UPDATE SUBTYPES SET SUB_Name=@SUB_Name WHERE SUB_TypeID=@SUB_TypeID;";
             subtypeInsert.Parameters.Add("@SUB_Name", System.Data.DbType.String);
             subtypeInsert.Parameters.Add("@SUB_TypeID", System.Data.DbType.String);
 
             SQLiteCommand reqvalInsert = new SQLiteCommand(conn);
             if (activeStructureContainsAssignigningTablesToTypes)
             {
-                reqvalInsert.CommandText = "UPDATE REQUIREDVALUES " +
+                reqvalInsert.CommandText = "UPDATE REQUIREDVALUES SET " +
                                                                 "REQ_TagName=@REQ_TagName, " +
                                                                 "REQ_Description=@REQ_Description, " +
                                                                 "REQ_Sign=@REQ_Sign, " +
@@ -388,7 +392,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
             }
             else
             {
-                reqvalInsert.CommandText = "UPDATE REQUIREDVALUES " +
+                reqvalInsert.CommandText = "UPDATE REQUIREDVALUES SET " +
                                                                 "REQ_TagName=@REQ_TagName, " +
                                                                 "REQ_Description=@REQ_Description, " +
                                                                 "REQ_Sign=@REQ_Sign, " +
@@ -702,6 +706,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
             catch(Exception ex)
             {
                 Logger.WriteError(ex);
+                RollBackTransaction();
             }
         }
 
@@ -1335,7 +1340,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
 
                         // If the per-language model has no 2022 edition, the step ends here, after
                         // the renames and the uniformity changes have already run.
-                        if (!int.TryParse(normId_12464_1.ToString(), out parsed_12464_1))
+                        if (!int.TryParse(normId_12464_1?.ToString(), out parsed_12464_1))
                         {
                             return; 
                         }
@@ -2577,9 +2582,9 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
             {
                 try
                 {
-                    // Types under norm ids 1 to 8 are treated as built-in and removed in the v9
-                    // rebuild.
-                    SQLiteCommand cmd = new SQLiteCommand("DELETE FROM TYPES WHERE TYP_NormID >= 1 AND TYP_NormID <= 8;", connection);
+                    // Types of norms with NOR_IsLocked = '0' are treated as built-in and removed in
+                    // the v9 rebuild.
+                    SQLiteCommand cmd = new SQLiteCommand("DELETE FROM TYPES WHERE TYP_NormID IN (SELECT NORk_1_ID FROM NORMS WHERE NOR_IsLocked ='0');", connection);
                     cmd.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -2768,7 +2773,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
             {
                 try
                 {
-                    SQLiteCommand cmd = new SQLiteCommand("DELETE FROM SUBTYPES WHERE SUB_TypeID IN (SELECT TYPk_1_ID FROM TYPES WHERE TYP_NormID >=1 AND TYP_NormID <=8);", connection);
+                    SQLiteCommand cmd = new SQLiteCommand("DELETE FROM SUBTYPES WHERE SUB_TypeID IN (SELECT TYPk_1_ID FROM TYPES WHERE TYP_NormID IN (SELECT NORk_1_ID FROM NORMS WHERE NOR_IsLocked ='0'));", connection);
                     cmd.ExecuteNonQuery();
                 }
                 catch (Exception ex)
@@ -2870,7 +2875,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
             {
                 try
                 {
-                    SQLiteCommand cmd = new SQLiteCommand("DELETE FROM REQUIREDVALUES WHERE REQ_SubtypeID IN(SELECT SUBk_1_ID FROM SUBTYPES WHERE SUB_TypeID IN(SELECT TYPk_1_ID FROM TYPES WHERE TYP_NormID >= 1 AND TYP_NormID <= 8));", connection);
+                    SQLiteCommand cmd = new SQLiteCommand("DELETE FROM REQUIREDVALUES WHERE REQ_SubtypeID IN(SELECT SUBk_1_ID FROM SUBTYPES WHERE SUB_TypeID IN(SELECT TYPk_1_ID FROM TYPES WHERE TYP_NormID IN (SELECT NORk_1_ID FROM NORMS WHERE NOR_IsLocked ='0')));", connection);
                     cmd.ExecuteNonQuery();
                 }
 
@@ -3221,9 +3226,9 @@ namespace Foton3.DastawcyDanych.BazaDanych.NormsData
                         requiredValuesDataTable.Rows[i]["REQ_TagName"].ToString());
                 reqVal.RequiredValueName = requiredValuesDataTable.Rows[i]["REQ_Description"].ToString();
                 reqVal.REQ_Sign = (NormParameter.RequiredValues.Sign)int.Parse(requiredValuesDataTable.Rows[i]["REQ_Sign"].ToString());
-                // float.Parse uses the current culture, so a stored "0,40" reads as 0.4 under a
-                // comma-decimal culture.
-                reqVal.Value = float.Parse(requiredValuesDataTable.Rows[i]["REQ_Value"].ToString());
+                // A stored comma is read as the decimal separator, so "0,40" reads as 0.4 under
+                // any culture.
+                reqVal.Value = float.Parse(requiredValuesDataTable.Rows[i]["REQ_Value"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                 reqVal.Order = int.Parse(requiredValuesDataTable.Rows[i]["REQ_Order"].ToString());
                 normParameters.values.Add(reqVal);
             }
