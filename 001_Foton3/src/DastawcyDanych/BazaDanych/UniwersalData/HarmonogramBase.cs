@@ -41,6 +41,8 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
 
         private SQLiteConnection _connection = null;
 
+        private readonly object _connectionLock = new object();
+
         private const string nazwaPliku = "Harmonogram.db5";       
 
         /// <summary>
@@ -263,6 +265,8 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
 
             SQLiteDataAdapter dataAdapter = null;
             SQLiteCommand dataCommand = null;
+            lock (_connectionLock)
+            {
             try
             {
                 dataCommand = new SQLiteCommand();
@@ -304,6 +308,17 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
                         dataCommand.Parameters.Add("@HAR_DateEnd", DbType.Date);
                         dataCommand.Parameters["@HAR_DateEnd"].Value = dataEnd;
                     }
+                }
+
+                if (typ != TaskTyp.All)
+                {
+                    if (dataCommand.CommandText.Length > 0)
+                    {
+                        dataCommand.CommandText += " AND ";
+                    }
+                    dataCommand.CommandText += "(`HAR_Typ`=@HAR_Typ)";
+                    dataCommand.Parameters.Add("@HAR_Typ", DbType.Int64);
+                    dataCommand.Parameters["@HAR_Typ"].Value = (Int64)typ;
                 }
 
                 if(!string.IsNullOrEmpty(user))
@@ -390,6 +405,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             {
                 dataCommand.Dispose();
             }
+            }
 
 
             return tableData;
@@ -424,6 +440,8 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             comments = null;
             path = null;
 
+            lock (_connectionLock)
+            {
             try
             {
                 dataCommand = new SQLiteCommand();
@@ -463,6 +481,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             }
 
 
+            }
             return isOk;
         }       
 
@@ -497,8 +516,12 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             // ExecuteScalar reads only the first matching row, so when several tasks match, one id
             // is returned and the rest are ignored.
             cmdIdId.CommandText += "(" + SQLWhere + ")";
-            object obj = cmdIdId.ExecuteScalar();
-            cmdIdId.Dispose();
+            object obj;
+            lock (_connectionLock)
+            {
+                obj = cmdIdId.ExecuteScalar();
+                cmdIdId.Dispose();
+            }
            
 
             if (obj is Int64)
@@ -561,8 +584,12 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             }         
 
             cmdIdId.CommandText += "(" + SQLWhere + ")";
-            object obj = cmdIdId.ExecuteScalar();
-            cmdIdId.Dispose();
+            object obj;
+            lock (_connectionLock)
+            {
+                obj = cmdIdId.ExecuteScalar();
+                cmdIdId.Dispose();
+            }
 
             if (obj is Int64)
             {
@@ -666,8 +693,12 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             }
 
             cmdIdId.CommandText += "(" + SQLWhere + ")";
-            object obj = cmdIdId.ExecuteScalar();
-            cmdIdId.Dispose();
+            object obj;
+            lock (_connectionLock)
+            {
+                obj = cmdIdId.ExecuteScalar();
+                cmdIdId.Dispose();
+            }
 
             if (obj is Int64)
             {
@@ -754,6 +785,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
         {
             SQLiteCommand dataCommand = null;
 
+            lock (_connectionLock)
             try
             {
                 dataCommand = new SQLiteCommand();
@@ -821,6 +853,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
         {
             SQLiteCommand dataCommand = null;
 
+            lock (_connectionLock)
             try
             {
                 dataCommand = new SQLiteCommand();
@@ -881,6 +914,7 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
         {
             SQLiteCommand dataCommand = new SQLiteCommand();
 
+            lock (_connectionLock)
             try
             {
 
@@ -942,7 +976,10 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
         {
             eventNotificationData data = new eventNotificationData();
 
-            GetNotification(out data.outTimeElemntsCount, out data.onTimeElementsCount);
+            lock (_connectionLock)
+            {
+                GetNotification(out data.outTimeElemntsCount, out data.onTimeElementsCount);
+            }
 
             e.Result = data;
         }
