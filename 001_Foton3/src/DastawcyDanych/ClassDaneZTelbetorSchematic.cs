@@ -52,8 +52,12 @@ namespace Foton3.DastawcyDanych
 				okno.SetKolumnyDoceloweDlaValue(_kolumnyDoceloweDlaValue);
 			}
 			okno.TopLevel=true;
-			// This is shown on every call, even when the window is already visible.
-			okno.Show(Program.mainForm);
+			// A window that is already visible is brought to the front instead of being shown again.
+			if (okno.Visible) {
+				okno.Activate();
+			} else {
+				okno.Show(Program.mainForm);
+			}
 		}
 
 		/// <summary>
