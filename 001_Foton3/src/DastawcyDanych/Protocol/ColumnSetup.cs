@@ -58,7 +58,7 @@ namespace Foton3.DastawcyDanych.Protocol
                     return 0;
 
                 int rezultat = round.LastIndexOf('.');
-                rezultat = round.Length - rezultat;
+                rezultat = rezultat < 0 ? 0 : round.Length - rezultat - 1;
 
                 if (rezultat < 0)
                     rezultat = 0;
@@ -129,7 +129,7 @@ namespace Foton3.DastawcyDanych.Protocol
             this.visible = _visible;
             this.canEdit = _canEdit;
             this.lockStatus = _lockStatus;
-            this.index = -_index;
+            this.index = _index;
             this.printLegend = _print_legend;
             this.print = _print;                       
             this.typ = _typ;
