@@ -1076,8 +1076,10 @@ namespace Foton3.DastawcyDanych.Protocol
 
         int metryka;
         SQLiteCommand command = new SQLiteCommand();
-        // Counts all rows of the table, whatever object they belong to.
-        command.CommandText = "SELECT COUNT(*) FROM " + type.ToString() + ";";
+        // Counts the rows of the table that belong to the given object.
+        command.CommandText = "SELECT COUNT(*) FROM " + type.ToString() + " WHERE TAB_TreID = @TAB_TreID;";
+        command.Parameters.Add("@TAB_TreID", DbType.Int64);
+        command.Parameters["@TAB_TreID"].Value = TREk_1_ID;
         Int32.TryParse(owner.ExecuteScalar(command).ToString(), out metryka);
         return metryka;
       }
@@ -1559,12 +1561,12 @@ namespace Foton3.DastawcyDanych.Protocol
         param.Append('`').Append(iVarCol.Key).Append("`=@").Append(iVarCol.Key);
 
         // Int32 and Int64 values keep their own DbType. Everything else is bound as a string.
-        if (iVarCol.Value.GetType() == typeof(int))
+        if (iVarCol.Value is int)
         {
           command.Parameters.Add("@" + iVarCol.Key, DbType.Int32);
           command.Parameters["@" + iVarCol.Key].Value = iVarCol.Value;
         }
-        else if (iVarCol.Value.GetType() == typeof(long))
+        else if (iVarCol.Value is long)
         {
           command.Parameters.Add("@" + iVarCol.Key, DbType.Int64);
           command.Parameters["@" + iVarCol.Key].Value = iVarCol.Value;
@@ -1572,7 +1574,7 @@ namespace Foton3.DastawcyDanych.Protocol
         else
         {
           command.Parameters.Add("@" + iVarCol.Key, DbType.String);
-          command.Parameters["@" + iVarCol.Key].Value = iVarCol.Value;
+          command.Parameters["@" + iVarCol.Key].Value = iVarCol.Value ?? "";
         }
       }
 
@@ -1697,10 +1699,13 @@ namespace Foton3.DastawcyDanych.Protocol
           }
           usun.Append(")");
           command.CommandText = usun.ToString();
+          SQLiteCommand zapytanieIndeksu = new SQLiteCommand();
+          zapytanieIndeksu.CommandText = usun.ToString().Replace("DELETE FROM", "SELECT MIN(`TAB_Index`) FROM");
+          object biezacyIndeks = owner.ExecuteScalar(zapytanieIndeksu);
           owner.Execute(command, UndoString);
           UndoString = null;
           //komórki, nieusunięte należy przenumerować
-          string zakresOd = segment[0].index.ToString();
+          string zakresOd = (biezacyIndeks != null && !(biezacyIndeks is DBNull)) ? biezacyIndeks.ToString() : segment[0].index.ToString();
           string zakresDo = segment[segment.Count - 1].index.ToString();
           //przelicz wartości
           for (int j = 0; j < fieldToRecalculate.Count; j++)
