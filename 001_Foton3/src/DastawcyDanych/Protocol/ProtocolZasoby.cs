@@ -234,10 +234,7 @@ namespace Foton3.DastawcyDanych.Protocol
         {
             MemoryStream f = new MemoryStream();
             obraz.Save(f, System.Drawing.Imaging.ImageFormat.Jpeg);
-            // GetBuffer returns the whole internal buffer, including unused capacity past the
-            // stream length, so the stored JPEG blob can carry trailing zero bytes; ToArray would
-            // return exactly the written bytes.
-            byte[] bufor = f.GetBuffer();
+            byte[] bufor = f.ToArray();
             return InsertFile(key, options, name, description, bufor, undoString);
         }
 
@@ -794,12 +791,12 @@ namespace Foton3.DastawcyDanych.Protocol
             // The delete runs first and carries the undo label; undoString is then nulled so the
             // insert joins the same undo step instead of opening a second one. Per the doc comment
             // on InsertFile, null means an automatic process.
-            DeleteElement(key, name, undoString);
-            undoString = null;
-
             string file2 = CompressFile(file);
             if (string.IsNullOrEmpty(file2))
                 return false;
+
+            DeleteElement(key, name, undoString);
+            undoString = null;
 
             // The insert reads the compressed .SS2 file, not the original, and stores miniImage as
             // a PNG thumbnail. miniImage must not be null, because that overload calls Save on it.
@@ -845,9 +842,7 @@ namespace Foton3.DastawcyDanych.Protocol
            
             MemoryStream f = new MemoryStream();
                 obrazek.Save(f, System.Drawing.Imaging.ImageFormat.Png);
-                // Same as the JPEG path: GetBuffer may include unused capacity beyond the PNG
-                // data, so the replaced blob can be longer than the image itself.
-                byte[] bufor = f.GetBuffer();
+                byte[] bufor = f.ToArray();
 
             return ReplaceElement(zalacznikID,key, options, name, description, bufor, null, undoString);
         }
@@ -1086,7 +1081,9 @@ namespace Foton3.DastawcyDanych.Protocol
                 {
                                     MemoryStream buforZaw =new MemoryStream((byte[])wynik);
 
-                                    Image obraz =Image.FromStream(buforZaw);
+                                    Image obrazTmp =Image.FromStream(buforZaw);
+                                    Image obraz =new Bitmap(obrazTmp);
+                                    obrazTmp.Dispose();
                                     buforZaw.Close();
                                     buforZaw.Dispose();
                                    return  obraz; //przekształcamy w obrazek
