@@ -486,7 +486,7 @@ namespace Foton3.DastawcyDanych.Protocol.Table
                 }
                 // An empty string, not null, is returned for an unloaded table or a negative
                 // index, so callers can call ToString() without a null check.
-                if (CacheRow == null || rows < 0)
+                if (CacheRow == null || rows < 0 || rows >= CacheRow.Count)
                 {
                     return "";
                 }
@@ -1338,9 +1338,8 @@ namespace Foton3.DastawcyDanych.Protocol.Table
             }
 
 
-            // For F05, d holds the last column's SUM, so if that column is DBNull the measurement
-            // row is not written even when dlugosc is positive.
-            if (d is long && (long)d > 0L)
+            // For F05, the measurement row is written when the total over all columns is positive.
+            if (typ == TableAndElements.TableF05 ? dlugosc > 0L : (d is long && (long)d > 0L))
             {
                 DataRow r = tabela.NewRow();
                 r["TAB_RowTyp"] = (int)rowType.TitleRow;
@@ -1513,9 +1512,8 @@ namespace Foton3.DastawcyDanych.Protocol.Table
                 foreach (TableAndElements a in tab)
                 {
                     SpecificColumnNameClass specyficzneKolumny = new SpecificColumnNameClass(tab[tab.IndexOf(a)]);
-                    // Checks whether F05 exists at all, not whether the current table a is F05. So
-                    // when F05 is present, the title-text filter is dropped for every table.
-                    if (tab.Contains(TableAndElements.TableF05))
+                    // The title-text filter is dropped only for the F05 table.
+                    if (a == TableAndElements.TableF05)
                     {
                         Foton3.KontrolkiGlowne.statystykiFaktury.frmStatystykiProtocol._lstOfCommmandText.Add(@"SELECT `" + specyficzneKolumny.ColumnTreeID + "` FROM `" + a.ToString() + "` WHERE `" + specyficzneKolumny.ColumnNameRowTyp + "` = " + ((int)rowType.DataRow).ToString());
                         MakeCommandText(Foton3.KontrolkiGlowne.statystykiFaktury.frmStatystykiProtocol._lstOfCommmandText);
