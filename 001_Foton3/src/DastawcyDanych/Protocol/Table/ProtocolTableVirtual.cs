@@ -95,7 +95,7 @@ namespace Foton3.DastawcyDanych.Protocol.Table
         {
             foreach (var item in noweDaneWiersza)
             {
-                this.ValuePush(updateRowIndex, item.Key, item.Value.ToString(), null);
+                this.ValuePush(updateRowIndex, item.Key, item.Value?.ToString(), null);
             }
             // The row is recalculated once, after all values are written, so the calculation sees
             // the full set of new values.
