@@ -76,13 +76,14 @@ namespace Foton3.DastawcyDanych.Protocol
                 sqlCommand.Connection = _connection;
                 sqlCommand.ExecuteNonQuery();
                 // The list is cleared only when COMMIT succeeds; on failure the error is logged
-                // and true is still returned.
+                // and false is returned.
                 savePoints.Clear();
                 ChangeUndoList?.Invoke(savePoints.Count);
             }
             catch (Exception ex)
             {
                 Logger.WriteError("UndoEngine.CommitAll:" + ex.Message, true);
+                return false;
             }
             finally
             {
