@@ -532,7 +532,7 @@ namespace Foton3.DastawcyDanych.Protocol
                     // -1 means no structure version could be read from the settings, so the file
                     // is not treated as a protocol.
                     if (_fileVersion == -1)
-                        return false;
+                    { Close(false); return false; }
                     // Each upgrade step moves the file up by exactly one version. The ifs are
                     // deliberately not else-if, so a version 1 file passes through steps 1 to 5 in
                     // one call. A new version needs a new block appended here and a higher
@@ -546,7 +546,7 @@ namespace Foton3.DastawcyDanych.Protocol
                         if (_fileVersion == 1)
                         {
                             if (!ObiectTree.UpdateStructure(_fileVersion))
-                                return false;
+                            { Close(false); return false; }
                             ustawienia.ProtocolVersionStructure = 2;
                             _fileVersion = 2;
                             result = true;
@@ -555,9 +555,9 @@ namespace Foton3.DastawcyDanych.Protocol
                         if (_fileVersion == 2)
                         {
                             if (!TableAndProtocolElements.UpdateStructure(_fileVersion))
-                                return false;
+                            { Close(false); return false; }
                             if (!Zasoby.Update(_fileVersion))
-                                return false;
+                            { Close(false); return false; }
                             ustawienia.ProtocolVersionStructure = 3;
                             _fileVersion = 3;
                             result = true;
@@ -573,7 +573,7 @@ namespace Foton3.DastawcyDanych.Protocol
                         if (_fileVersion == 4)
                         {
                             if (!norms.NormsData_UpdateRequiredValues_AlterAddcolumn("AssigningTableToTypes"))
-                                return false;
+                            { Close(false); return false; }
                             ustawienia.ProtocolVersionStructure = 5;
                             _fileVersion = 5;
                             result = true;
@@ -794,6 +794,8 @@ namespace Foton3.DastawcyDanych.Protocol
                     {
                         Logger.WriteError("Close:" + ex.Message, true);
                         System.IO.File.Copy(tmp, plik, true);
+                        File.Delete(tmp);
+                        return;
                     }
 
                     if (File.Exists(tmp))
@@ -865,8 +867,8 @@ namespace Foton3.DastawcyDanych.Protocol
         }
 
         /// <summary>
-        /// The undo point is created only for a non-empty label. Even so, any exception calls
-        /// UndoLast.
+        /// The undo point is created only for a non-empty label. An exception calls UndoLast only
+        /// when that point was created.
         /// </summary>
         public bool WykonajPolecenie(SQLiteCommand cmd, string transacrionLabel, out object odp)
         {
@@ -884,7 +886,7 @@ namespace Foton3.DastawcyDanych.Protocol
             catch (Exception ex)
             {
                 Logger.WriteError("WykonajPolecenie-sql=" + cmd.CommandText + " :" + ex.Message, true);
-                if (saveObject != null)
+                if (saveObject != null && !string.IsNullOrEmpty(transacrionLabel))
                 {
                     saveObject.UndoLast();
                 }
@@ -1082,7 +1084,7 @@ namespace Foton3.DastawcyDanych.Protocol
         }
 
         /// <summary>
-        /// Binary form of the setter. The stream's underlying buffer is stored as a BLOB under the
+        /// Binary form of the setter. The stream's contents are stored as a BLOB under the
         /// same key scheme.
         /// </summary>
         public bool SettingShortStringZapisz(string key, MemoryStream strumien)
@@ -1093,7 +1095,7 @@ namespace Foton3.DastawcyDanych.Protocol
                 if (!string.IsNullOrEmpty(key))
                 {
 
-                    byte[] data = strumien.GetBuffer();
+                    byte[] data = strumien.ToArray();
 
                     SQLiteCommand cmd = new SQLiteCommand
                     {
@@ -1336,7 +1338,7 @@ namespace Foton3.DastawcyDanych.Protocol
         public string ReplaceSpecialCharacters(string tekst)
         {
 
-            string normalizedString = tekst.Normalize(NormalizationForm.FormC);
+            string normalizedString = tekst.Normalize(NormalizationForm.FormD);
             StringBuilder stringBuilder = new StringBuilder();
 
             foreach (char c in normalizedString)
