@@ -593,30 +593,29 @@ namespace Foton3.DastawcyDanych.Protocol
                                 bool stage2 = false;
                                 // The three Basic* settings of the old table are copied to each
                                 // new table for the same tree id. ExecuteScalar returns null when
-                                // a key is missing, so each key must exist before the ToString
-                                // call.
+                                // a key is missing, and that null is saved as it is.
                                 cmd.CommandText = "Select `SET_Value` from `Settings` where `SET_Key` = 'TableF03." +
                                                   drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingNormId'";
                                 object x2 = cmd.ExecuteScalar();
-                                SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingNormId", x2.ToString());
-                                SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingNormId", x2.ToString());
-                                SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingNormId", x2.ToString());
+                                SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingNormId", x2?.ToString());
+                                SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingNormId", x2?.ToString());
+                                SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingNormId", x2?.ToString());
 
 
                                 cmd.CommandText = "Select `SET_Value` from `Settings` where `SET_Key` = 'TableF03." +
                                                   drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingTypeId'";
                                 x2 = cmd.ExecuteScalar();
-                               SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingTypeId", x2.ToString());
-                                SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingTypeId", x2.ToString());
-                                SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingTypeId", x2.ToString());
+                               SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingTypeId", x2?.ToString());
+                                SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingTypeId", x2?.ToString());
+                                SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingTypeId", x2?.ToString());
 
 
                                 cmd.CommandText = "Select `SET_Value` from `Settings` where `SET_Key` = 'TableF03." +
                                                   drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingSubtypeId'";
                                 x2 = cmd.ExecuteScalar();
-                                SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingSubtypeId", x2.ToString());
-                                SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingSubtypeId", x2.ToString());
-                                SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingSubtypeId", x2.ToString());
+                                SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingSubtypeId", x2?.ToString());
+                                SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingSubtypeId", x2?.ToString());
+                                SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".BasicSettingSubtypeId", x2?.ToString());
 
                                 foreach (DataRow drF06Rows in dtFilteredF06.Rows)
                                 {
@@ -687,78 +686,78 @@ namespace Foton3.DastawcyDanych.Protocol
                                 // Old per-area values carry their area key as a prefix, which is
                                 // stripped before saving under the new table's key. For example,
                                 // "area1ROW_AverageE;X" becomes "X". A missing key gives null
-                                // here, and the Replace call then throws.
+                                // here, which is saved as it is.
                                 string x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area1ROW_AverageE");
-                                x3 = x3.Replace("area1ROW_AverageE;", "");
+                                x3 = x3?.Replace("area1ROW_AverageE;", "");
                                 SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_AverageE", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area2ROW_AverageE");
-                                x3 = x3.Replace("area2ROW_AverageE;", "");
+                                x3 = x3?.Replace("area2ROW_AverageE;", "");
                                 SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_AverageE", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area3ROW_AverageE");
-                                x3 = x3.Replace("area3ROW_AverageE;", "");
+                                x3 = x3?.Replace("area3ROW_AverageE;", "");
                                 SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_AverageE", x3);
 
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area1ROW_Uy");
-                                x3 = x3.Replace("area1ROW_Uy;", "");
+                                x3 = x3?.Replace("area1ROW_Uy;", "");
                                 SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_Uy", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area2ROW_Uy");
-                                x3 = x3.Replace("area2ROW_Uy;", "");
+                                x3 = x3?.Replace("area2ROW_Uy;", "");
                                 SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_Uy", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area3ROW_Uy");
-                                x3 = x3.Replace("area3ROW_Uy;", "");
+                                x3 = x3?.Replace("area3ROW_Uy;", "");
                                 SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_Uy", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area1ROW_UGR");
-                                x3 = x3.Replace("area1ROW_UGR;", "");
+                                x3 = x3?.Replace("area1ROW_UGR;", "");
                                 SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_UGR", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area2ROW_UGR");
-                                x3 = x3.Replace("area2ROW_UGR;", "");
+                                x3 = x3?.Replace("area2ROW_UGR;", "");
                                 SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_UGR", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area3ROW_UGR");
-                                x3 = x3.Replace("area3ROW_UGR;", "");
+                                x3 = x3?.Replace("area3ROW_UGR;", "");
                                 SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_UGR", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area1ROW_Ra");
-                                x3 = x3.Replace("area1ROW_Ra;", "");
+                                x3 = x3?.Replace("area1ROW_Ra;", "");
                                 SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_Ra", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area2ROW_Ra");
-                                x3 = x3.Replace("area2ROW_Ra;", "");
+                                x3 = x3?.Replace("area2ROW_Ra;", "");
                                 SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_Ra", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area3ROW_Ra");
-                                x3 = x3.Replace("area3ROW_Ra;", "");
+                                x3 = x3?.Replace("area3ROW_Ra;", "");
                                 SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_Ra", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area1ROW_LumOpr");
-                                x3 = x3.Replace("area1ROW_LumOpr;", "");
+                                x3 = x3?.Replace("area1ROW_LumOpr;", "");
                                 SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_LumOpr", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area2ROW_LumOpr");
-                                x3 = x3.Replace("area2ROW_LumOpr;", "");
+                                x3 = x3?.Replace("area2ROW_LumOpr;", "");
                                 SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_LumOpr", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area3ROW_LumOpr");
-                                x3 = x3.Replace("area3ROW_LumOpr;", "");
+                                x3 = x3?.Replace("area3ROW_LumOpr;", "");
                                 SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_LumOpr", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area1ROW_Evaluate");
-                                x3 = x3.Replace("area1ROW_Evaluate;", "");
+                                x3 = x3?.Replace("area1ROW_Evaluate;", "");
                                 SetValue("TableF03a." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_Evaluate", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area2ROW_Evaluate");
-                                x3 = x3.Replace("area2ROW_Evaluate;", "");
+                                x3 = x3?.Replace("area2ROW_Evaluate;", "");
                                 SetValue("TableF03b." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_Evaluate", x3);
 
                                 x3 = GetValue("TableF03." + drTreeIDs["TAB_TreID"].ToString() + ".area3ROW_Evaluate");
-                                x3 = x3.Replace("area3ROW_Evaluate;", "");
+                                x3 = x3?.Replace("area3ROW_Evaluate;", "");
                                 SetValue("TableF03c." + drTreeIDs["TAB_TreID"].ToString() + ".ROW_Evaluate", x3);
 
                             }
@@ -939,14 +938,12 @@ namespace Foton3.DastawcyDanych.Protocol
                                 int normFromProtocol = int.Parse(item["SET_Value"].ToString());
 
                                 // The rows are ordered by SETk_1_ID descending. Further down, the
-                                // first row is used as the subtype id and the second as the type
-                                // id. So the subtype key must have been inserted after the type
-                                // key, and both must exist, or indexing row 1 throws.
+                                // subtype and type rows are picked by their key suffix.
                                 DataRow[] typeData1 = settingsIDs.Select("SET_Key LIKE '" + keyTypes[0] + "." + keyTypes[1] + ".SettingsSubtypeId' OR SET_Key LIKE '" + keyTypes[0] + "." + keyTypes[1] + ".SettingsTypeId'", "SETk_1_ID DESC");
-                                // With no saved type or subtype, the lowest-id type of this norm
-                                // assigned to this table is inserted, together with that type's
-                                // lowest-id subtype.
-                                if (typeData1.Length == 0)
+                                // Unless both type and subtype are saved, the lowest-id type of
+                                // this norm assigned to this table is saved, together with that
+                                // type's lowest-id subtype.
+                                if (typeData1.Length < 2)
                                 {
                                     // In DataTable.Select, "[[]" and "[]]" are escaped brackets,
                                     // so the pattern matches the literal "[n]". For table 3 it
@@ -955,11 +952,11 @@ namespace Foton3.DastawcyDanych.Protocol
                                     DataTable newTypes = typesFromNorm.Select(
                                         string.Format("TYP_NormID ={0} AND AssigningTableToTypes LIKE '%[[]{1}[]]%'", normFromProtocol, (int)TType),
                                         "TYPk_1_ID ASC").CopyToDataTable();
-                                    cmd.CommandText = string.Format("INSERT INTO 'Settings' (`SET_KEY`,`SET_Value`) VALUES ('{0}.{1}.SettingsTypeId',{2});", TType.ToString(), protocolID, newTypes.Rows[0]["TYPk_1_ID"]);
+                                    cmd.CommandText = string.Format("INSERT OR REPLACE INTO 'Settings' (`SET_KEY`,`SET_Value`) VALUES ('{0}.{1}.SettingsTypeId',{2});", TType.ToString(), protocolID, newTypes.Rows[0]["TYPk_1_ID"]);
                                     cmd.ExecuteNonQuery();
                                     DataTable newSubtypes = subtypesFromNorm.Select(String.Format("SUB_TypeID ={0}", newTypes.Rows[0]["TYPk_1_ID"]),
                                         "SUBk_1_ID ASC").CopyToDataTable();
-                                    cmd.CommandText = string.Format("INSERT INTO 'Settings' (`SET_KEY`,`SET_Value`) VALUES ('{0}.{1}.SettingsSubtypeId',{2});", TType.ToString(), protocolID, newSubtypes.Rows[0]["SUBk_1_ID"]);
+                                    cmd.CommandText = string.Format("INSERT OR REPLACE INTO 'Settings' (`SET_KEY`,`SET_Value`) VALUES ('{0}.{1}.SettingsSubtypeId',{2});", TType.ToString(), protocolID, newSubtypes.Rows[0]["SUBk_1_ID"]);
                                     cmd.ExecuteNonQuery();
 
                                     string fullpath = owner.ObiectTree.GetFullStringPathTo(protocolID);
@@ -972,8 +969,8 @@ namespace Foton3.DastawcyDanych.Protocol
                                 }
                                 else
                                 {
-                                    DataRow typeDataNorm = typeData1[0];
-                                    DataRow typeData2 = typeData1[1];
+                                    DataRow typeDataNorm = Array.Find(typeData1, r => r["SET_Key"].ToString().EndsWith(".SettingsSubtypeId", StringComparison.OrdinalIgnoreCase));
+                                    DataRow typeData2 = Array.Find(typeData1, r => r["SET_Key"].ToString().EndsWith(".SettingsTypeId", StringComparison.OrdinalIgnoreCase));
                                     ValidateTypeAndSubtype(cmd, TType, normFromProtocol, int.Parse(typeData2["SET_Value"].ToString()), int.Parse(typeDataNorm["SET_Value"].ToString()), protocolID, typesFromNorm, subtypesFromNorm, modifiedObjects);
                                     // Keeps the UI responsive during long runs. It happens while
                                     // the transaction is open.
