@@ -400,7 +400,8 @@ namespace Foton3.KontrolkiGlowne.MiernikiOldFoton
         if (PobraneDane?.Count > 0)
         {
           addDataToBase();
-          SetDialogResult(DialogResult.OK);
+          if (PobraneDane != null)
+            SetDialogResult(DialogResult.OK);
         }
       }
 
@@ -750,8 +751,8 @@ namespace Foton3.KontrolkiGlowne.MiernikiOldFoton
     /// <summary>
     /// Writes the downloaded readings in one transaction. It adds header titles to SETTINGS, adds a
     /// METERS row pointing at table METER_&lt;type with spaces as underscores&gt;, adds one row per
-    /// reading into that table, and adds a FUNCTIONS entry. Any exception is only logged, and the
-    /// dialog result is still set to OK by the caller.
+    /// reading into that table, and adds a FUNCTIONS entry. Any exception is logged and PobraneDane
+    /// is cleared, so the caller does not set the dialog result to OK.
     /// </summary>
     private void addDataToBase()
     {
@@ -820,6 +821,8 @@ namespace Foton3.KontrolkiGlowne.MiernikiOldFoton
       catch (Exception ex)
       {
         Logger.LogError(ex);
+        PobraneDane = null;
+        readCompleted = false;
       }
     }
   }
