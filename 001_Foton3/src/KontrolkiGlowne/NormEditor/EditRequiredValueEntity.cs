@@ -177,12 +177,13 @@ namespace Foton3.KontrolkiGlowne.NormEditor
             get
             {
                 // A switched-off row reports its stored negative code. A switched-on row reports
-                // the combo selection, which is never written back into _sign.
+                // the combo selection (or the stored code when nothing is selected); the
+                // selection is never written back into _sign.
                 if (!IsSignPositive)
                 {
                     return _sign.ToString();
                 }
-                return signComboBox.SelectedValue.ToString();
+                return signComboBox.SelectedValue?.ToString() ?? _sign.ToString();
             }
         }
 
