@@ -79,6 +79,7 @@ namespace Foton3.KontrolkiGlowne.badania
             // The key doubles as the fallback text.
             kryptonLabel2.Text = Program.Lang.ReadString("Survey", "NumberOfMeasurments", 
                 "NumberOfMeasurments");
+            kryptonLabel4.Text = numberOfMeasurements.ToString();
             kryptonLabel3.Text = text;
         }
 
