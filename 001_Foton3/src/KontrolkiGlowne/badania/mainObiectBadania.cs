@@ -354,6 +354,8 @@ namespace Foton3.KontrolkiGlowne.badania
                                         break;
                                     case DialogResult.Cancel:
                                     default:
+                                        okno = null;
+                                        LoadBadaniaControl();
                                         return false;
                                 }
                             }
@@ -872,6 +874,10 @@ namespace Foton3.KontrolkiGlowne.badania
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && Program.protokol?.ObiectTree != null)
+            {
+                Program.protokol.ObiectTree.TreeOnClick -= ObiectTree_TreeOnClick;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
