@@ -161,11 +161,13 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
 				// Ticking the pattern option clears the modified-intensity choice, so it must be
 				// picked again for the chosen pattern.
 				UseModdedIntensity.Checked = false;
+				UseModdedIntensity.Enabled = collectionOfPatternNamesForCreatedStandard.Rows[RollOfAvailableStandards.SelectedIndex]["IsModEnabled"].ToString() == "0";
 			}
 			else
 			{
 				RollOfAvailableStandards.Visible = false;
 				usePattern = false;
+				UseModdedIntensity.Enabled = true;
 			}
 		}
 
@@ -196,7 +198,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
 			ValidationOfCorrectnessOfNameOfCreatingStandards();
 			if (canCreateNewStandard && usePattern)
 			{
-				connectionDataBase.AddNewNameToDataBase(FieldForEnteringName.Text, UseModdedIntensity.Checked);
+				connectionDataBase.AddNewNameToDataBase(FieldForEnteringName.Text, UseModdedIntensity.Enabled && UseModdedIntensity.Checked);
 				// Passes the intensity flag only when the checkbox is enabled, so a stale check on
 				// a disabled box is ignored.
 				connectionDataBase.DownloadStandard(idOfSelectedPattern.ToString(), UseModdedIntensity.Enabled && UseModdedIntensity.Checked);
