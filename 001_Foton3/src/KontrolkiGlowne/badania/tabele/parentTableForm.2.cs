@@ -468,8 +468,8 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
         {
             string columnName = dataGridView.Columns[columnIndex].Name;
             int columnIndexForCustomName = dataGridView.Columns[columnName].Index;
-            // Throws when the cell value is null.
-            return dataGridView[columnIndexForCustomName, rowIndex].Value.ToString();
+            // A null cell value is read as empty.
+            return dataGridView[columnIndexForCustomName, rowIndex].Value?.ToString() ?? "";
         }
 
         /// <summary>
