@@ -291,7 +291,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                 {
                     newDataRow = AddRowToTable(newDataRow, null, "WstawPomiarZMiernika");
                     protocolTable.ReLoadRow();
-                    if (dataGridView.Rows.Count == 0)
+                    if (dataGridView.CurrentCell == null || dataGridView.Rows.Count == 0)
                     {
                         dataGridView.Rows.Add(newDataRow.Count);
                         dataGridView.CurrentCell = dataGridView.FirstDisplayedCell;
@@ -343,13 +343,13 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                 // With no current cell there is nothing to overwrite, so the readings are appended
                 // instead.
                 if (dataGridView.CurrentCell == null) { DodajPomiarZMiernika(dane); return; }
-                // With a multi-cell selection, the current cell moves up by the number of selected
-                // cells.
+                // With a multi-cell selection, the current cell moves up by one less than the
+                // number of selected cells.
                 if (dataGridView.CurrentCell != null &&
                 dataGridView.SelectedCells.Count > 1)
                     dataGridView.CurrentCell = dataGridView[
                                                     dataGridView.CurrentCell.ColumnIndex,
-                                                    dataGridView.CurrentCell.RowIndex - dataGridView.SelectedCells.Count];
+                                                    dataGridView.CurrentCell.RowIndex - dataGridView.SelectedCells.Count + 1];
 
                 Dictionary<string, string> connectList = CreateMeterConnectionsWithTable(dane);
                 if (connectList?.Count > 0 && dane.dane.Count > 0)
@@ -500,7 +500,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                             for (int i = 0; i < start; i++)
                             {
                                 tempDane.dane.RemoveAt(0);
-                                if (tempDane.dane.Count == (start - newDataRow.Count))
+                                if (tempDane.dane.Count == (start - newRowCount))
                                     break;
                             }
                             // The remaining readings are appended as new rows through the normal
@@ -728,9 +728,9 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                         newDataValues[i].Remove(protocolTable.SpecyficzneKolumny.ColumnTitleText);
                     newDataValues[i].Add(protocolTable.SpecyficzneKolumny.ColumnTitleText, dane.dane[i][DastawcyDanych.ClassDaneZTelbetorSchematic.EventArgDaneZSS.EnumValueType.Punkt]);
                 }
-                // Unlike the append path, this runs without checking that a target column was
+                // As in the append path, a value is written only when a target column was
                 // chosen.
-                if (dane.dane[i].ContainsKey(DastawcyDanych.ClassDaneZTelbetorSchematic.EventArgDaneZSS.EnumValueType.Value))
+                if (!string.IsNullOrEmpty(dane.valueToColumn) && dane.dane[i].ContainsKey(DastawcyDanych.ClassDaneZTelbetorSchematic.EventArgDaneZSS.EnumValueType.Value))
                 {
                     if (newDataValues[i].ContainsKey(dane.valueToColumn))
                         newDataValues[i].Remove(dane.valueToColumn);
