@@ -875,14 +875,17 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             }
 
             // As in the other paste: move down one row, clamped to the last row.
-            indexRow = dataGridView.CurrentRow.Index + 1;
-            if (indexRow >= dataGridView.Rows.Count)
-                indexRow = dataGridView.Rows.Count - 1;
+            if (dataGridView.CurrentRow != null)
+            {
+                indexRow = dataGridView.CurrentRow.Index + 1;
+                if (indexRow >= dataGridView.Rows.Count)
+                    indexRow = dataGridView.Rows.Count - 1;
 
 
-            dataGridView.CurrentCell = dataGridView.Rows[indexRow].Cells[dataGridView.CurrentCell.ColumnIndex];
-            dataGridView.ClearSelection();
-            dataGridView.CurrentRow.Selected = true;
+                dataGridView.CurrentCell = dataGridView.Rows[indexRow].Cells[dataGridView.CurrentCell.ColumnIndex];
+                dataGridView.ClearSelection();
+                dataGridView.CurrentRow.Selected = true;
+            }
 
             dataGridView.Refresh();
         }
