@@ -74,17 +74,17 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                             if ((protocolTable.TypProtokolu != TableAndElements.TableF02) &&
                                 (protocolTable.TypProtokolu != TableAndElements.TableF05))
                             {
-                                daneDoDodaniaNoweWiersze[i].Add("TAB_Em", dane[i][j]);
+                                daneDoDodaniaNoweWiersze[i]["TAB_Em"] = dane[i][j];
                             }
                             else
                                 if (protocolTable.TypProtokolu == TableAndElements.TableF02)
                                 {
-                                    daneDoDodaniaNoweWiersze[i].Add("TAB_Middle", dane[i][j]);
+                                    daneDoDodaniaNoweWiersze[i]["TAB_Middle"] = dane[i][j];
                                 }
                                 else
                                     if (protocolTable.TypProtokolu == TableAndElements.TableF05)
                                     {
-                                        daneDoDodaniaNoweWiersze[i].Add("TAB_EmLine1", dane[i][j]);
+                                        daneDoDodaniaNoweWiersze[i]["TAB_EmLine1"] = dane[i][j];
                                     }
 
                             col++;
@@ -992,7 +992,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
 
         protected double averageIlluminationIntensity(string column_TABMIDDLE, bool CheckBoxForChangingStandardsENPL)
         {
-            return protocolTable.GetCalculatedValue(column_TABMIDDLE, "MIN");
+            return protocolTable.GetCalculatedValue(column_TABMIDDLE, "AVG");
         }
 
         protected double GetValueForTableR02cparentTableForm(string subTypeValue)
