@@ -97,9 +97,8 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
                     // A value that does not parse leaves numberVisible false, so the column is
                     // hidden.
                     bool.TryParse(numberSetting[1], out numberVisible);
-                    // The saved column text before ';' is passed as the name, so it matches no
-                    // case and resolves to TAB_Em.
-                    control.Controls[i].Tag = DisableColumnInTable(numberSetting[0], numberVisible);
+                    // The name of the box at this position is passed, so its own column is set.
+                    control.Controls[i].Tag = DisableColumnInTable(control.Controls[i].Name, numberVisible);
                 }
             }
         }
