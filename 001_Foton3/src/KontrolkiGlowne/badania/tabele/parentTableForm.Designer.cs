@@ -176,6 +176,8 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             if (danePredefiniowane != null)
                 count = danePredefiniowane.Count;
             List<Dictionary<string, object>> newData = protocolTable.GenerateDefaultDataToNewRowOnEnd(count, null);
+            if (count < 0)
+                count = newData.Count;
             if (danePredefiniowane != null)
                 for (int i = 0; i < count; i++)
                     foreach (var para in danePredefiniowane[i])
@@ -310,7 +312,13 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             }
             catch
             {
-                dataGridView.CurrentCell = dataGridView["TAB_Middle", dataGridView.CurrentRow.Index + 1];
+                try
+                {
+                    dataGridView.CurrentCell = dataGridView["TAB_Middle", dataGridView.CurrentRow.Index + 1];
+                }
+                catch
+                {
+                }
             }
             gridUpdate();
 
@@ -366,6 +374,8 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             if (danePredefiniowane != null)
                 count = danePredefiniowane.Count;
             List<Dictionary<string, object>> newData = protocolTable.GenerateDefaultDataToNewDataRowBefore(wiersz, count, null);
+            if (count < 0)
+                count = newData.Count;
             if (danePredefiniowane != null)
                 for (int i = 0; i < count; i++)
                     foreach (var para in danePredefiniowane[i])
