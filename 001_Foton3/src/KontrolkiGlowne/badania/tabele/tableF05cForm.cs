@@ -242,15 +242,15 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
             return dict.ContainsKey(name);
         }
         /// <summary>
-        /// Reads the stored settings with a default of false, not the live checkbox state. Order:
+        /// Reads the stored settings with a default of true, not the live checkbox state. Order:
         /// TAB_Em, TAB_Em1, TAB_Em2.
         /// </summary>
         private List<string> getColumnName()
         {
             List<string> a = new List<string>();
-            if (m_calculate.getSettingsCheckBoxState("NumberCheckBox0", false)) { a.Add("TAB_Em"); }
-            if (m_calculate.getSettingsCheckBoxState("NumberCheckBox1", false)) { a.Add("TAB_Em1"); }
-            if (m_calculate.getSettingsCheckBoxState("NumberCheckBox2", false)) { a.Add("TAB_Em2"); }
+            if (m_calculate.getSettingsCheckBoxState("NumberCheckBox0", true)) { a.Add("TAB_Em"); }
+            if (m_calculate.getSettingsCheckBoxState("NumberCheckBox1", true)) { a.Add("TAB_Em1"); }
+            if (m_calculate.getSettingsCheckBoxState("NumberCheckBox2", true)) { a.Add("TAB_Em2"); }
             return a;
         }
         private bool checkIfContains(string name)
