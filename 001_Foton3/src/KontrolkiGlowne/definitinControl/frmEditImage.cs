@@ -56,8 +56,8 @@ namespace Foton3.KontrolkiGlowne.definitinControl
             // Falls back to a jpg/jpeg/png filter when the language file has no "imageFiltre"
             // entry.
             openFileDialog1.Filter = Program.interfaceLang.ReadString("Other", "imageFiltre", "All image file|*.jpg;*.jpeg;*.png;");
-            // OK stays off until the read-only Show overloads turn it on; buttonOpen_Click never
-            // enables it.
+            // OK stays off until the read-only Show overloads turn it on or buttonOpen_Click
+            // loads an image.
             buttonOK.Enabled = false;
 
             //autoSave language
@@ -92,6 +92,7 @@ namespace Foton3.KontrolkiGlowne.definitinControl
                     }
 
                     pictureBox1.Image = img;
+                    buttonOK.Enabled = true;
                 }
                 catch
                 {
