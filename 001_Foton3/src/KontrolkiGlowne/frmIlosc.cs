@@ -36,7 +36,7 @@ public partial class frmIlosc : KryptonForm
             frm.Top = Screen.FromControl(Program.mainForm).WorkingArea.Height - frm.Height;
 
         if (!string.IsNullOrEmpty(description))
-            frm.labelDescription.Text = Program.interfaceLang.ReadString(nameof(frmIlosc), "labelDescription", "labelDescription");
+            frm.labelDescription.Text = description;
         // Setting Value outside Minimum..Maximum throws, so the caller must pass 1..9999 (the
         // limits after the constructor).
         frm.kryptonNumericUpDown1.Value = value;
