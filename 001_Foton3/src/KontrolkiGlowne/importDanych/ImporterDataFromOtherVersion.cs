@@ -156,6 +156,8 @@ namespace Foton3.KontrolkiGlowne.importDanych
 		public static void ConvertTree(ImporterDataFromOtherVersion protocolFromOtherVersion)
         {
 			DataTable tableTree = protocolFromOtherVersion.GetFromTree();
+			if (tableTree == null)
+				return;
 			// Maps old element IDs to the IDs assigned by AddChild, so children hang under the new
 			// IDs of their parents.
 			Dictionary<long, long>relationshipIDs = new Dictionary<long, long>();
@@ -164,9 +166,9 @@ namespace Foton3.KontrolkiGlowne.importDanych
 			//Usuń wszystkie struktury
 			ImportDataFromFoton2.protocolFromFoton3.ObiectTree.DeleteObiect(1, 0, 0, null);
 
-			// A row whose parent has not been added yet goes to the root (0). For example, if
-			// parent 7 appears after child 12, element 12 is attached at the root and not under 7.
-			foreach (DataRow row in tableTree.Rows) 
+			// Rows are ordered so that a parent is added before its children. A row whose parent
+			// is not in the table goes to the root (0).
+			foreach (DataRow row in OrderParentsFirst(tableTree)) 
 			{
 				// A value that fails to parse becomes 0, so a bad parent ID counts as an unknown
 				// parent.
@@ -195,6 +197,43 @@ namespace Foton3.KontrolkiGlowne.importDanych
 
 				}				
 			}
+		}
+
+		private static List<DataRow> OrderParentsFirst(DataTable table)
+		{
+			HashSet<long> allIDs = new HashSet<long>();
+			List<DataRow> pending = new List<DataRow>();
+			foreach (DataRow row in table.Rows)
+			{
+				long.TryParse(row[0].ToString(), out long id);
+				allIDs.Add(id);
+				pending.Add(row);
+			}
+			HashSet<long> placed = new HashSet<long>();
+			List<DataRow> ordered = new List<DataRow>();
+			while (pending.Count > 0)
+			{
+				List<DataRow> next = new List<DataRow>();
+				foreach (DataRow row in pending)
+				{
+					long.TryParse(row[0].ToString(), out long id);
+					long.TryParse(row[1].ToString(), out long parent);
+					if (parent == id || !allIDs.Contains(parent) || placed.Contains(parent))
+					{
+						ordered.Add(row);
+						placed.Add(id);
+					}
+					else
+						next.Add(row);
+				}
+				if (next.Count == pending.Count)
+				{
+					ordered.AddRange(next);
+					break;
+				}
+				pending = next;
+			}
+			return ordered;
 		}
 
 		public static void ConvertPersonPerformingTheMeasurement(ImporterDataFromOtherVersion protocolFromOtherVersion)
@@ -240,6 +279,8 @@ namespace Foton3.KontrolkiGlowne.importDanych
 		public static void ConvertAttachments(ImporterDataFromOtherVersion protocolFromOtherVersion)
         {
 			DataTable tableAttachments = protocolFromOtherVersion.GetAttachmentsFromResources();
+			if (tableAttachments == null)
+				return;
 
 			//Usuwamy wszystkie załączniki
 			ImportDataFromFoton2.protocolFromFoton3.Zasoby.DeleteElement();
@@ -250,8 +291,8 @@ namespace Foton3.KontrolkiGlowne.importDanych
 				string plik_dlugi_opis = row[2].ToString();
 				string plik_grupa = row[3].ToString();
 				string rozszerzenie = row[4].ToString();
-				// A direct cast, so a row whose BLOB column is NULL throws InvalidCastException.
-				byte[] blob = (byte[])row[5];
+				// A row whose BLOB column is NULL gets an empty array.
+				byte[] blob = (row[5] as byte[]) ?? new byte[0];
 				byte[] qr = null;
 
 				ImportDataFromFoton2.protocolFromFoton3.Zasoby.InsertFile(plik_nazwa, rozszerzenie, plik_dlugi_opis, plik_grupa, blob, qr, null);
