@@ -372,6 +372,8 @@ namespace Foton3.KontrolkiGlowne.navigationBar
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle());
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle());
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle());
+            tableLayoutPanel1.Controls.Add(labelTyp, 0, 0);
+            tableLayoutPanel1.Controls.Add(buttonTyp, 1, 0);
             tableLayoutPanel1.Controls.Add(labelName, 0, 1);
             tableLayoutPanel1.Controls.Add(textBoxNazwa, 1, 1);
             tableLayoutPanel1.Controls.Add(labelDescription, 0, 2);
@@ -590,6 +592,7 @@ namespace Foton3.KontrolkiGlowne.navigationBar
             // 
             // buttonTyp
             // 
+            tableLayoutPanel1.SetColumnSpan(buttonTyp, 2);
             buttonTyp.AutoSize = true;
             buttonTyp.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             buttonTyp.Dock = DockStyle.Fill;
