@@ -289,6 +289,8 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
                 if (!dataGridViewTowar.CurrentRow.IsNewRow)
                 {
                     dataGridViewTowar.Rows.Remove(dataGridViewTowar.CurrentRow);
+                    CalculateFaktura();
+                    buttonSave.Enabled = true;
                 }
             }
         }
@@ -587,6 +589,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
                 }
                 else if (decimal.TryParse(val.Replace(curr, null).Replace(procent, null), out decimal result))
                 {
+                    e.Value = result;
                     e.ParsingApplied = true;
                 }
                 else
@@ -1028,6 +1031,7 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
             numericNumber.Location = new Point(136, 5);
             numericNumber.Name = "numericNumber";
             numericNumber.ReadOnly = true;
+            numericNumber.Maximum = int.MaxValue;
             numericNumber.Size = new Size(58, 22);
             numericNumber.TabIndex = 2;
             numericNumber.TextAlign = HorizontalAlignment.Right;
