@@ -60,8 +60,8 @@ namespace Foton3.KontrolkiGlowne.sumUp
             panel.Controls.Add(this._secondAreaLabel);
             panel.Controls.Add(this._thirdAreaLabel);
             panel.Margin = new Padding(0);
-            // _userControl holds the panel here, so the Value property's cast to KryptonLabel
-            // yields null for rows built by this constructor.
+            // _userControl holds the panel here, so the Value property reads and writes the
+            // panel's own text for rows built by this constructor.
             this._userControl = panel;
 
             
@@ -103,11 +103,11 @@ namespace Foton3.KontrolkiGlowne.sumUp
         {
             get
             {
-                return (this._userControl as KryptonLabel).Text;
+                return ((Control)this._userControl).Text;
             }
             set
             {
-                (this._userControl as KryptonLabel).Text = value;
+                ((Control)this._userControl).Text = value;
             }
         }
         #endregion
