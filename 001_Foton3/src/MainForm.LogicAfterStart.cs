@@ -216,6 +216,8 @@ namespace Foton3
             {
                 Logger.WriteError("CreateNew: error: " + exc.Message, true);
                 Logger.WriteError("CreateNew: stackTrace: " + exc.StackTrace, true);
+                this.ResumePaint();
+                this.Cursor = Cursors.Default;
             }
             return wynik;
         }
@@ -265,6 +267,7 @@ namespace Foton3
                         this.ResumePaint();
                         this.Cursor = Cursors.Default;
                         ShowStatusBarText("");
+                        btnStartMenuImportData = false;
                         return false;
                     }
                     string nazwaplk = Path.GetFileNameWithoutExtension(plik);
@@ -366,6 +369,7 @@ namespace Foton3
             this.ResumePaint();
             this.Cursor = Cursors.Default;
             ShowStatusBarText("");
+            btnStartMenuImportData = false;
             return wynik;
         }
 
@@ -556,13 +560,10 @@ namespace Foton3
         public bool ZamknijProtokol()
         {
             bool wynik = false;
-            // Autosave is stopped first so it cannot write to a protocol that is being closed.
-            OffAutoSave();
-            UpdateTitle("");
             if (Program.protokol != null)
             {
-                //Zamykamy kontrolke dzocka..
-                kontrolkaChild.ZamknijOknoDziecka();
+                // Edits in the child view are pushed into the protocol so the prompt sees them.
+                AcceptChangeInChildrenControl();
 
                 // The save decision is only recorded here. The actual Save runs after the
                 // workspace controls are removed and the ribbon is collapsed.
@@ -581,6 +582,9 @@ namespace Foton3
                     }
                 }
             }
+            // Autosave is stopped before teardown so it cannot write to a protocol that is being closed.
+            OffAutoSave();
+            UpdateTitle("");
             //Zamykamy kontrolke dzocka..
             kontrolkaChild.ZamknijOknoDziecka();
             //Czyscimy aktualna zawartosc okna glownego.. ( czyli starych dzieciaków )
