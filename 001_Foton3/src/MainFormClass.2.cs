@@ -256,16 +256,19 @@ namespace Foton3
 
         private void buttonAddTitleOnEnd_Click(object sender, EventArgs e)
         {
+            if (formaZTabela == null) { return; }
             formaZTabela.AddNewTitleRowInEndTable();
         }
 
         private void buttonAddTitleBefore_Click(object sender, EventArgs e)
         {
+            if (formaZTabela == null) { return; }
             formaZTabela.AddNewTitleRowBeforeCurrentRow();
         }
 
         private void buttonAddTitleAfter_Click(object sender, EventArgs e)
         {
+            if (formaZTabela == null) { return; }
             formaZTabela.AddNewTitleRowAfterCurrentRow();
         }
 
