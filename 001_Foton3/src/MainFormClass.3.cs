@@ -57,7 +57,8 @@ namespace Foton3
 
         private void autoSymbolFillButton_Click(object sender, EventArgs e)
         {
-            // Unlike the handlers around it, there is no null check on formaZTabela here.
+            if (formaZTabela == null)
+                return;
             formaZTabela.AutoSymbolRename();
         }
 
