@@ -371,7 +371,7 @@ namespace Foton3
 
     private void autoSymbolCheckBox_Click(object sender, EventArgs e)
     {
-      itemCheckButtonAutoSymbolEnable_Click(null, null);
+      Program.bazaDanych.userProgramSetting.AutoSymbol = autoSymbolCheckBox.Checked;
     }
 
     private void itemCheckButtonAutoSymbolEnable_Click(object sender, System.EventArgs e)
