@@ -42,7 +42,7 @@ public enum EnumPrefix
     d = 2,
     NaN = 0,
     m = -3,
-    n = -6,
-    μ = -9,
+    n = -9,
+    μ = -6,
     p = -12
 }
