@@ -88,7 +88,14 @@ namespace Foton3.Pomocnicze
            this.timerdetectProces.Stop();
            if (proces != null)
            {
-               proces.Kill();
+               try
+               {
+                   proces.Kill();
+               }
+               catch (InvalidOperationException)
+               {
+                   // The process has already exited.
+               }
                proces.Dispose();
                proces = null;
            }
