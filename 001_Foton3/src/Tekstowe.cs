@@ -28,6 +28,8 @@ public class Tekstowe
 		{
 			case Keys.Add:
 			case Keys.Oemplus:
+			case Keys.Shift | Keys.Add:
+			case Keys.Shift | Keys.Oemplus:
 				ret = '+';
 				break;
 			case Keys.Subtract:
