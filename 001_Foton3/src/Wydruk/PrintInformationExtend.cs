@@ -34,6 +34,7 @@ namespace Foton3.Wydruk
 
             tabelaPomiarowcy = null;
             tabelaPomiarowcy_StartIndex = -1;
+            uwagiDoOrzeczenia = null;
         }
 
         /// <summary>
