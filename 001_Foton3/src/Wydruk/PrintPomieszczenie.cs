@@ -43,14 +43,14 @@ namespace Foton3.Wydruk
             // Gallery state is shared, so it is reset for every new room.
             PrintGallery.Reset();
 
-            // A room with no tests goes straight to the gallery if it has attachments, otherwise
-            // it is marked finished.
+            // A room with no tests goes straight to the gallery if it has attachments and printing
+            // them is enabled, otherwise it is marked finished.
             if (indexBadania < _pomieszczenie.badania.Count)
             {
                 drukowaneBadanie = new PrintBadanie(_pomieszczenie.pomieszczenieInfo.TREk_1_ID
                                                                                    , _pomieszczenie.badania[indexBadania]);
             }
-            else if (etap < 3 && _pomieszczenie.hasZalacznikiFromZasoby)
+            else if (etap < 3 && _pomieszczenie.hasZalacznikiFromZasoby && parametry.protokoly.printZalacznikiZZasobow)
             {
                 etap = 2;
             }
