@@ -106,7 +106,7 @@ namespace Foton3.Wydruk
             }
 
             if (((Foton3ParametryDrukuClass)PrintInstruction.parametry).pageDivider > 1) //print complex = print only complex            
-                end = CheckPrintedPlaceSheet();
+                end = end || CheckPrintedPlaceSheet();
 
         }
         /// <summary>
