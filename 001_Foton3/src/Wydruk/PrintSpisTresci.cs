@@ -224,6 +224,7 @@ namespace Foton3.Wydruk
                                 last_good_Text = String.Empty;
                             }
                         }
+                        strip = strip + last_good_Text;
 
                         PrintInstruction.kartka.Graphics.DrawString(strip, f, new SolidBrush(Color.Black), rect, format);
                     }
