@@ -260,7 +260,7 @@ namespace Foton3.Wydruk.WzorceTabel
             }
             else
             {
-                wymaganaWysokosc = PrintInstruction.TextSize(tresc, styleTabeli.CzcionkaTytul, new SizeF(PrintInstruction.obszarZadruku.Width - marginesyRowsXY, 0), formatR).Height;
+                wymaganaWysokosc = PrintInstruction.TextSize(tresc, _textFont, new SizeF(PrintInstruction.obszarZadruku.Width - marginesyRowsXY, 0), formatR).Height;
             }
         }
 
@@ -306,7 +306,7 @@ namespace Foton3.Wydruk.WzorceTabel
             {
                 // The measured height includes both margins. For example, 20 of text + 4 + 4 gives
                 // 28 required.
-                wymaganaWysokosc = PrintInstruction.TextSize((titleLp).ToString() + ". " + tresc, styleTabeli.CzcionkaTytul, new SizeF(PrintInstruction.obszarZadruku.Width, 0), formatR).Height + marginesyRowsXY + marginesyRowsXY;
+                wymaganaWysokosc = PrintInstruction.TextSize((titleLp).ToString() + ". " + tresc, _titleTextFont, new SizeF(PrintInstruction.obszarZadruku.Width, 0), formatR).Height + marginesyRowsXY + marginesyRowsXY;
             }
         }
 
@@ -382,7 +382,7 @@ namespace Foton3.Wydruk.WzorceTabel
 
                 // The height is measured before drawing and reused as the drawn row height, so the
                 // space check and the cursor advance agree.
-                float wysokosc = PrintInstruction.TextSize(tresc, styleTabeli.CzcionkaTytul, new SizeF(PrintInstruction.obszarZadruku.Width - marginesyRowsXY, 0), formatR).Height;
+                float wysokosc = PrintInstruction.TextSize(tresc, _textFont, new SizeF(PrintInstruction.obszarZadruku.Width - marginesyRowsXY, 0), formatR).Height;
 
                 if (PrintInstruction.obszarZadruku.Bottom - PrintInstruction.CursorY >= wysokosc)
                 {
