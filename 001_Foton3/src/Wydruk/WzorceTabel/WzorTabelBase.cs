@@ -207,7 +207,7 @@ namespace Foton3.Wydruk.WzorceTabel
                     // In the painting pass every header cell gets the same height, the tallest one
                     // measured, so the cells line up.
                     if (wielkosc.Height < wymaganaWysokosc) wielkosc.Height = wymaganaWysokosc;
-                    if (wielkosc.Width < listaKolumn[i].width) wielkosc.Width = listaKolumn[i].printedWith;
+                    if (wielkosc.Width < listaKolumn[i].printedWith) wielkosc.Width = listaKolumn[i].printedWith;
                     printedWith += wielkosc.Width;
                     if (paint == true)
                     {
@@ -357,6 +357,14 @@ namespace Foton3.Wydruk.WzorceTabel
                         else 
                             area1 += areas["area1" + data.Rows[i]["REQ_TAGNAME"].ToString()] + "\n";
 
+                        if (areas.ContainsKey("area3" + data.Rows[i]["REQ_TAGNAME"].ToString()))
+                        {
+                            if (double.TryParse(areas["area3" + data.Rows[i]["REQ_TAGNAME"].ToString()], out azero))
+                                area3 += azero + "\n";
+                            else
+                                area3 += areas["area3" + data.Rows[i]["REQ_TAGNAME"].ToString()] + "\n";
+                        }
+
                         if (double.TryParse(areas["area2" + data.Rows[i]["REQ_TAGNAME"].ToString()], out azero))
                             area2 += azero + "\n";
                         else
@@ -435,7 +443,8 @@ namespace Foton3.Wydruk.WzorceTabel
                 x.font = styleTabeli.CzcionkaPomiarow;
                 x.format = format;
 
-                // area3width is still 0 here. The first area block gets zero width.
+                // area3width holds the width of the first area block here.
+                GetTextWidth(area1, out area3width);
                 x.width_pix =  area3width;
                 x.text = area1;
                 x.color = styleTabeli.KolorPomiarowTextOK;
@@ -449,6 +458,7 @@ namespace Foton3.Wydruk.WzorceTabel
                 // GetTextWidth adds 50 px, and the line below takes it back off.
                 GetTextWidth(area2, out area3width);
                 area3width -= 50;
+                x.width_pix = area3width;
 
                 x.text = area2;
                 PrintInstruction.PrintLabel(area3XPos, PrintInstruction.CursorY, x, BorderTyp.Empty, area1height, styleTabeli.KolorPomiarowTloOK);
@@ -457,6 +467,7 @@ namespace Foton3.Wydruk.WzorceTabel
 
                 float resultXPos = area3XPos + areaThird.Width;
                 GetTextWidth(area3, out area3width);
+                x.width_pix = area3width;
 
                 x.text = area3;
                 PrintInstruction.PrintLabel(resultXPos, PrintInstruction.CursorY, x, BorderTyp.Empty, area1height, styleTabeli.KolorPomiarowTloOK);
@@ -1450,6 +1461,7 @@ namespace Foton3.Wydruk.WzorceTabel
             string warningText = protocol.getSettingValue("SettingsWarnings", "", CalculateProtocol.SettingsSource.Norm).Trim();
             if (warningText?.Length > 0)
             {
+                parametry.text = "Powód zmian:\n" + warningText;
                 if (paint)
                 {
                     parametry.width_pix = PrintInstruction.obszarZadruku.Width;
