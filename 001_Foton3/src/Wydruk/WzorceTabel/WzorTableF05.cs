@@ -218,7 +218,7 @@ namespace Foton3.Wydruk.WzorceTabel
                         // was one of the columns on the page.
                         while (true)
                         {
-                            if (listaKolumn.Count > 1)
+                            if (listaKolumn.Count > 1 && i < listaKolumn.Count)
                             {
                                 if (i == numberColumnOfLp)
                                 {
@@ -228,10 +228,12 @@ namespace Foton3.Wydruk.WzorceTabel
                                 if (listaKolumn[i].print == false)
                                 {
                                     i++;
-                                    continue;
                                 }
-                                tabela.Columns.Remove(listaKolumn[i].columnName);
-                                listaKolumn.RemoveAt(i);
+                                else
+                                {
+                                    tabela.Columns.Remove(listaKolumn[i].columnName);
+                                    listaKolumn.RemoveAt(i);
+                                }
                             }
                             rotate++;
                             if (i >= listaKolumn.Count || rotate >= columnValueNumberOnPage -1)
@@ -239,8 +241,9 @@ namespace Foton3.Wydruk.WzorceTabel
                                 break;
                             }
                         }
-                        // When only TAB_1 is left, every data column has been printed.
-                        if (listaKolumn.Count <= 1)
+                        // When only TAB_1 and non-printed columns are left, every data column has
+                        // been printed.
+                        if (listaKolumn.Count <= 1 || !HasPrintedColumn())
                         {
                             return true;
                         }
@@ -263,6 +266,15 @@ namespace Foton3.Wydruk.WzorceTabel
             startRow = tabela.Rows.Count;
 
             return true;
+        }
+        private bool HasPrintedColumn()
+        {
+            for (int k = 0; k < listaKolumn.Count; k++)
+            {
+                if (k != numberColumnOfLp && listaKolumn[k].print)
+                    return true;
+            }
+            return false;
         }
         /// <summary>
         /// With print false, this only finds the tallest cell of the row. With print true, it draws
