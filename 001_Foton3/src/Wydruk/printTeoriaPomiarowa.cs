@@ -115,8 +115,8 @@ namespace Foton3.Wydruk
         }
         /// <summary>
         /// Works like PrintPageteoriaPomiarowa but starts at the given position and keeps the same
-        /// shared cursors, so the two must not run over one document at once. The height still uses
-        /// the full printable area, not the space below y.
+        /// shared cursors, so the two must not run over one document at once. The height uses
+        /// the space below y within the printable area.
         /// </summary>
         static public void PrintPageteoriaPomiarowaAboveLegend(out bool end, int x, int y)
         {
@@ -146,7 +146,7 @@ namespace Foton3.Wydruk
 
             if (rtf != null)
             {
-                Rectangle r = new Rectangle(x + 10, y + 10, Convert.ToInt32(PrintInstruction.obszarZadruku.Width - 20f), Convert.ToInt32(PrintInstruction.obszarZadruku.Height - 20f));
+                Rectangle r = new Rectangle(x + 10, y + 10, Convert.ToInt32(PrintInstruction.obszarZadruku.Width - 20f), Convert.ToInt32(PrintInstruction.obszarZadruku.Bottom - y - 20f));
 
                 lastChar = rtf.Print(false, PrintInstruction.kartka.Graphics, r, lastChar, rtf.TextLength);
                 end = lastChar >= rtf.TextLength;
@@ -278,6 +278,7 @@ namespace Foton3.Wydruk
                 kolumnyIndex = 0;
                 kolumny = null;
             }
+            currentLegendaIndex = listaTabelLegenda.Count;
 
             Boolean isEnd;
             // When the legend is finished, printing continues on the same page at the current
