@@ -41,8 +41,8 @@ public class defaultSetting : IDisposable
         CurrentUser = 2
     }
     /// <summary>
-    /// User and all-user paths end with a backslash after GetFullPath. The executable folder has no
-    /// trailing separator, so a name appended to it lands beside the folder.
+    /// User and all-user paths end with a backslash after GetFullPath. The executable folder gets a
+    /// trailing separator added, so a name appended to it lands inside the folder.
     /// </summary>
     protected static string GeneratePath(Directory lokalizacja)
     {
@@ -58,7 +58,7 @@ public class defaultSetting : IDisposable
 
             case Directory.Application:
             default:
-                kat = Path.GetDirectoryName(Application.ExecutablePath);
+                kat = Path.GetDirectoryName(Application.ExecutablePath) + @"\";
                 break;
         }
         return kat;
@@ -295,10 +295,9 @@ public class defaultSettingSQLite : IDisposable
                 Thread.Sleep(200);
                 ApplicationDataAndAccesInSystem.SetFileAttributes(plik());
                 _connection.Open();
-                // The table is built, and FillDefaultSetting run, only when the file is new. An
-                // existing file that lacks the table is never repaired here.
-                BuildStructureIfNeed();
             }
+            // The table is built, and FillDefaultSetting run, whenever the table is missing.
+            BuildStructureIfNeed();
         }
         catch (Exception er)
         {
