@@ -41,7 +41,10 @@ namespace foton3.resource
             Stream stream = _assembly.GetManifestResourceStream(nazwa);
             if (stream != null)
             {
-                img = Image.FromStream(stream);
+                MemoryStream ms = new MemoryStream();
+                stream.CopyTo(ms);
+                ms.Position = 0;
+                img = Image.FromStream(ms);
                 stream.Close();
                 stream.Dispose();
             }
