@@ -72,12 +72,17 @@ namespace Foton3.Tests
             LegalActsDataHandler akty = new LegalActsDataHandler(katalog, Path.Combine(katalog, "brak"), true);
             int id = akty.AddLegalAct("PN-EN 12464-1:2022", false, true);
             akty.EditLegalAct(id, "PN-EN 12464-1:2022", false, false);
+            akty.AddLegalAct("PN-EN 1838:2013", true, false);
             akty.Dispose();
 
             akty = new LegalActsDataHandler(katalog, Path.Combine(katalog, "brak"), true);
             DataRow odczyt = akty.GetLegalActs().Select("Content = 'PN-EN 12464-1:2022'")[0];
             Assert.Equal(0L, Convert.ToInt64(odczyt["IsVisible"]));
             Assert.Equal(0L, Convert.ToInt64(odczyt["IsReadOnly"]));
+            // Without the model file the read-only act is kept as it was, not deleted.
+            DataRow wbudowany = akty.GetLegalActs().Select("Content = 'PN-EN 1838:2013'")[0];
+            Assert.Equal(0L, Convert.ToInt64(wbudowany["IsVisible"]));
+            Assert.Equal(1L, Convert.ToInt64(wbudowany["IsReadOnly"]));
             akty.Dispose();
         }
 

@@ -111,6 +111,23 @@ namespace Foton3.Tests
             Assert.Equal(new List<string> { "W", "P1", "P3" }, Symbole(ProtocolTableBase.CreateProtocolTable(TableAndElements.TableF03a, obiekt)));
         }
 
+        [Fact]
+        public void UsuniecieDwochOdcinkowZostawiaKolejneIndeksy()
+        {
+            long obiekt = NowyProtokolZObiektem(Path.Combine(katalog, "odcinki.dsf3"));
+            ProtocolTableBase tabela = ProtocolTableBase.CreateProtocolTable(TableAndElements.TableF03a, obiekt);
+            DodajWiersze(tabela, 300m, 310m, 320m, 330m, 340m, 350m);
+            List<ProtocolClassTableAndElements.paraIdTypWiersza> usuwane = new List<ProtocolClassTableAndElements.paraIdTypWiersza>();
+            foreach (int wiersz in new[] { 1, 2, 4 })
+                usuwane.Add(new ProtocolClassTableAndElements.paraIdTypWiersza(wiersz, Convert.ToInt64(tabela.ValueNeed(wiersz, "TABk_1_ID")), Convert.ToInt64(tabela.ValueNeed(wiersz, "TAB_Index")), ProtocolTableBase.rowType.DataRow));
+            tabela.DeleteRows(usuwane, null, "DeleteRows");
+
+            Assert.Equal(new List<string> { "P1", "P4", "P6" }, Symbole(tabela));
+            long pierwszy = Convert.ToInt64(tabela.ValueNeed(0, "TAB_Index"));
+            Assert.Equal(new List<long> { pierwszy, pierwszy + 1, pierwszy + 2 }, new List<long> {
+                pierwszy, Convert.ToInt64(tabela.ValueNeed(1, "TAB_Index")), Convert.ToInt64(tabela.ValueNeed(2, "TAB_Index")) });
+        }
+
         /// <summary>
         /// The F03a calculation as the table screen creates it, with the norm, type and subtype chosen.
         /// </summary>
