@@ -27,11 +27,11 @@ namespace Foton3.KontrolkiGlowne.badania
             string tableNameWaya = "TAB_Em";
             string tagValueWaya = "ROW_AverageE";
 
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
-            if (CheckRequirement(tagValueWaya, Eaverage) == false)
+            if (CheckRequirement(tagValueWaya, Emin) == false)
                 return false;
 
             // Manual settings fail only on the exact, case-sensitive text "Nie spełnia"; any other
@@ -64,15 +64,14 @@ namespace Foton3.KontrolkiGlowne.badania
             string tableNameWaya = "TAB_MIDDLE";
             string tableNameCenter = "TAB_CENTER";
 
-            // Eaverage holds the table's minimum and Emin its maximum; the ratio check below uses
-            // them as maximum over minimum.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = MaximalValue(tableNameWaya);
+            // The ratio check below uses the maximum over the minimum.
+            double Emin = MinimalValue(tableNameWaya);
+            double Emax = MaximalValue(tableNameWaya);
             // Both the computed average and the minimum are checked against the same requirement
             // row, so both must meet it.
             if (CheckRequirement("ROW_IntensityMiddle", overallTagsValue("AverageIntensity", tableNameWaya)) == false)
                 return false;
-            if (CheckRequirement("ROW_IntensityMiddle", Eaverage) == false)
+            if (CheckRequirement("ROW_IntensityMiddle", Emin) == false)
                 return false;
             // ROW_UGR and ROW_LumOpr are read here although they are not in ManualTags for this
             // variant.
@@ -86,7 +85,7 @@ namespace Foton3.KontrolkiGlowne.badania
             //Pionowa środkowa powinna być 0!
             if (overallTagsValue("IntensityCenter", tableNameCenter) != 0) { return false; }
             //Stosunek Emax do Emin powinien być <40 dla przekroju środkowego
-            if (Emin / Eaverage > 40) { return false; }
+            if (Emax / Emin > 40) { return false; }
 
             return true;
         }
@@ -114,16 +113,15 @@ namespace Foton3.KontrolkiGlowne.badania
         {
             string tableNameWaya = "TAB_Em";
 
-            // Eaverage holds the table's minimum and Emin its average, so Uy is minimum over
-            // average. Example: minimum 300 and average 500 give Uy 0.6. An average of 0 gives
-            // infinity or NaN instead of an exception.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            // Uy is minimum over average. Example: minimum 300 and average 500 give Uy 0.6. An
+            // average of 0 gives infinity or NaN instead of an exception.
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
             // The average is scaled by WspolczynnikUtrzymania before the check; with average 500
             // and a factor of 0.8 the value checked is 400.
-            if (CheckRequirement(UseModdedIntensity ? "ROW_ModAverageE" : "ROW_AverageE", Emin * WspolczynnikUtrzymania) == false)
+            if (CheckRequirement(UseModdedIntensity ? "ROW_ModAverageE" : "ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
                 return false;
 
             // Uy is checked without the factor, because both parts of the ratio would scale the
@@ -159,13 +157,12 @@ namespace Foton3.KontrolkiGlowne.badania
         {
             string tableNameWaya = "TAB_Em";
 
-            // Eaverage holds the minimum and Emin the average; Uy is minimum over average, as in
-            // the other variants of this group.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            // Uy is minimum over average, as in the other variants of this group.
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
-            if (CheckRequirement(UseModdedIntensity ? "ROW_ModAverageE" : "ROW_AverageE", Emin * WspolczynnikUtrzymania) == false)
+            if (CheckRequirement(UseModdedIntensity ? "ROW_ModAverageE" : "ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
                 return false;
 
             if (CheckRequirement("ROW_Uy", Uy) == false)
@@ -199,13 +196,12 @@ namespace Foton3.KontrolkiGlowne.badania
         {
             string tableNameWaya = "TAB_Em";
 
-            // Eaverage holds the minimum and Emin the average; Uy is minimum over average, as in
-            // the other variants of this group.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            // Uy is minimum over average, as in the other variants of this group.
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
-            if (CheckRequirement(UseModdedIntensity ? "ROW_ModAverageE" : "ROW_AverageE", Emin * WspolczynnikUtrzymania) == false)
+            if (CheckRequirement(UseModdedIntensity ? "ROW_ModAverageE" : "ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
                 return false;
 
             if (CheckRequirement("ROW_Uy", Uy) == false)
@@ -240,12 +236,11 @@ namespace Foton3.KontrolkiGlowne.badania
         {
             string tableNameWaya = "TAB_Em";
 
-            // Eaverage holds the minimum and Emin the average; Uy is minimum over average.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
-            if (CheckRequirement("ROW_AverageE", Emin * WspolczynnikUtrzymania) == false)
+            if (CheckRequirement("ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
                 return false;
 
             if (CheckRequirement("ROW_Uy", Uy) == false)
@@ -279,12 +274,11 @@ namespace Foton3.KontrolkiGlowne.badania
         {
             string tableNameWaya = "TAB_Em";
 
-            // Eaverage holds the minimum and Emin the average; Uy is minimum over average.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
-            if (CheckRequirement(UseModdedIntensity ? "ROW_ModAverageE" : "ROW_AverageE", Emin * WspolczynnikUtrzymania) == false)
+            if (CheckRequirement(UseModdedIntensity ? "ROW_ModAverageE" : "ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
                 return false;
 
             if (CheckRequirement("ROW_Uy", Uy) == false)
@@ -320,11 +314,11 @@ namespace Foton3.KontrolkiGlowne.badania
 
             // The manual ROW_FTi setting is listed but not read here, so only the computed values
             // decide the result.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
-            if (CheckRequirement("ROW_AverageE", Emin * WspolczynnikUtrzymania) == false)
+            if (CheckRequirement("ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
                 return false;
 
             if (CheckRequirement("ROW_Uy", Uy) == false)
@@ -456,12 +450,11 @@ namespace Foton3.KontrolkiGlowne.badania
         {
             string tableNameWaya = "TAB_Em";
 
-            // Eaverage holds the minimum and Emin the average; Uy is minimum over average.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
-            if (CheckRequirement("ROW_AverageE", Emin * WspolczynnikUtrzymania) == false)
+            if (CheckRequirement("ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
                 return false;
 
             if (CheckRequirement("ROW_Uy", Uy) == false)
@@ -601,12 +594,11 @@ namespace Foton3.KontrolkiGlowne.badania
         {
             string tableNameWaya = "TAB_Em";
 
-            // Eaverage holds the minimum and Emin the average; Uy is minimum over average.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
-            if (CheckRequirement("ROW_AverageE", Emin * WspolczynnikUtrzymania) == false)
+            if (CheckRequirement("ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
                 return false;
 
             if (CheckRequirement("ROW_Uy", Uy) == false)
@@ -762,12 +754,11 @@ namespace Foton3.KontrolkiGlowne.badania
         {
             string tableNameWaya = "TAB_Em";
 
-            // Eaverage holds the minimum and Emin the average; Uy is minimum over average.
-            double Eaverage = MinimalValue(tableNameWaya);
-            double Emin = AverageValue(tableNameWaya);
-            double Uy = Eaverage / Emin;
+            double Emin = MinimalValue(tableNameWaya);
+            double Eaverage = AverageValue(tableNameWaya);
+            double Uy = Emin / Eaverage;
 
-            if (CheckRequirement("ROW_AverageE", Emin * WspolczynnikUtrzymania) == false)
+            if (CheckRequirement("ROW_AverageE", Eaverage * WspolczynnikUtrzymania) == false)
                 return false;
 
             if (CheckRequirement("ROW_Uy", Uy) == false)
