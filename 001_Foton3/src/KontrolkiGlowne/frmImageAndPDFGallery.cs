@@ -268,25 +268,25 @@ namespace Foton3.KontrolkiGlowne
                                 // show until the next reload.
                                 if (result == DialogResult.Cancel)
                                     return;
-                                fullScreen = result == DialogResult.Yes ? true : false;
-                                AddNewImage(file, bool.Parse(fullScreen.ToString()));
+                                fullScreen = result == DialogResult.Yes;
+                                AddNewImage(file, fullScreen);
                                 break;
                             case ".edd":
                                 //zapytaj czy projekt import jako projekt
                                 result = QuestionAboutConvertSS2ToBitmap();
                                 if (result == DialogResult.Cancel)
                                     return;
-                                bool importAsProjekt = result == DialogResult.Yes ? true : false;
+                                bool importAsProjekt = result == DialogResult.Yes;
 
                                 result = QuestionAboutFullPageImage();
                                 if (result == DialogResult.Cancel)
                                     return;
-                                fullScreen = result == DialogResult.Yes ? true : false;
+                                fullScreen = result == DialogResult.Yes;
 
                                 // The two answers are asked in a fixed order: first whether to
                                 // import the file as a project, then whether it should be
                                 // full-page.
-                                AddNewSS2Project(file, bool.Parse(importAsProjekt.ToString()), bool.Parse(fullScreen.ToString()));
+                                AddNewSS2Project(file, importAsProjekt, fullScreen);
                                 break;
                             case ".pdf":
                                 AddNewPdf(file);

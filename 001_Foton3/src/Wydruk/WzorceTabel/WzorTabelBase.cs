@@ -405,9 +405,9 @@ namespace Foton3.Wydruk.WzorceTabel
                 area1 += evaluate;
 
                 // The description column takes half of the printable width.
-                double width = PrintInstruction.PercentObszarZadrukuWidth(100F) / float.Parse((2).ToString());
+                double width = PrintInstruction.PercentObszarZadrukuWidth(100F) / 2;
 
-                int area1width = (int)(double.Parse(width.ToString()));
+                int area1width = (int)width;
               
 
                 float SSY = PrintInstruction.obszarZadruku.X;

@@ -78,7 +78,7 @@ namespace Foton3.KontrolkiGlowne.badania.tabele
         /// </summary>
         protected bool comparasionTwoValue(double value1, double value2)
         {
-            return (value1 >= value2) ? true : false;
+            return value1 >= value2;
         }
 
         /// <summary>
