@@ -582,7 +582,8 @@ namespace Foton3
                     }
                 }
             }
-            // Autosave is stopped before teardown so it cannot write to a protocol that is being closed.
+            // Autosave is stopped before teardown so it cannot write to a protocol that is being
+            // closed.
             OffAutoSave();
             UpdateTitle("");
             //Zamykamy kontrolke dzocka..

@@ -266,7 +266,6 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             SQLiteDataAdapter dataAdapter = null;
             SQLiteCommand dataCommand = null;
             lock (_connectionLock)
-            {
             try
             {
                 dataCommand = new SQLiteCommand();
@@ -405,7 +404,6 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             {
                 dataCommand.Dispose();
             }
-            }
 
 
             return tableData;
@@ -441,7 +439,6 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             path = null;
 
             lock (_connectionLock)
-            {
             try
             {
                 dataCommand = new SQLiteCommand();
@@ -481,7 +478,6 @@ namespace Foton3.DastawcyDanych.BazaDanych.UniwersalData
             }
 
 
-            }
             return isOk;
         }       
 
