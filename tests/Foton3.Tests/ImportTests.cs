@@ -109,8 +109,14 @@ namespace Foton3.Tests
                 okno.ImportujMirniki();
                 okno.ImportujPomiarowcow();
                 okno.importData.Dispose();
+                // the clients run after the first copy is opened, as in ImportFromUniwersalDB: that copy is released
+                string pierwszaKopia = Path.Combine(katalog, "pierwsza.db5");
+                File.Copy(kopia, pierwszaKopia);
+                typeof(frmOldFoton).GetField("tmpFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(okno, pierwszaKopia);
+                okno.importData = new ImportData(pierwszaKopia);
                 okno.ImportujDaneOKlientach();
                 okno.importData.Dispose();
+                Assert.False(File.Exists(pierwszaKopia));
                 typeof(frmOldFoton).GetMethod("ImportHarmonogram", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, null);
                 typeof(frmOldFoton).GetMethod("ImportTestPoint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, null);
                 FieldInfo wykonane = typeof(frmOldFoton).GetField("completedImportCounter", BindingFlags.NonPublic | BindingFlags.Instance);

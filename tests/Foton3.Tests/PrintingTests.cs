@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using BraroRa.Wydruki;
 using Foton3.DastawcyDanych.Protocol;
 using Foton3.DastawcyDanych.Protocol.Table;
@@ -154,6 +155,49 @@ namespace Foton3.Tests
                 }
             }
             File.Delete(pdf);
+        }
+
+        /// <summary>A page of the given size to print on, outside a print job.</summary>
+        private static Graphics Kartka(Bitmap obraz)
+        {
+            Graphics grafika = Graphics.FromImage(obraz);
+            PrintInstruction.kartka = new PrintPageEventArgs(grafika, Rectangle.Empty, Rectangle.Empty, new PageSettings());
+            return grafika;
+        }
+
+        [Fact]
+        public void GaleriaKonczySiePodOpisamiOstatniegoRzedu()
+        {
+            Assert.True(Program.protokol.Zasoby.ZalacznikAdd(pomieszczenie, new Bitmap(40, 30), "a.png", "", false, "galeria"));
+            Assert.True(Program.protokol.Zasoby.ZalacznikAdd(pomieszczenie, new Bitmap(40, 30), "b.png", "wejście", false, "galeria"));
+            using (frmPrintOptions opcje = new frmPrintOptions())
+            {
+                PrintInstruction.parametry = opcje.PrzygotujParametry();
+            }
+            using (Bitmap obraz = new Bitmap(800, 1100))
+            using (Kartka(obraz))
+            {
+                PrintInstruction.obszarZadruku = new RectangleF(0, 0, 800, 1000);
+                PrintInstruction.CursorY = 0;
+                PrintGallery.Reset();
+                Assert.True(PrintGallery.PrintPage(pomieszczenie));
+                // the row of two images is a quarter of the free height; what follows starts under their descriptions
+                Assert.True(PrintInstruction.CursorY > 250, PrintInstruction.CursorY.ToString());
+            }
+        }
+
+        [Fact]
+        public void NaglowekTabeliMaWysokoscTekstuWSzerokosciKolumny()
+        {
+            DataGridViewTextBoxColumn kolumna = new DataGridViewTextBoxColumn { HeaderText = "Średnie natężenie oświetlenia na stanowisku pracy", MinimumWidth = 60 };
+            using (Bitmap obraz = new Bitmap(800, 1100))
+            using (Graphics grafika = Kartka(obraz))
+            {
+                MethodInfo naglowek = typeof(PrintInstruction).GetMethod("PrintStaticHeader", BindingFlags.NonPublic | BindingFlags.Static);
+                float wysokosc = (float)naglowek.Invoke(null, new object[] { new List<DataGridViewColumn> { kolumna }, 2f, 0f, 0f, 120f });
+                // drawn 60 x 2 wide, so measured at that width
+                Assert.Equal(grafika.MeasureString(kolumna.HeaderText, PrintInstruction.staticTableStyle.tableHeaderFont, 120, PrintInstruction.staticTableStyle.tableHeaderFormat).Height, wysokosc);
+            }
         }
     }
 }

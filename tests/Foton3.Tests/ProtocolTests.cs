@@ -141,6 +141,10 @@ namespace Foton3.Tests
             eksport.BeginExport();
             string plikClient = eksport.PathToSQLiteFile;
             eksport.DisposeConnection();
+            // a file left from an earlier export is reopened: the new tree hangs under its own root
+            ExportToMPI540 ponowny = new ExportToMPI540(Program.protokol.GetklientStructure(ReaderSettings.MeterModel.MPI540));
+            ponowny.BeginExport();
+            ponowny.DisposeConnection();
 
             DataTable ustawienia = new DataTable(), drzewo = new DataTable();
             using (SQLiteConnection polaczenie = new SQLiteConnection("Data Source=" + plikClient + ";Version=3;", true))
@@ -158,6 +162,11 @@ namespace Foton3.Tests
             DataRow[] punkty = drzewo.Select("idParentNode=" + wezel["idNode"], "idNode");
             Assert.Equal(new[] { "Stanowisko 1", "Stanowisko 2" }, punkty.Select(p => p["name"].ToString()).ToArray());
             Assert.Equal(new[] { "1", "2" }, punkty.Select(p => p["shortName"].ToString()).ToArray());
+            DataRow[] korzenie = drzewo.Select("idParentNode=-1", "idNode");
+            Assert.Equal(2, korzenie.Length);
+            Func<DataRow, string[]> dzieci = korzen => drzewo.Select("idParentNode=" + korzen["idNode"], "idNode").Select(w => w["name"].ToString()).ToArray();
+            Assert.Equal(new[] { "Obiekt główny", "Hala A" }, dzieci(korzenie[1]));
+            Assert.Equal(dzieci(korzenie[0]), dzieci(korzenie[1]));
         }
     }
 }

@@ -503,6 +503,7 @@ namespace Foton3.KontrolkiGlowne
                                 {
                                     zalacznik.value = Image.FromFile(result);
                                     Program.protokol.Zasoby.ReplaceZalacznik(zalacznik.id, _objectID, (Image)zalacznik.value, zalacznik.name, zalacznik.description, zalacznik.fullScreen, undoString);
+                                    ((Image)zalacznik.value).Dispose();
                                     undoString = null;
                                     LoadGallery();
                                 }

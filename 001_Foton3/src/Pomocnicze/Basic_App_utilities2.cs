@@ -218,10 +218,9 @@ namespace Foton3.Pomocnicze
             }
             set
             {
-                // Runs before the new value is stored, so the lookup reads the value held until
-                // now. The incoming value reaches SecondAreaValue only as its third argument.
-                RecalculateAreaValues(value);
+                // Runs after the new value is stored, so the area values follow the new value.
                 _conditionValue = value;
+                RecalculateAreaValues(value);
             }
         }
 

@@ -242,7 +242,7 @@ namespace Foton3.Wydruk
                     // to the full-screen items.
                     if (currentIndex >= zalaczniki.Count)
                     {
-                        PrintInstruction.CursorY = rectangle.Bottom + labelHeight;
+                        PrintInstruction.CursorY = System.Math.Max(PrintInstruction.CursorY, rectangle.Bottom + labelHeight);
                         zalaczniki.Clear();
                         break;
                     }

@@ -432,8 +432,9 @@ namespace BraroRa.Wydruki
       PageSetupDialog pd = new PageSetupDialog();
       pd.PrinterSettings = parametry.ustawieniaDrukarki;
       pd.PageSettings = parametry.ustawieniaStrony;
+      Margins margins = parametry.ustawieniaStrony.Margins;
       // On metric systems the margins are converted from display units to tenths of a millimetre
-      // before the dialog shows them.
+      // before the dialog shows them; a cancelled dialog puts the stored margins back.
       if (RegionInfo.CurrentRegion.IsMetric == true)
       {
         pd.PageSettings.Margins = PrinterUnitConvert.Convert(parametry.ustawieniaStrony.Margins, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter);
@@ -444,6 +445,7 @@ namespace BraroRa.Wydruki
         // again.
         printPreviewControl1.InvalidatePreview();
       }
+      else parametry.ustawieniaStrony.Margins = margins;
       pd.Dispose();
     }
 

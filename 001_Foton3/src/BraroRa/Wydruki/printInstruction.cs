@@ -866,7 +866,7 @@ namespace BraroRa.Wydruki
                 if (listaKolumn[i].Visible)
                 {
                     //Okreslamy wysokosc naglówków kolumn
-                    float textheight = kartka.Graphics.MeasureString(listaKolumn[i].HeaderText, staticTableStyle.tableHeaderFont, BraroRaTools.ConvertToPixelX((double)(listaKolumn[i].MinimumWidth * przelicznik)), staticTableStyle.tableHeaderFormat).Height;
+                    float textheight = kartka.Graphics.MeasureString(listaKolumn[i].HeaderText, staticTableStyle.tableHeaderFont, Convert.ToInt32(listaKolumn[i].MinimumWidth * przelicznik), staticTableStyle.tableHeaderFormat).Height;
 
                     if (textheight > maxHeight)
                         maxHeight = textheight;

@@ -115,11 +115,11 @@ namespace Foton3.DastawcyDanych.Export
         internal override void BeginExport()
         {
             // The steps must run in this order: tables first, then settings, then the root node,
-            // which becomes id 1 in an empty file and is the parent of all top-level elements.
+            // whose id is the parent of all top-level elements.
             CreateSQLiteFile();
             InitSettings();
-            ImportFirstNode();
-            ImportTreeNodes(Klient.elementy, 1);
+            long rootId = ImportFirstNode();
+            ImportTreeNodes(Klient.elementy, rootId);
         }
         protected override void CreateSQLiteFile()
         {
@@ -145,7 +145,7 @@ namespace Foton3.DastawcyDanych.Export
                 ExecuteNonQuery(command, "INSERT OR REPLACE INTO `Settings` ( property , value ) Values ( 'meterModel' , 'MPI-540' )");
             }
         }
-        private void ImportFirstNode()
+        private long ImportFirstNode()
         {
             SQLiteCommand command;
             using (command = this.SQLiteConnection.CreateCommand())
@@ -156,22 +156,25 @@ namespace Foton3.DastawcyDanych.Export
                 command.Parameters.Add("@name", DbType.String).Value = GetName();
                 command.Parameters.Add("@dateTime", DbType.DateTime).Value = DateTime.Now;
                 command.ExecuteNonQuery();
+                command.CommandText = "select last_insert_rowid()";
+                long rootId = (long)command.ExecuteScalar();
 														// The client's address fields are stored as numbered
-														// properties of node 1.
-														ImportTreeValue(command, 1, "3", Klient.Adress);
-                ImportTreeValue(command, 1, "2", Klient.ZipCode);
-                ImportTreeValue(command, 1, "4", Klient.Description);
-                ImportTreeValue(command, 1, "5", Klient.Number);
-                ImportTreeValue(command, 1, "1", Klient.City);
+														// properties of the root node.
+														ImportTreeValue(command, rootId, "3", Klient.Adress);
+                ImportTreeValue(command, rootId, "2", Klient.ZipCode);
+                ImportTreeValue(command, rootId, "4", Klient.Description);
+                ImportTreeValue(command, rootId, "5", Klient.Number);
+                ImportTreeValue(command, rootId, "1", Klient.City);
+                return rootId;
             }
 
         }
-        private void ImportTreeValue(SQLiteCommand command, int idNode, string property, string value)
+        private void ImportTreeValue(SQLiteCommand command, long idNode, string property, string value)
         {
             // The command is shared, so earlier parameters must be cleared before each insert.
             command.Parameters.Clear();
             command.CommandText = "INSERT OR REPLACE INTO `TreeValue` ( idNode , property , value ) Values ( @idNode , @property , @value)";
-            command.Parameters.Add("@idNode", DbType.Int32).Value = idNode;
+            command.Parameters.Add("@idNode", DbType.Int64).Value = idNode;
             command.Parameters.Add("@property", DbType.String).Value = property;
             // A null field is stored as an empty string, so no property row holds NULL.
             command.Parameters.Add("@value", DbType.String).Value = value == null ? string.Empty : value;

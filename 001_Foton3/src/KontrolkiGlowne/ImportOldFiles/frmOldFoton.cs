@@ -363,7 +363,9 @@ namespace Foton3.KontrolkiGlowne.ImportOldFiles
             tablesToImportCounter++;
             string bk = filePath + "uniwersalData.db5";
             // Makes its own decrypted copy and replaces tmpFile and importData, so the copy and
-            // connection set up in ImportFromUniwersalDB are no longer referenced by these fields.
+            // connection set up in ImportFromUniwersalDB are released first.
+            if (importData != null) importData.Dispose();
+            if (File.Exists(tmpFile)) File.Delete(tmpFile);
             tmpFile = Path.GetTempFileName();
             File.Copy(bk, tmpFile, true);
             if (!SQLiteUnpassword.SQLiteUnpassword.Unpassword(tmpFile, Program.katalogEXE))

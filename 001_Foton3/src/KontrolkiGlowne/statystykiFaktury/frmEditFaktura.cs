@@ -492,10 +492,10 @@ namespace Foton3.KontrolkiGlowne.statystykiFaktury
             Program.bazaDanych.slowniki.DodajDoSlownika("Faktura.FormaPlatnosci", comboBoxFormaPlatnosci.Text);
             // Both lists are reloaded after the dictionary additions, so a newly typed value shows
             // up as an item.
+            Program.bazaDanych.slowniki.DodajDoSlownika("Faktura.TerminPlatnosci", comboBoxTerminPlatnosci.Text);
             comboBoxFormaPlatnosci.Items.Clear();
             comboBoxTerminPlatnosci.Items.Clear();
             comboBoxFormaPlatnosci.Items.AddRange(Program.bazaDanych.slowniki.DajSlownik("Faktura.FormaPlatnosci"));
-            Program.bazaDanych.slowniki.DodajDoSlownika("Faktura.TerminPlatnosci", comboBoxTerminPlatnosci.Text);
             comboBoxTerminPlatnosci.Items.AddRange(Program.bazaDanych.slowniki.DajSlownik("Faktura.TerminPlatnosci"));
             buttonSave.Enabled = false;
             return true;

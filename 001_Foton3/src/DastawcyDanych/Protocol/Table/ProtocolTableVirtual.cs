@@ -83,8 +83,8 @@ namespace Foton3.DastawcyDanych.Protocol.Table
             {
                 foreach (var item in ListNowychDanychWierszy[0])
                 {
-                    // Values are stored as strings, so a null value in the new data throws.
-                    this.ValuePush(updateRowIndex, item.Key, item.Value.ToString(), null);
+                    // Values are stored as strings; a null value is stored as null.
+                    this.ValuePush(updateRowIndex, item.Key, item.Value?.ToString(), null);
                 }
                 CalculateTable();
             }

@@ -17,12 +17,11 @@ namespace EvvoZa.DastawcyDanych.Export
 		internal override void BeginExport()
 		{
 			// Order matters: tables must exist before rows are written, and the client node must
-			// be inserted first so that it receives idNode 1, which the tree import below uses as
-			// its parent.
+			// be inserted first, as its idNode is the parent that the tree import below uses.
 			CreateSQLiteFile();
 			InitSettings();
-			ImportFirstNode();
-			ImportTreeNodes(Klient.elementy, 1);
+			long rootId = ImportFirstNode();
+			ImportTreeNodes(Klient.elementy, rootId);
 		}
 
 		protected override void CreateSQLiteFile()
@@ -46,7 +45,7 @@ namespace EvvoZa.DastawcyDanych.Export
 				ExecuteNonQuery(command, "INSERT OR REPLACE INTO `Settings` ( property , value ) Values ( 'meterModel' , 'MPI-540-PV' )");
 			}
 		}
-		private void ImportFirstNode()
+		private long ImportFirstNode()
 		{
 			using (SQLite command = SQLiteConnection.CreateCommand())
 			{
@@ -56,21 +55,22 @@ namespace EvvoZa.DastawcyDanych.Export
 				command.Parameters.Add("@name", System.Data.DbType.String).Value = GetName();
 				command.Parameters.Add("@dateTime", System.Data.DbType.DateTime).Value = DateTime.Now;
 				command.ExecuteNonQuery();
-				// Node id 1 is assumed, because the root is the first row inserted into the new
-				// Tree table.
-				ImportTreeValue(command, 1, "3", Klient.Adress);
-				ImportTreeValue(command, 1, "2", Klient.ZipCode);
-				ImportTreeValue(command, 1, "4", Klient.Description);
-				ImportTreeValue(command, 1, "5", Klient.Number);
-				ImportTreeValue(command, 1, "1", Klient.City);
+				command.CommandText = "select last_insert_rowid()";
+				long rootId = (long)command.ExecuteScalar();
+				ImportTreeValue(command, rootId, "3", Klient.Adress);
+				ImportTreeValue(command, rootId, "2", Klient.ZipCode);
+				ImportTreeValue(command, rootId, "4", Klient.Description);
+				ImportTreeValue(command, rootId, "5", Klient.Number);
+				ImportTreeValue(command, rootId, "1", Klient.City);
+				return rootId;
 			}
 
 
 		}
-		private void ImportTreeValue(System.Data.SQLite.SQLiteCommand command, int idNode, string property, string value)
+		private void ImportTreeValue(System.Data.SQLite.SQLiteCommand command, long idNode, string property, string value)
 		{
 			command.CommandText = "INSERT OR REPLACE INTO `TreeValue` ( idNode , property , value ) Values ( @idNode , @property , @value)";
-			command.Parameters.Add("@idNode", System.Data.DbType.Int32).Value = idNode;
+			command.Parameters.Add("@idNode", System.Data.DbType.Int64).Value = idNode;
 			command.Parameters.Add("@property", System.Data.DbType.String).Value = property;
 			// Null client fields are stored as empty strings, so every property row has a value.
 			command.Parameters.Add("@value", System.Data.DbType.String).Value = value == null ? string.Empty : value;

@@ -309,16 +309,16 @@ namespace Foton3.KontrolkiGlowne.badania.tabele {
         /// subtype and required-value tools and the type rename and delete buttons.
         /// </summary>
         private void WczytanieOrazSprawdzaniePotrzebnychWlasciwosciWybranejNormy(object sender, EventArgs e) {
+            // Both selection handlers are detached before the grids are cleared and refilled.
+            // InicjalizacjaTabeliTypow and InicjalizacjaTabeliPodtypowDlaWybranegoTypu attach them
+            // again, so each grid ends with exactly one subscription.
+            this.TabelaTypow.SelectionChanged -= ReakcjaNaDodanieTypu;
+            this.TabelaPodtypow.SelectionChanged -= ReakcjaNaDodaniePodtypow;
             
             TabelaTypow.Rows.Clear();
             TabelaPodtypow.Rows.Clear();
             KolekcjaWymaganychWartosci.Controls.Clear();
 
-            // Both selection handlers are detached before the grids are refilled.
-            // InicjalizacjaTabeliTypow and InicjalizacjaTabeliPodtypowDlaWybranegoTypu attach them
-            // again, so each grid ends with exactly one subscription.
-            this.TabelaTypow.SelectionChanged -= ReakcjaNaDodanieTypu;
-            this.TabelaPodtypow.SelectionChanged -= ReakcjaNaDodaniePodtypow;
             string selectedNormInComboBox = PobranieInforamcjiOdnosnieWybranejNormyDoEdycji;
 
             if (connectionDataBase.CzyWybranaNormaPosiadaTypy(selectedNormInComboBox)) {
